@@ -94,6 +94,7 @@ namespace ElnoNorService
         {
             try
             {
+                strDirectoryPath = strDirectoryPath.Replace('\\', Path.DirectorySeparatorChar);
                 if (!Directory.Exists(strDirectoryPath))
                 {
                     Directory.CreateDirectory(strDirectoryPath);

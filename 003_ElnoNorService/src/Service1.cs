@@ -781,7 +781,7 @@ namespace ElnoNorService
                 try
                 {
                     Program.StartProcess("cmd.exe", "/C \"\"" + strPath + "\\dblocate\" -d -n>\"" + path + "\"\"", false, false, true, "", Program.LogForSendData);
-                    FileOperations.LevelWriteLog(Level.INFO, "End Start Process");
+                    FileOperations.LevelWriteLog(Level.Info, "End Start Process");
                 }
                 catch (Exception ex)
                 {
