@@ -63,7 +63,7 @@ namespace SolriVex
             }
             catch (Exception ex)
             {
-                Methods.WriteLog("Error while parsing response: " + ex.Message, "LOGFORRECEIVEDATA");
+                Methods.WriteLog("Error while parsing response: " + ex.Message, "RECEIVEDATA");
             }
             finally
             {

@@ -301,6 +301,7 @@ namespace SolriVex
         {
             try
             {
+                strDirectoryPath = strDirectoryPath.Replace('\\', Path.DirectorySeparatorChar);
                 if (!Directory.Exists(strDirectoryPath))
                     Directory.CreateDirectory(strDirectoryPath);
             }

@@ -4,7 +4,7 @@ using System.Management;
 using System.Net.Mail;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using MTDSNCrypt;
+using SolriVex;
 
 namespace LannoTra
 {
@@ -26,9 +26,9 @@ namespace LannoTra
 
                 while (xmlCont.IndexOf("<parameterid>") >= 0)
                 {
-                    ParameterID = Program.GetTagContent(xmlCont, "<parameterid>", "</parameterid>", false);
-                    Name = Program.GetTagContent(xmlCont, "<name>", "</name>", false);
-                    Status = Program.GetTagContent(xmlCont, "<status>", "</status>", true);
+                    ParameterID = Methods.GetTagContent(xmlCont, "<parameterid>", "</parameterid>", false);
+                    Name = Methods.GetTagContent(xmlCont, "<name>", "</name>", false);
+                    Status = Methods.GetTagContent(xmlCont, "<status>", "</status>", true);
                     xmlCont = xmlCont.Substring(xmlCont.IndexOf("</status>") + "</status>".Length, xmlCont.Length - (xmlCont.IndexOf("</status>") + "</status>".Length));
 
                     NetSuiteInfo q1 = new NetSuiteInfo();
@@ -44,7 +44,7 @@ namespace LannoTra
             }
             catch (Exception Ex)
             {
-                Program.WriteLog("Error while parsing response: " + Ex.Message, "LOGFORRECEIVEDATA");
+                Methods.WriteLog("Error while parsing response: " + Ex.Message, "RECEIVEDATA");
             }
             finally
             {
@@ -78,7 +78,7 @@ namespace LannoTra
                 try
                 {
                     string TXTtoWrite = xmlCont.Substring(xmlCont.IndexOf("<FetchDataFrom>"), xmlCont.IndexOf("</FetchDataFrom>") - xmlCont.IndexOf("<FetchDataFrom>"));
-                    FetchDataFrom = Program.GetTagContent(xmlCont, "<FetchDataFrom>", "</FetchDataFrom>", false);
+                    FetchDataFrom = Methods.GetTagContent(xmlCont, "<FetchDataFrom>", "</FetchDataFrom>", false);
                 }
                 catch { }
 
@@ -86,13 +86,13 @@ namespace LannoTra
 
                 while (xmlCont.IndexOf("<ID>") >= 0)
                 {
-                    ID = Program.GetTagContent(xmlCont, "<ID>", "</ID>", false);
-                    Type = Program.GetTagContent(xmlCont, "<Type>", "</Type>", false);
-                    SQLQuery = Program.GetTagContent(xmlCont, "<SQLQuery>", "</SQLQuery>", true);
-                    Note = Program.GetTagContent(xmlCont, "<Note>", "</Note>", false);
-                    SQLCountQuery = Program.GetTagContent(xmlCont, "<SQLCountQuery>", "</SQLCountQuery>", true);
-                    ParameterID = Program.GetTagContent(xmlCont, "<ParameterID>", "</ParameterID>", false);
-                    ItemDescription = Program.GetTagContent(xmlCont, "<ItemDescription>", "</ItemDescription>", false);
+                    ID = Methods.GetTagContent(xmlCont, "<ID>", "</ID>", false);
+                    Type = Methods.GetTagContent(xmlCont, "<Type>", "</Type>", false);
+                    SQLQuery = Methods.GetTagContent(xmlCont, "<SQLQuery>", "</SQLQuery>", true);
+                    Note = Methods.GetTagContent(xmlCont, "<Note>", "</Note>", false);
+                    SQLCountQuery = Methods.GetTagContent(xmlCont, "<SQLCountQuery>", "</SQLCountQuery>", true);
+                    ParameterID = Methods.GetTagContent(xmlCont, "<ParameterID>", "</ParameterID>", false);
+                    ItemDescription = Methods.GetTagContent(xmlCont, "<ItemDescription>", "</ItemDescription>", false);
 
                     xmlCont = xmlCont.Substring(xmlCont.IndexOf("</ItemDescription>") + "</ItemDescription>".Length, xmlCont.Length - (xmlCont.IndexOf("</ItemDescription>") + "</ItemDescription>".Length));
                     ExtraInfo q1 = new ExtraInfo();
@@ -111,7 +111,7 @@ namespace LannoTra
             }
             catch (Exception Ex)
             {
-                Program.WriteLog("Error while parsing response: " + Ex.Message, "LOGFORRECEIVEDATA");
+                Methods.WriteLog("Error while parsing response: " + Ex.Message, "RECEIVEDATA");
             }
             finally
             {

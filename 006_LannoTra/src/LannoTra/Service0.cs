@@ -8,7 +8,7 @@ using System.Configuration.Install;
 using System.Net.Http;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using MTDSNCrypt;
+using SolriVex;
 
 namespace LannoTra
 {
@@ -22,7 +22,7 @@ namespace LannoTra
         protected override void OnStart(string[] args)
         {
             Program.Main(args);
-            Program.WriteLog( DateTime.Now.ToString() + " ***********************  Service Started  ***********************     ", "WriteLog");
+            Methods.WriteLog( DateTime.Now.ToString() + " ***********************  Service Started  ***********************     ", "WriteLog");
             return;
         }
 
