@@ -1,50 +1,36 @@
 using System;
 using System.IO;
-using System.Reflection;
 using ElnoNorService;
 using Xunit;
 
 namespace Tests
 {
-    public class ElnoNorServiceTests : IDisposable
+    public class ElnoNorServiceTests
     {
-        private readonly string strLogPath = Path.Combine(Path.GetTempPath(), "elnonor-" + Guid.NewGuid().ToString("N")) + "/";
-
-        public ElnoNorServiceTests()
+        private static string ReadLog(string strLogPath, string strPrefix)
         {
-            Program.LOGPATH = strLogPath;
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(strLogPath, true);
-        }
-
-        private string ReadLog(string strPrefix)
-        {
-            return File.ReadAllText(Path.Combine(strLogPath, string.Format("{0:MMM-yyyy}", DateTime.Now), strPrefix + string.Format("{0:MM-dd-yyyy}", DateTime.Now) + ".txt"));
-        }
-
-        private static void Call(Service1 service, string strMethod, params object[] args)
-        {
-            typeof(Service1).GetMethod(strMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(service, args);
+            string strPath = Path.Combine(strLogPath, string.Format("{0:MMM-yyyy}", DateTime.Now), strPrefix + string.Format("{0:MM-dd-yyyy}", DateTime.Now) + ".txt");
+            return File.Exists(strPath) ? File.ReadAllText(strPath) : "";
         }
 
         [Fact]
         public void ServiceStartsRunsItsJobUpToTheFirstWindowsOnlyCallAndStops()
         {
-            Service1 service = new Service1();
-            Call(service, "OnStart", new object[] { new string[0] });
-            Call(service, "tmrReceiveData_Elapsed", null, null);
-            Call(service, "OnStop");
+            string strBinPath = Path.GetDirectoryName(typeof(Service1).Assembly.Location);
+            string strLogPath = Path.Combine(strBinPath, "ServiceLog(s)");
+            int iLogged = ReadLog(strLogPath, "").Length;
+            int iSent = ReadLog(strLogPath, "SendData_").Length;
 
-            string strLog = ReadLog("");
+            // The job's first run comes one minute after the start.
+            Assert.True(MonoService.Run(Path.Combine(strBinPath, "ElnoNorService.exe"), "/", () => ReadLog(strLogPath, "").Substring(iLogged).Contains("-- End"), 90));
+
+            string strLog = ReadLog(strLogPath, "").Substring(iLogged);
             int iStarted = strLog.IndexOf("-- Service Started");
-            int iStart = strLog.IndexOf("-- Start\n");
-            int iEnd = strLog.IndexOf("-- End\n");
+            int iStart = strLog.IndexOf("-- Start" + Environment.NewLine);
+            int iEnd = strLog.IndexOf("-- End");
             Assert.True(0 <= iStarted && iStarted < iStart && iStart < iEnd && iEnd < strLog.IndexOf("-- Service Stopped"), strLog);
 
-            string strSendData = ReadLog("SendData_");
+            string strSendData = ReadLog(strLogPath, "SendData_").Substring(iSent);
             Assert.Contains("SendDatabaseInfoToMOS called.", strSendData);
             Assert.Contains("Error in GetOSName", strSendData);
             Assert.Contains("Error on get sybase running services", strSendData);
@@ -53,17 +39,20 @@ namespace Tests
         [Fact]
         public void WriteLogRoutesEachKindToItsOwnFile()
         {
+            string strLogPath = Path.Combine(Path.GetTempPath(), "elnonor-" + Guid.NewGuid().ToString("N")) + "/";
+            Program.LOGPATH = strLogPath;
+
             Program.WriteLog("received", "RECEIVEDATA");
             Program.WriteLog("updated", "UPDATEDB");
             Program.WriteLog("pinged", "PINGMOS");
             Program.WriteLog("sent", "senddata");
             Program.WriteLog("other", "OTHER");
 
-            Assert.EndsWith(" -- received\n", ReadLog("ReceiveData_"));
-            Assert.EndsWith(" -- updated\n", ReadLog("UpdateDb_"));
-            Assert.EndsWith(" -- pinged\n", ReadLog("CheckStatus_"));
-            Assert.EndsWith(" -- sent\n", ReadLog("SendData_"));
-            Assert.EndsWith(" -- other\n", ReadLog(""));
+            Assert.EndsWith(" -- received\n", ReadLog(strLogPath, "ReceiveData_"));
+            Assert.EndsWith(" -- updated\n", ReadLog(strLogPath, "UpdateDb_"));
+            Assert.EndsWith(" -- pinged\n", ReadLog(strLogPath, "CheckStatus_"));
+            Assert.EndsWith(" -- sent\n", ReadLog(strLogPath, "SendData_"));
+            Assert.EndsWith(" -- other\n", ReadLog(strLogPath, ""));
         }
     }
 }

@@ -1,13 +1,12 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Text;
-using System.Threading;
 using LannoTra;
 using Xunit;
 
 namespace Tests
 {
+    [Collection("Current directory")]
     public class LannoTraTests
     {
         private static readonly string strBinPath = Path.GetDirectoryName(typeof(NetSuiteManager).Assembly.Location);
@@ -26,18 +25,11 @@ namespace Tests
         [Fact]
         public void ServiceStartsUnderMonoServiceLogsAndStops()
         {
-            string strLock = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".lock");
             int iLogged = ReadLog("").Length;
-            Process process = Process.Start(new ProcessStartInfo("mono-service", "--debug -d:/ -l:" + strLock + " \"" + Path.Combine(strBinPath, "LannoTra.exe") + "\"") { UseShellExecute = false });
-            for (int i = 0; i < 300 && !ReadLog("").Substring(iLogged).Contains("*  Service Started  *"); i++)
-            {
-                Thread.Sleep(100);
-            }
-            Assert.Contains("*  Service Started  *", ReadLog("").Substring(iLogged));
+            Func<bool> started = () => ReadLog("").Substring(iLogged).Contains("*  Service Started  *");
 
-            Process.Start("kill", "-TERM " + process.Id).WaitForExit();
-            Assert.True(process.WaitForExit(10000));
-            Assert.False(File.Exists(strLock));
+            Assert.True(MonoService.Run(Path.Combine(strBinPath, "LannoTra.exe"), "/", started, 30));
+            Assert.True(started());
         }
 
         [Fact]

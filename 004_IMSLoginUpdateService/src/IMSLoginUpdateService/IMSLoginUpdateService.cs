@@ -11,6 +11,12 @@ namespace IMSLoginUpdateService
     public partial class newservice : global::System.Web.Services.Protocols.SoapHttpClientProtocol
     {
         /// <remarks/>
+        public newservice()
+        {
+            this.Url = global::System.Configuration.ConfigurationManager.AppSettings["newserviceUrl"];
+        }
+
+        /// <remarks/>
         [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://172.16.14.2/TabletOnline/uploadDoctorList", RequestNamespace = "http://172.16.14.2/TabletOnline", ResponseNamespace = "http://172.16.14.2/TabletOnline", Use = global::System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = global::System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void uploadDoctorList(string xmldata)
         {
@@ -309,13 +315,26 @@ namespace IMSLoginUpdateService
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class uploadDoctorListCompletedEventArgs : global::System.ComponentModel.AsyncCompletedEventArgs
     {
+        private object[] results;
+
         /// <summary>
         /// Only this assembly can construct it. A non-null exception means the async call failed.
-        /// There is no result property because uploadDoctorList returns void.
+        /// The MOS service's uploadDoctorList returns a string, read through Result.
         /// </summary>
-        internal uploadDoctorListCompletedEventArgs(global::System.Exception exception, bool cancelled, object userState) :
+        internal uploadDoctorListCompletedEventArgs(object[] results, global::System.Exception exception, bool cancelled, object userState) :
                 base(exception, cancelled, userState)
         {
+            this.results = results;
+        }
+
+        /// <remarks/>
+        public string Result
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
         }
     }
 }

@@ -2,7 +2,7 @@ using System.Xml.Serialization;
 
 #pragma warning disable 1591
 
-namespace MTDMOSService {
+namespace IMSLoginUpdateService {
     using System;
     using System.Web.Services;
     using System.Web.Services.Protocols;

@@ -1,4 +1,4 @@
-namespace IMSLoginUpdateService.MOSService {
+namespace IMSLoginUpdateService {
     using System.Web.Services;
     using System.Web.Services.Protocols;
     using System;
@@ -63,12 +63,12 @@ namespace IMSLoginUpdateService.MOSService {
         /// the call ended.
         /// </summary>
         private void OncheckVARLoginOperationCompleted(object arg) {
-            if ((this.u != null)) {
+            if ((this.checkVARLoginCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are passed on unchanged. A caller must
                 // check Error and Cancelled before reading the result, because the result is not
                 // usable when either is set.
-                this.u(this, new checkVARLoginCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.checkVARLoginCompleted(this, new checkVARLoginCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -120,9 +120,9 @@ namespace IMSLoginUpdateService.MOSService {
         /// When v is null, the completion is ignored, including any error.
         /// </summary>
         private void OncheckClientStatusOperationCompleted(object arg) {
-            if ((this.v != null)) {
+            if ((this.checkClientStatusCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.v(this, new checkClientStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.checkClientStatusCompleted(this, new checkClientStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -1,4 +1,4 @@
-namespace GITServiceHandler.Services.WebServices.Service {
+namespace IMSLoginUpdateService {
     using System.Diagnostics;
     using System.Web.Services;
     using System.ComponentModel;

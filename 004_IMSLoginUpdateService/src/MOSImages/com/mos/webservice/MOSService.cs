@@ -1,4 +1,4 @@
-namespace MOSImages.com.mos.webservice {
+namespace IMSLoginUpdateService {
     using System;
     using System.Web.Services;
     using System.Web.Services.Protocols;
@@ -35,11 +35,11 @@ namespace MOSImages.com.mos.webservice {
         /// Error, so a failed call goes unnoticed.
         /// </summary>
         private void OnupdateScheduleStatusOperationCompleted(object arg) {
-            if ((this.updateScheduleStatusCompleted != null)) {
+            if ((this.ar != null)) {
                 // The base class always hands this callback an InvokeCompletedEventArgs, so the
                 // cast does not fail here.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.updateScheduleStatusCompleted(this, new updateScheduleStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ar(this, new updateScheduleStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -106,9 +106,9 @@ namespace MOSImages.com.mos.webservice {
         /// With no subscriber the result and any error are discarded silently.
         /// </summary>
         private void OngetIDBVersionIdOperationCompleted(object arg) {
-            if ((this.getIDBVersionIdCompleted != null)) {
+            if ((this.at != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.getIDBVersionIdCompleted(this, new getIDBVersionIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.at(this, new getIDBVersionIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -160,9 +160,9 @@ namespace MOSImages.com.mos.webservice {
         /// Nothing is raised, not even a failure, when no handler is attached.
         /// </summary>
         private void OngetIDBProjectIdOperationCompleted(object arg) {
-            if ((this.getIDBProjectIdCompleted != null)) {
+            if ((this.au != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.getIDBProjectIdCompleted(this, new getIDBProjectIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.au(this, new getIDBProjectIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -219,9 +219,9 @@ namespace MOSImages.com.mos.webservice {
         /// An unsubscribed event means the log send result and any error are discarded.
         /// </summary>
         private void OngetLogDetailsOperationCompleted(object arg) {
-            if ((this.getLogDetailsCompleted != null)) {
+            if ((this.av != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.getLogDetailsCompleted(this, new getLogDetailsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.av(this, new getLogDetailsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -273,9 +273,9 @@ namespace MOSImages.com.mos.webservice {
         /// If no handler is attached, a failed critical log send leaves no trace.
         /// </summary>
         private void OngetCriticalLogDetailsOperationCompleted(object arg) {
-            if ((this.getCriticalLogDetailsCompleted != null)) {
+            if ((this.aw != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.getCriticalLogDetailsCompleted(this, new getCriticalLogDetailsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aw(this, new getCriticalLogDetailsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -321,9 +321,9 @@ namespace MOSImages.com.mos.webservice {
         }
         
         private void OnparseXmlToArrayOperationCompleted(object arg) {
-            if ((this.parseXmlToArrayCompleted != null)) {
+            if ((this.ax != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.parseXmlToArrayCompleted(this, new parseXmlToArrayCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ax(this, new parseXmlToArrayCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
