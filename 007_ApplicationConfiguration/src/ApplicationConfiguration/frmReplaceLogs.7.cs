@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using MedCommonLib;
-using MTDSNCrypt;
 using System.IO;
 using System.Configuration;
 

@@ -497,15 +497,6 @@ namespace ApplicationConfiguration
             isStarted = false;
         }
 
-        /// <summary>
-        /// Doubles single quotes so a value cannot end the SQL literal. For example, O'Brien
-        /// becomes O''Brien. Null stays null.
-        /// </summary>
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
 
     }
 }

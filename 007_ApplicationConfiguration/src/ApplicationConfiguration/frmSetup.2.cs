@@ -7,8 +7,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using MedCommonLib;
-using SetupAutoupdateApplication.DownLoadLog4NetConfigLive;
-using SetupAutoupdateApplication.DownLoadLog4NetConfigLocal;
 using SetupAutoupdateApplication.DownloadiDBLive;
 using SetupAutoupdateApplication.DownloadiDBLocal;
 using Properties = SetupAutoupdateApplication.Properties;

@@ -12,11 +12,7 @@ using ICSharpCode.SharpZipLib.Zip;
 using ICSharpCode.SharpZipLib.Core;
 using System.Resources;
 
-using ImsSchema;
 using MedCommonLib;
-using MedUpdateService;
-using MTDSN;
-using MTCrypt;
 using SetupAutoupdateApplication.DownloadiDBLive;
 
 namespace ApplicationConfiguration

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace MOSService {
+namespace SetupAutoupdateApplication {
     using System.Web.Services;
     using System.Web.Services.Protocols;
     using System;
@@ -28,11 +28,11 @@ namespace MOSService {
         
         private void OnupdateClientGoLiveDateOperationCompleted(object arg) {
             // When dx is null the outcome, including any error, is dropped without notice.
-            if ((this.dx != null)) {
+            if ((this.updateClientGoLiveDateCompleted != null)) {
                 // Error and Cancelled are passed on rather than thrown, so the receiver must check
                 // both before reading the results.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dx(this, new updateClientGoLiveDateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.updateClientGoLiveDateCompleted(this, new updateClientGoLiveDateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -89,9 +89,9 @@ namespace MOSService {
         
         private void OngetClientGoLiveDateOperationCompleted(object arg) {
             // As in the other completion handlers, nothing is raised when dy is null.
-            if ((this.dy != null)) {
+            if ((this.getClientGoLiveDateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dy(this, new getClientGoLiveDateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClientGoLiveDateCompleted(this, new getClientGoLiveDateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -151,9 +151,9 @@ namespace MOSService {
         private void OncheckVARLoginOperationCompleted(object arg) {
             // The login outcome is lost when dz is null, because the handler raises nothing in
             // that case.
-            if ((this.dz != null)) {
+            if ((this.checkVARLoginCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dz(this, new checkVARLoginCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.checkVARLoginCompleted(this, new checkVARLoginCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -201,9 +201,9 @@ namespace MOSService {
         
         private void OncheckClientStatusOperationCompleted(object arg) {
             // When ea is null the status result and any error are both dropped.
-            if ((this.ea != null)) {
+            if ((this.checkClientStatusCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ea(this, new checkClientStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.checkClientStatusCompleted(this, new checkClientStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

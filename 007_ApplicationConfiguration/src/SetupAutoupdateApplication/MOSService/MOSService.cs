@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace SetupAutoupdateApplication.MOSService {
+namespace SetupAutoupdateApplication {
     using System;
     using System.Web.Services;
     using System.Web.Services.Protocols;

@@ -1,0 +1,6 @@
+namespace MedCommonLib
+{
+    public class NetworkBrowser
+    {
+    }
+}
