@@ -1,5 +1,4 @@
-using System;
-using System.Data.Odbc;
+using MedCommonLib;
 using SolriVex;
 
 namespace MTDSNCrypting
@@ -25,38 +24,40 @@ namespace MTDSNCrypting
         /// </summary>
         public void GrantDBA(string strConnectionString, string strDBVersion)
         {
-            if (strDBVersion.ToLower() == "sybase16")
-            {
-                ExecuteScaller("GRANT ROLE SYS_AUTH_DBA_ROLE TO dba;", strConnectionString);
-            }
-            else
-            {
-                ExecuteScaller("GRANT DBA TO dba;", strConnectionString);
-            }
+            ExecuteScaller(strDBVersion.ToLower() == "sybase16" ? "GRANT ROLE SYS_AUTH_DBA_ROLE TO dba;" : "GRANT DBA TO dba;", strConnectionString);
+        }
+
+        /// <summary>
+        /// Takes back what GrantDBA gave.
+        /// </summary>
+        public void RevokeDBA(string strConnectionString, string strDBVersion)
+        {
+            ExecuteScaller(strDBVersion.ToLower() == "sybase16" ? "REVOKE ROLE SYS_AUTH_DBA_ROLE FROM dba;" : "REVOKE DBA FROM dba;", strConnectionString);
+        }
+
+        /// <summary>
+        /// The statement that authenticates a connection of the product to its SQL Anywhere
+        /// (OEM) databases.
+        /// </summary>
+        public string GetAuthenticateString(string strDBVersion)
+        {
+            return Methods.strAuthenticateConnection;
         }
         #endregion
 
         #region "Execute Scaller"
         /// <summary>
-        /// Runs one statement and returns its first value as text; "" when it fails.
+        /// Runs one statement and returns its first value as text: "" for NULL or no row, null
+        /// when it fails.
         /// </summary>
-        private string ExecuteScaller(string strQuery, string strConnectionString)
+        public string ExecuteScaller(string strQuery, string strConnectionString)
         {
-            try
-            {
-                using (OdbcConnection con = new OdbcConnection(strConnectionString))
-                {
-                    con.Open();
-                    using (OdbcCommand command = new OdbcCommand(strQuery, con))
-                    {
-                        return Convert.ToString(command.ExecuteScalar());
-                    }
-                }
-            }
-            catch (Exception)
-            {
-                return "";
-            }
+            return new DBClass().ExecuteScallar(strQuery, strConnectionString);
+        }
+
+        public string ExecuteScalar(string strQuery, string strConnectionString)
+        {
+            return ExecuteScaller(strQuery, strConnectionString);
         }
         #endregion
     }

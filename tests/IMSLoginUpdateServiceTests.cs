@@ -37,7 +37,7 @@ namespace Tests
             Environment.CurrentDirectory = NewFolder();
             try
             {
-                new clientmaster().clientsMasterUpdate();
+                FormDriver.InProgramDomain("IMSLoginUpdateService.exe", () => new clientmaster().clientsMasterUpdate());
 
                 Assert.Contains("error in clientMasterUpdate::System.Data.SqlClient.SqlException", ReadErrorLog(Environment.CurrentDirectory));
             }

@@ -292,14 +292,14 @@ namespace ApplicationConfiguration
             bool isapplicationexists = false;
             // Clone copies the schema only. Rows are added just for applications that exist, and
             // the original table is replaced at the end.
-            DataTable dtTempAutoUpdateStoreDetails = dtAutoupdateApplication.Clone();
+            DataTable dtTempAutoUpdateStoreDetails = dtApplicationList.Clone();
             Hashtable dynamicHash = new Hashtable();
 
             objCommonFunction.BindDoctorListwithBranezaID(ref dtDBServices, false);
             try
             {
                 FileOperations.LevelWriteLog(Level.Info, "Get application list");
-                foreach (DataRow dr in dtAutoupdateApplication.Rows)
+                foreach (DataRow dr in dtApplicationList.Rows)
                 {
                     isapplicationexists = false;
                     // Indexing [0] assumes each product code appears in dtProduct. A missing code
@@ -517,7 +517,7 @@ namespace ApplicationConfiguration
                 }
                 // Applications whose path was not found are left out of the new table. On an
                 // exception this line is skipped and the old table stays in place.
-                dtAutoupdateApplication = dtTempAutoUpdateStoreDetails;
+                dtApplicationList = dtTempAutoUpdateStoreDetails;
             }
             catch (Exception eventException)
             {
@@ -704,7 +704,7 @@ namespace ApplicationConfiguration
         {
             try
             {
-                DataRow dr = dtAutoupdateApplication.Select("guid='" + strGuid + "'")[0];
+                DataRow dr = dtApplicationList.Select("guid='" + strGuid + "'")[0];
                 dr["productcode"] = strProductCode;
                 dr["imsversion"] = strIMSVersion;
                 DateTime a;
@@ -732,7 +732,7 @@ namespace ApplicationConfiguration
                 dr["downloadlink"] = "";
                 // AcceptChanges marks the edited row as unchanged, so the edits are not tracked as
                 // pending changes.
-                dtAutoupdateApplication.AcceptChanges();
+                dtApplicationList.AcceptChanges();
             }
             catch (Exception downloadException)
             {

@@ -1,5 +1,8 @@
 using System;
+using System.Collections;
 using System.ComponentModel;
+using System.Data;
+using System.Text;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -11,9 +14,83 @@ namespace ApplicationConfiguration
 {
     public partial class frmReplaceLogs : Form
     {
+        // Set by frmSetup before the form is shown; frmSetup clears dtApplicationList right
+        // after construction, so it must exist already.
+        public DataTable dtApplicationList = new DataTable();
+        public DataTable dtBindLiveDatabase;
+        DataTable dtProduct;
+        DataTable dtDBServices = new DataTable();
+        DataTable dtApplicationReplacementLogs;
+        DataTable dtWorkerDownload;
+        DataTable dtTempDetails;
+        DataTable dtCurrentDatabaseInformation;
+        DataRow drApplicationReplacementLogs;
+        DataRow[] drArray;
+        MedCommonLib.CommonFunctions objCommonFunction = new MedCommonLib.CommonFunctions();
+        MedCommonLib.DBClass objDBClass = new MedCommonLib.DBClass();
+        MedCommonLib.ProcessClass objProcessClass = new MedCommonLib.ProcessClass();
+        MedCommonLib.ServiceCommonFunctions objServiceClass = new MedCommonLib.ServiceCommonFunctions();
+        MTDSNCrypting.MTDSNCrypt objCrypt = new MTDSNCrypting.MTDSNCrypt();
+        SetupAutoupdateApplication.MOSService objMOSService = new SetupAutoupdateApplication.MOSService();
+        DGVColumnHeader dgvColumnHeader;
+        ArrayList arrSelected = new ArrayList();
+        ArrayList arrLogFileNames = new ArrayList();
+        StringBuilder sbReplacedFiles = new StringBuilder();
+        StringBuilder sbNotReplacedFiles = new StringBuilder();
+        StringBuilder sbErrorinReplacement = new StringBuilder();
+        StringBuilder sbApplicationPathNotFound = new StringBuilder();
+        string[] strAssociatedIMSDatabase;
+        string[] strAssociatedIMSDatabaseName;
+        string[] strAssociatedDrugDatabase;
+        string strApplicationPath = Application.StartupPath;
+        string strCurrentStep = "update";
+        string strCurrentConnectionString;
+        string strCurrentApplication;
+        string strStatus;
+        string strAuthenticationString;
+        string strBranezaID;
+        string strMacAddress;
+        string strlocalIP;
+        string strSybase16Path;
+        string strSybase12Path;
+        string strSybase9Path;
+        string strDbfile = string.Empty;
+        string strUpdatefilepath = string.Empty;
+        string strCurrentUpdatePath = string.Empty;
+        string strCurrentApplicationPath = string.Empty;
+        string strCurrentBackupPath = string.Empty;
+        string strCurrentDatabaseBackupPath = string.Empty;
+        string strCurrentTableBackupPath = string.Empty;
+        string strUpdateBuildDate = string.Empty;
+        string strUpdateVersionCode = string.Empty;
+        string strApplicationVersion = string.Empty;
+        string strApplicationVersionName = string.Empty;
+        string strIMSVersion = string.Empty;
+        string strIMSVersionName = string.Empty;
+        bool isUpdateAvailable;
+        bool isAllReplaced;
+        bool isExtract;
+        bool isDbChangeExecuted;
+        bool isDbBackpTaken;
+        bool isTableBackpTaken;
+        bool isDrugDbBackpTaken;
+        bool isThreadRunning;
+
         public frmReplaceLogs()
         {
             InitializeComponent();
+        }
+
+        private void frmReplaceLogs_Load(object sender, EventArgs e)
+        {
+        }
+
+        private void btnReplace_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void pbProgress_Click(object sender, EventArgs e)
+        {
         }
 
         public static string BACKUPFOLDERPATH = Application.StartupPath;

@@ -678,6 +678,266 @@ namespace ApplicationConfiguration
             dtBuild = dvTemp.ToTable();
         }
 
+        /// <summary>
+        /// This function builds the data set behind Applist.xml and loads the file when it exists. It also loads the
+        /// product list (Products.xml beside the exe) into dtProduct and binds it to the application list.
+        /// </summary>
+        private void SetSchema()
+        {
+            // cmbApplicationlist reads the product row by position: 8 is productcode, 10 is apptype.
+            dtProduct = new DataTable();
+            dtProduct.ReadXml(Path.Combine(Application.StartupPath, "Products.xml"));
+            cmbApplicationlist.DataSource = dtProduct;
+            cmbApplicationlist.DisplayMember = "applicationname";
+            cmbApplicationlist.ValueMember = "productcode";
+            cmbApplicationlist.SelectedIndex = -1;
+
+            // The schema is always built first, so both tables exist even when the file holds no
+            // rows for one of them. ReadXml then fills the same columns.
+            dsApplicationConfiguration = new DataSet();
+            DataTable dtApplicationList = new DataTable();
+            dtApplicationList.TableName = "tblApplicationList";
+            dtApplicationList.Columns.Add("guid");
+            dtApplicationList.Columns.Add("productcode");
+            dtApplicationList.Columns.Add("applicationname");
+            dtApplicationList.Columns.Add("apptype");
+            dtApplicationList.Columns.Add("apprunningon");
+            dtApplicationList.Columns.Add("isfolder");
+            dtApplicationList.Columns.Add("imsdbdependent");
+            dtApplicationList.Columns.Add("drugdependent");
+            dtApplicationList.Columns.Add("imsdep");
+            dtApplicationList.Columns.Add("machinename");
+            dtApplicationList.Columns.Add("applicationpath");
+            dtApplicationList.Columns.Add("servicename");
+            dtApplicationList.Columns.Add("imsdb");
+            dtApplicationList.Columns.Add("imsenginename");
+            dtApplicationList.Columns.Add("databasename");
+            dtApplicationList.Columns.Add("drugdb");
+            dtApplicationList.Columns.Add("isactive");
+            dtApplicationList.Columns.Add("remotemachineusername");
+            dtApplicationList.Columns.Add("remotemachinepassword");
+            dtApplicationList.Columns.Add("remotedomainname");
+            dtApplicationList.Columns.Add("is64bit");
+            // Filled by the update run (frmReplaceLogs) on its copy of the table.
+            dtApplicationList.Columns.Add("imsversion");
+            dtApplicationList.Columns.Add("imsdate");
+            dtApplicationList.Columns.Add("applicationbuilddate");
+            dtApplicationList.Columns.Add("applicationversion");
+            dtApplicationList.Columns.Add("downloadlink");
+            dsApplicationConfiguration.Tables.Add(dtApplicationList);
+
+            dtConfigurationList = new DataTable();
+            dtConfigurationList.TableName = "tblConfigurationList";
+            dtConfigurationList.Columns.Add("emailaddress");
+            dtConfigurationList.Columns.Add("timeforupdation");
+            dsApplicationConfiguration.Tables.Add(dtConfigurationList);
+
+            if (File.Exists(strAppXMLPath))
+            {
+                dsApplicationConfiguration.ReadXml(strAppXMLPath);
+            }
+        }
+
+        /// <summary>
+        /// This function shows the configured applications in the grid and the stored e-mail address and update time.
+        /// </summary>
+        private void FillGridApplist()
+        {
+            // The columns are cleared too, so the check box column added by DesignGridView is not
+            // added twice when the grid is filled again.
+            datagridApplist.DataSource = null;
+            datagridApplist.Columns.Clear();
+            // The order of these columns is the order DesignGridView names them in (1 to 14).
+            datagridApplist.DataSource = dsApplicationConfiguration.Tables["tblApplicationList"].DefaultView.ToTable(false, "applicationname", "machinename", "applicationpath", "servicename", "imsdb", "drugdb", "isactive",
+                "imsdbdependent", "drugdependent", "apprunningon", "remotemachineusername", "remotemachinepassword", "remotedomainname", "guid");
+
+            if (dsApplicationConfiguration.Tables["tblConfigurationList"].Rows.Count > 0)
+            {
+                txtEmail.Text = Convert.ToString(dsApplicationConfiguration.Tables["tblConfigurationList"].Rows[0]["emailaddress"]);
+                txtTime.Text = Convert.ToString(dsApplicationConfiguration.Tables["tblConfigurationList"].Rows[0]["timeforupdation"]);
+            }
+        }
+
+        /// <summary>
+        /// Styles the application grid after FillGridApplist bound it. A check box column is inserted at 0, so column 1
+        /// (application name) is the row id kept in arrSelected and column 14 is the guid.
+        /// </summary>
+        private void DesignGridView()
+        {
+            DataGridViewCheckBoxColumn oDGVColumn = new DataGridViewCheckBoxColumn();
+            datagridApplist.Columns.Insert(0, oDGVColumn);
+
+            dgvAppColumnHeader = new DGVColumnHeader();
+            datagridApplist.Columns[0].HeaderCell = dgvAppColumnHeader;
+            datagridApplist.Columns[0].Resizable = DataGridViewTriState.False;
+            datagridApplist.Columns[0].HeaderText = "";
+            datagridApplist.Columns[0].Width = 50;
+            datagridApplist.Columns[0].SortMode = DataGridViewColumnSortMode.NotSortable;
+
+            string[] strColumnNames = new string[] { "", "colappname", "colmachinename", "colapppath", "colservicename", "colimsdatabase", "coldrugdatabase", "colactive",
+                "colimsdbdependent", "coldrugdept", "colapprunningon", "colremotemachineusername", "colremotemachinepassword", "colremotedomainname", "colguid" };
+            string[] strHeaderTexts = new string[] { "", "Application Name", "Machine Name", "Application Path", "Windows Service", "IMS Database", "Drug Database", "Active",
+                "", "", "", "User Name", "", "Domain", "" };
+            for (int iIndex = 1; iIndex < strColumnNames.Length; iIndex++)
+            {
+                datagridApplist.Columns[iIndex].Name = strColumnNames[iIndex];
+                datagridApplist.Columns[iIndex].HeaderText = strHeaderTexts[iIndex];
+                // Columns without a caption only carry values for editing and the buttons.
+                datagridApplist.Columns[iIndex].Visible = strHeaderTexts[iIndex] != "";
+            }
+        }
+
+        /// <summary>
+        /// This function fills the machine list (this machine first, then the other computers of the network) and the
+        /// Windows services of this machine with their status.
+        /// </summary>
+        private void FillComputerName()
+        {
+            cmbMachineList.Items.Clear();
+            cmbMachineList.Items.Add(Environment.MachineName);
+            foreach (string strComputer in objNetworkComputer.getNetworkComputers())
+            {
+                if (strComputer.ToUpper() != Environment.MachineName.ToUpper())
+                {
+                    cmbMachineList.Items.Add(strComputer);
+                }
+            }
+            cmbMachineList.SelectedIndex = 0;
+
+            // Column 1 is the status shown by cmbWIndowsService_SelectedIndexChanged.
+            DataTable dtWindowsService = new DataTable();
+            dtWindowsService.Columns.Add("ServiceName");
+            dtWindowsService.Columns.Add("Status");
+            foreach (System.ServiceProcess.ServiceController objService in System.ServiceProcess.ServiceController.GetServices())
+            {
+                dtWindowsService.Rows.Add(objService.ServiceName, objService.Status.ToString());
+            }
+            cmbWIndowsService.DataSource = dtWindowsService;
+            cmbWIndowsService.DisplayMember = "ServiceName";
+            cmbWIndowsService.ValueMember = "ServiceName";
+            cmbWIndowsService.SelectedIndex = -1;
+        }
+
+        /// <summary>
+        /// This function clears the application editors and ends any edit of a grid row.
+        /// </summary>
+        private void ClearControls()
+        {
+            strCurrGuid = "";
+            strCurrIMSDb = "";
+            strCurrDrugDB = "";
+            strCurrMachineName = "";
+            strRemoteMachineName = "";
+            bisFolder = false;
+            cmbApplicationlist.SelectedIndex = -1;
+            cmbWIndowsService.SelectedIndex = -1;
+            lstDBService.ClearSelected();
+            txtAppPath.Text = "";
+            chkActive.Checked = true;
+            txtUserName.Text = "";
+            txtPassword.Text = "";
+            txtDomain.Text = "";
+            chkFetchDomainName.Checked = false;
+        }
+
+        /// <summary>
+        /// This function reloads the database list, so the grid shows the stored registrations with no row ticked.
+        /// </summary>
+        private void ClearDatabaseControls()
+        {
+            GetDatabaseList();
+            DesignDBGridView();
+        }
+
+        /// <summary>
+        /// This function adds the application set in the editors to Applist.xml, or updates the row being edited
+        /// (strCurrGuid), together with the e-mail address and update time, and refreshes the grid.
+        /// </summary>
+        /// <param name="strProcessorArchitecture">"32" or "64" for this machine, PROCESSOR_ARCHITECTURE of a remote one.</param>
+        private void AddEditApplicationList(string strProcessorArchitecture)
+        {
+            DataTable dtApplicationList = dsApplicationConfiguration.Tables["tblApplicationList"];
+            DataRow drProduct = ((DataRowView)cmbApplicationlist.SelectedItem).Row;
+            DataRow[] drExistRow = dtApplicationList.Select("guid='" + strCurrGuid.Replace("'", "''") + "'");
+            DataRow drApp;
+            List<string> lstIMSDb = new List<string>();
+            List<string> lstIMSEngineName = new List<string>();
+            List<string> lstIMSDBName = new List<string>();
+            List<string> lstDrugDb = new List<string>();
+
+            // Split as in btnAddNewRow_Click: an engine with "drug" in its name is a drug database.
+            // The IMS engine and database name lists are parallel.
+            foreach (int iItemSelected in lstDBService.SelectedIndices)
+            {
+                DataRow drDatabase = ((DataRowView)lstDBService.Items[iItemSelected]).Row;
+                if (!drDatabase.ItemArray[2].ToString().ToLower().Contains("drug"))
+                {
+                    lstIMSDb.Add(Convert.ToString(drDatabase["DBList"]));
+                    lstIMSEngineName.Add(Convert.ToString(drDatabase["EngineName"]));
+                    lstIMSDBName.Add(Convert.ToString(drDatabase["DBName"]));
+                }
+                else
+                {
+                    lstDrugDb.Add(Convert.ToString(drDatabase["DBList"]));
+                }
+            }
+
+            if (drExistRow.Length > 0)
+            {
+                drApp = drExistRow[0];
+            }
+            else
+            {
+                drApp = dtApplicationList.NewRow();
+                drApp["guid"] = System.Guid.NewGuid().ToString();
+            }
+            drApp["productcode"] = drProduct["productcode"];
+            drApp["applicationname"] = drProduct["applicationname"];
+            drApp["apptype"] = drProduct["apptype"];
+            drApp["apprunningon"] = drProduct["apprunningon"];
+            drApp["isfolder"] = drProduct["isfolder"];
+            drApp["imsdbdependent"] = drProduct["imsdbdependent"];
+            drApp["drugdependent"] = drProduct["drugdependent"];
+            drApp["imsdep"] = drProduct["imsdep"];
+            drApp["machinename"] = strCurrMachineName;
+            drApp["applicationpath"] = txtAppPath.Text;
+            drApp["servicename"] = cmbWIndowsService.Text;
+            // imsdb and drugdb hold the list texts, which the edit selects again by FindStringExact.
+            drApp["imsdb"] = string.Join(",", lstIMSDb.ToArray());
+            drApp["imsenginename"] = string.Join(",", lstIMSEngineName.ToArray());
+            drApp["databasename"] = string.Join(",", lstIMSDBName.ToArray());
+            drApp["drugdb"] = string.Join(",", lstDrugDb.ToArray());
+            drApp["isactive"] = chkActive.Checked;
+            drApp["remotemachineusername"] = txtUserName.Text;
+            // Stored Base64, read back with Decode64BitString.
+            drApp["remotemachinepassword"] = Convert.ToBase64String(Encoding.ASCII.GetBytes(txtPassword.Text));
+            drApp["remotedomainname"] = txtDomain.Text;
+            // A remote machine gives e.g. "AMD64" or "x86".
+            drApp["is64bit"] = strProcessorArchitecture.Contains("64");
+            if (drExistRow.Length == 0)
+            {
+                dtApplicationList.Rows.Add(drApp);
+            }
+
+            if (dsApplicationConfiguration.Tables["tblConfigurationList"].Rows.Count > 0)
+            {
+                dsApplicationConfiguration.Tables["tblConfigurationList"].Rows[0]["emailaddress"] = txtEmail.Text;
+                dsApplicationConfiguration.Tables["tblConfigurationList"].Rows[0]["timeforupdation"] = txtTime.Text;
+            }
+            else
+            {
+                DataRow dr = dsApplicationConfiguration.Tables["tblConfigurationList"].NewRow();
+                dr["emailaddress"] = txtEmail.Text;
+                dr["timeforupdation"] = txtTime.Text;
+                dsApplicationConfiguration.Tables["tblConfigurationList"].Rows.Add(dr);
+            }
+
+            dsApplicationConfiguration.WriteXml(strAppXMLPath);
+            FillGridApplist();
+            DesignGridView();
+            ClearControls();
+        }
+
         #endregion
     }
 }

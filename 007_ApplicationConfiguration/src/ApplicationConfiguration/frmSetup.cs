@@ -45,6 +45,14 @@ namespace ApplicationConfiguration
         string strSybaseBinPath = string.Empty;
         string strRemoteMachineName = string.Empty;
         bool isThreadRunning = false;
+        DataTable dtProduct = new DataTable();
+        DataTable dtVersion = new DataTable();
+        DataTable dtBuild = new DataTable();
+        // Stays null until GetDatabaseList builds its schema on the first load.
+        DataTable dtRegisteredDatabase = null;
+        string[] strSplitVersion;
+        DGVColumnHeader dgvColumnHeader;
+        DGVColumnHeader dgvAppColumnHeader;
 
         public frmSetup()
         {

@@ -34,6 +34,8 @@ namespace SetupAutoupdateApplication {
         
         private uploadDoctorListCompletedEventHandler er;
         
+        private getScheduleCompletedEventHandler es;
+        
         private submitStatusCompletedEventHandler et;
         
         private saveEMCUpdateDetailsCompletedEventHandler eu;

@@ -1,0 +1,91 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace Tests
+{
+    /// <summary>
+    /// Runs the 007 program the way its README starts it (Program.Main on its own thread, under
+    /// the test run's X display) and works its windows from the test thread.
+    /// </summary>
+    static class FormDriver
+    {
+        /// <summary>
+        /// Runs the body in a new application domain that has the program's config file, as the
+        /// program would have it; what the body throws comes back to the test.
+        /// </summary>
+        public static void InProgramDomain(string strExeName, CrossAppDomainDelegate body)
+        {
+            string strBinPath = Path.GetDirectoryName(typeof(FormDriver).Assembly.Location);
+            AppDomain domain = AppDomain.CreateDomain(strExeName, null, new AppDomainSetup { ApplicationBase = strBinPath, ConfigurationFile = Path.Combine(strBinPath, strExeName + ".config") });
+            try
+            {
+                domain.DoCallBack(body);
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        public static Thread StartProgram()
+        {
+            Thread thread = new Thread(() => typeof(ApplicationConfiguration.frmSetup).Assembly.EntryPoint.Invoke(null, null));
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            return thread;
+        }
+
+        public static T WaitFor<T>(Func<T> find, int iSeconds = 60) where T : class
+        {
+            for (int i = 0; i < iSeconds * 10; i++)
+            {
+                T result = find();
+                if (result != null)
+                {
+                    return result;
+                }
+                Thread.Sleep(100);
+            }
+            throw new TimeoutException("Waited in vain for " + typeof(T).Name);
+        }
+
+        public static TForm OpenForm<TForm>() where TForm : Form
+        {
+            return WaitFor(() => Application.OpenForms.OfType<TForm>().FirstOrDefault());
+        }
+
+        /// <summary>
+        /// Answers the message box that is open (waiting for one) and returns its text.
+        /// </summary>
+        public static string Answer(DialogResult result)
+        {
+            Form messageBox = WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"));
+            string strText = (string)messageBox.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(messageBox);
+            messageBox.Invoke((Action)(() => messageBox.DialogResult = result));
+            return strText;
+        }
+
+        /// <summary>
+        /// Runs the action on the window's thread without waiting, as a click would (it may open
+        /// a message box).
+        /// </summary>
+        public static void Post(Control control, Action action)
+        {
+            control.BeginInvoke(action);
+        }
+
+        public static object Field(object form, string strName)
+        {
+            return form.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        public static void Call(object form, string strMethod, params object[] args)
+        {
+            form.GetType().GetMethod(strMethod, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
+        }
+    }
+}
