@@ -17,7 +17,7 @@ namespace Tests
                 Thread program = FormDriver.StartProgram();
                 frmSetup form = FormDriver.OpenForm<frmSetup>();
 
-                Assert.Equal("Please check whether Sybase is installed on the system or not.", FormDriver.Answer(DialogResult.OK));
+                FormDriver.WaitFor(() => (bool)FormDriver.Field(form, "bIsLoaded") ? form : null);
                 TabControl tbContent = (TabControl)FormDriver.Field(form, "tbContent");
                 Assert.Equal(2, tbContent.TabPages.Count);
                 Assert.False(((System.Windows.Forms.Timer)FormDriver.Field(form, "tmrLoadScreen")).Enabled);

@@ -31,9 +31,12 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// Starts the program (its Main, as the exe's start) and returns its thread.
+        /// </summary>
         public static Thread StartProgram()
         {
-            Thread thread = new Thread(() => typeof(ApplicationConfiguration.frmSetup).Assembly.EntryPoint.Invoke(null, null));
+            Thread thread = new Thread(() => AppDomain.CurrentDomain.ExecuteAssembly(typeof(ApplicationConfiguration.frmSetup).Assembly.Location));
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             return thread;
