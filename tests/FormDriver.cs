@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -23,7 +24,12 @@ namespace Tests
             AppDomain domain = AppDomain.CreateDomain(strExeName, null, new AppDomainSetup { ApplicationBase = strBinPath, ConfigurationFile = Path.Combine(strBinPath, strExeName + ".config") });
             try
             {
-                domain.DoCallBack(body);
+                domain.SetData("body", body);
+                domain.DoCallBack(RunBody);
+                if (domain.GetData("failure") != null)
+                {
+                    throw new Exception((string)domain.GetData("failure"));
+                }
             }
             finally
             {
@@ -31,15 +37,44 @@ namespace Tests
             }
         }
 
+        private static void RunBody()
+        {
+            try
+            {
+                ((CrossAppDomainDelegate)AppDomain.CurrentDomain.GetData("body"))();
+            }
+            catch (Exception ex)
+            {
+                AppDomain.CurrentDomain.SetData("failure", ex.ToString());
+                // The program is ended, so that its domain can be unloaded.
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    form.BeginInvoke((Action)Application.ExitThread);
+                }
+                if (program != null && !program.Join(10000))
+                {
+                    program.Abort();
+                }
+            }
+        }
+
+        private static Thread program;
+        private static readonly System.Collections.Generic.List<Form> answered = new System.Collections.Generic.List<Form>();
+        private static Exception uiException;
+
         /// <summary>
         /// Starts the program (its Main, as the exe's start) and returns its thread.
         /// </summary>
         public static Thread StartProgram()
         {
-            Thread thread = new Thread(() => AppDomain.CurrentDomain.ExecuteAssembly(typeof(ApplicationConfiguration.frmSetup).Assembly.Location));
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            return thread;
+            // An exception on the program's thread is kept for the test's message instead of
+            // opening the exception dialog.
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+            Application.ThreadException += (sender, e) => uiException = e.Exception;
+            program = new Thread(() => AppDomain.CurrentDomain.ExecuteAssembly(typeof(ApplicationConfiguration.frmSetup).Assembly.Location));
+            program.SetApartmentState(ApartmentState.STA);
+            program.Start();
+            return program;
         }
 
         public static T WaitFor<T>(Func<T> find, int iSeconds = 60) where T : class
@@ -53,7 +88,7 @@ namespace Tests
                 }
                 Thread.Sleep(100);
             }
-            throw new TimeoutException("Waited in vain for " + typeof(T).Name);
+            throw new TimeoutException("Waited in vain for " + typeof(T).Name + (uiException != null ? "; the program threw " + uiException : ""));
         }
 
         public static TForm OpenForm<TForm>() where TForm : Form
@@ -66,7 +101,8 @@ namespace Tests
         /// </summary>
         public static string Answer(DialogResult result)
         {
-            Form messageBox = WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"));
+            Form messageBox = WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible && !answered.Contains(f)));
+            answered.Add(messageBox);
             string strText = (string)messageBox.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(messageBox);
             messageBox.Invoke((Action)(() => messageBox.DialogResult = result));
             return strText;

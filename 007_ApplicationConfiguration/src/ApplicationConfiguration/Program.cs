@@ -46,7 +46,7 @@ namespace ApplicationConfiguration
             string strResult = objDBClass.ExecuteScallar(strQuery, strConnectionString);
             if (strResult == null)
             {
-                WriteLog("Error while executing: " + strQuery, strLogFor);
+                WriteLog("Error from ExecuteScallar, see the application log.", strLogFor);
             }
             return strResult;
         }

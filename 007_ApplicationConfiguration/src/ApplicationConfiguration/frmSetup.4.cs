@@ -374,9 +374,9 @@ namespace ApplicationConfiguration
                     strPortNumber = objDBClass.GenerateConnectionString("IMS", Convert.ToString(drApp.Cells["EngineName"].Value), Convert.ToString(drApp.Cells["DBName"].Value), Convert.ToString(drApp.Cells["DriverName"].Value));
 
                     string strServer = "";
-                    // Here the password is built from the stored parameter 23 value with "idba_"
-                    // prefixed.
-                    string strRetpass = "idba_" + Program.ExecuteScallar("select char_value from updater_parameters where parameter_id='23'", strPortNumber, "");
+                    // Here the password is built from the stored parameter 23 value, decrypted as
+                    // on registration, with "idba_" prefixed.
+                    string strRetpass = "idba_" + Program.DecryptRJ256(Program.sKy, Program.sIV, Program.ExecuteScallar("select char_value from updater_parameters where parameter_id='23'", strPortNumber, "")).Trim('\0');
                     strServer = "DSN=IMS; ENG=" + Convert.ToString(drApp.Cells["EngineName"].Value) + ";DBN=" + Convert.ToString(drApp.Cells["DBName"].Value) + "; uid=idba; pwd=" + strRetpass + ";";
 
                     // Only an active row (status=1) that matches the ID, engine, service, machine

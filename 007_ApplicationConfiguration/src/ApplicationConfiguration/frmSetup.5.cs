@@ -88,10 +88,10 @@ namespace ApplicationConfiguration
                     if (Convert.ToString(row.Cells[0].Value).ToLower() == "true")
                     {
                         strConnectionurlIMS = objDBClass.GenerateConnectionString("IMS", Convert.ToString(row.Cells["EngineName"].Value), Convert.ToString(row.Cells["DBName"].Value), Convert.ToString(row.Cells["DriverName"].Value));
-                        // Reads the password suffix from updater_parameters through the "IMS"
-                        // connection string. The resulting idba password is "idba_" followed by
-                        // that value.
-                        strPwd = "idba_" + Program.ExecuteScallar("select char_value from updater_parameters where parameter_id='23'", strConnectionurlIMS, "");
+                        // Reads the encrypted password suffix from updater_parameters through the
+                        // "IMS" connection string. The resulting idba password is "idba_" followed
+                        // by the decrypted value, as on registration.
+                        strPwd = "idba_" + Program.DecryptRJ256(Program.sKy, Program.sIV, Program.ExecuteScallar("select char_value from updater_parameters where parameter_id='23'", strConnectionurlIMS, "")).Trim('\0');
                         strConnectionurl = "DSN=IMS; ENG=" + Convert.ToString(row.Cells["EngineName"].Value) + ";DBN=" + Convert.ToString(row.Cells["DBName"].Value) + "; uid=idba; pwd=" + strPwd + ";";
                         
                         // Single quotes are doubled so a quote in the port or engine name stays
