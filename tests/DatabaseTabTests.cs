@@ -182,6 +182,10 @@ namespace Tests
                 Assert.Equal(" SQL Anywhere - ims16 database service(s) successfully un-registered.", FormDriver.Answer(DialogResult.OK));
                 DBList("<Registered>False</Registered>");
                 Assert.Equal("0", Scalar("select count(*) from databaseinformation where status=1 and BranezaID='10044'"));
+                // The vendor dropped it: another machine now gets the Braneza id.
+                string strOtherKey = Program.GetTagContent(Registration(OTHERMACHINE), "<key>", "</key>", false);
+                Unregister(strOtherKey);
+                Assert.NotEqual("", strOtherKey);
 
                 Logout();
             });
