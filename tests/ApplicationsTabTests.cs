@@ -1,0 +1,166 @@
+using System;
+using System.Data.Odbc;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using ApplicationConfiguration;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// frmSetup's applications tab, with the stand-in database holding one live database.
+    /// </summary>
+    [Collection("Current directory")]
+    public class ApplicationsTabTests
+    {
+        private static frmSetup form;
+        private static Thread program;
+
+        private static void Scalar(string strQuery)
+        {
+            using (OdbcConnection con = new OdbcConnection("DSN=IMS; uid=dba; pwd=sql;"))
+            using (OdbcCommand command = new OdbcCommand(strQuery, con))
+            {
+                con.Open();
+                command.ExecuteNonQuery();
+            }
+        }
+
+        private static T Control<T>(string strName)
+        {
+            return (T)FormDriver.Field(form, strName);
+        }
+
+        private static string AppList()
+        {
+            string strPath = Path.Combine(Application.StartupPath, "Applist.xml");
+            return File.Exists(strPath) ? File.ReadAllText(strPath) : "";
+        }
+
+        /// <summary>
+        /// Starts the program with no applications configured and the stand-in's database live.
+        /// </summary>
+        private static void Load()
+        {
+            File.Delete(Path.Combine(Application.StartupPath, "Applist.xml"));
+            File.Delete(Path.Combine(Application.StartupPath, "DBlist.xml"));
+            Scalar("delete from idba.databaseinformation");
+            Scalar("insert into idba.databaseinformation (EngineName, MachineName, MacID, ServiceName, IsLive, creadteddate, BranezaID, Status, uniquekey, PortNumber) values ('ims16', 'vm', '', 'SQL Anywhere - ims16', 1, now(), '10044', 1, 'k1', '2638')");
+            program = FormDriver.StartProgram();
+            form = FormDriver.OpenForm<frmSetup>();
+            FormDriver.WaitFor(() => (bool)FormDriver.Field(form, "bIsLoaded") ? form : null);
+        }
+
+        private static void Close()
+        {
+            FormDriver.Post(form, () => FormDriver.Call(form, "CloseApplication"));
+            Assert.True(program.Join(20000));
+        }
+
+        /// <summary>
+        /// Fills the editors for the file application on this machine and clicks Add.
+        /// </summary>
+        private static void Add(string strPath, string strEmail = "it@clinic.example", string strTime = "10:30", int iApplication = 1)
+        {
+            FormDriver.Post(form, () =>
+            {
+                Control<ComboBox>("cmbApplicationlist").SelectedIndex = iApplication;
+                Control<ComboBox>("cmbMachineList").SelectedIndex = 0;
+                Control<TextBox>("txtAppPath").Text = strPath;
+                Control<ListBox>("lstDBService").SetSelected(0, true);
+                Control<TextBox>("txtEmail").Text = strEmail;
+                Control<MaskedTextBox>("txtTime").Text = strTime;
+                Control<TextBox>("txtDomain").Text = "WORKGROUP";
+                FormDriver.Call(form, "btnAddNewRow_Click", form, EventArgs.Empty);
+            });
+        }
+
+        [Fact]
+        public void AddPutsTheApplicationInTheGridAndTheFile()
+        {
+            FormDriver.InProgramDomain("ApplicationConfiguration.exe", () =>
+            {
+                Load();
+                string strPath = Path.Combine(Path.GetTempPath(), "ReportScheduler.exe");
+                File.WriteAllText(strPath, "");
+                Add(strPath);
+                FormDriver.WaitFor(() => AppList().Contains(strPath) ? "" : null, 30);
+                Assert.Equal(1, (int)form.Invoke((Func<int>)(() => Control<DataGridView>("datagridApplist").RowCount)));
+                Assert.Contains("<applicationname>IMS Report Scheduler</applicationname>", AppList());
+                Assert.Contains("<emailaddress>it@clinic.example</emailaddress>", AppList());
+                Close();
+            });
+        }
+
+        [Fact]
+        public void AddShowsTheCodesMessageForEachMissingOrWrongFieldAndRefusesAPathAlreadyConfigured()
+        {
+            FormDriver.InProgramDomain("ApplicationConfiguration.exe", () =>
+            {
+                Load();
+                string strPath = Path.Combine(Path.GetTempPath(), "ReportScheduler.exe");
+                File.WriteAllText(strPath, "");
+                Add(strPath, "");
+                Assert.Equal("Please set primary email address. To change default email address drag it on first column", FormDriver.Answer(DialogResult.OK));
+                Add(strPath, "not-an-address");
+                Assert.Equal("Please enter valid email address", FormDriver.Answer(DialogResult.OK));
+                Add(strPath, strTime: "99:99");
+                Assert.Equal("Please enter valid time", FormDriver.Answer(DialogResult.OK));
+                Add("");
+                Assert.Equal("Please select application path", FormDriver.Answer(DialogResult.OK));
+                Add(strPath, iApplication: 3);
+                Assert.Equal("Please select windows service nameIMS Interface Service", FormDriver.Answer(DialogResult.OK));
+
+                Add(strPath);
+                FormDriver.WaitFor(() => AppList().Contains(strPath) ? "" : null, 30);
+                Add(strPath);
+                Assert.Equal("Application path already configured for {0}", FormDriver.Answer(DialogResult.OK));
+                Close();
+            });
+        }
+
+        [Fact]
+        public void InactiveAndActiveChangeTheTickedRowsInTheGridAndTheFile()
+        {
+            FormDriver.InProgramDomain("ApplicationConfiguration.exe", () =>
+            {
+                Load();
+                string strPath = Path.Combine(Path.GetTempPath(), "ReportScheduler.exe");
+                File.WriteAllText(strPath, "");
+                Add(strPath);
+                FormDriver.WaitFor(() => AppList().Contains(strPath) ? "" : null, 30);
+
+                DataGridView grid = Control<DataGridView>("datagridApplist");
+                FormDriver.Post(form, () => { grid.Rows[0].Cells[0].Value = true; FormDriver.Call(form, "btnInactive_Click", form, EventArgs.Empty); });
+                FormDriver.WaitFor(() => AppList().Contains("<isactive>False</isactive>") ? "" : null, 30);
+                FormDriver.Post(form, () => { grid.Rows[0].Cells[0].Value = true; FormDriver.Call(form, "btnActive_Click", form, EventArgs.Empty); });
+                FormDriver.WaitFor(() => AppList().Contains("<isactive>True</isactive>") ? "" : null, 30);
+                Assert.Equal("True", (string)form.Invoke((Func<string>)(() => Convert.ToString(grid.Rows[0].Cells["colactive"].Value))));
+                Close();
+            });
+        }
+
+        [Fact]
+        public void SaveTimingStoresAValidEmailAndTimeAndRefusesAnInvalidOne()
+        {
+            FormDriver.InProgramDomain("ApplicationConfiguration.exe", () =>
+            {
+                Load();
+                string strPath = Path.Combine(Path.GetTempPath(), "ReportScheduler.exe");
+                File.WriteAllText(strPath, "");
+                Add(strPath);
+                FormDriver.WaitFor(() => AppList().Contains(strPath) ? "" : null, 30);
+
+                FormDriver.Post(form, () => { Control<MaskedTextBox>("txtTime").Text = "25:99"; FormDriver.Call(form, "btnSaveTiming_Click", form, EventArgs.Empty); });
+                Assert.Equal("Please enter valid time", FormDriver.Answer(DialogResult.OK));
+                FormDriver.Post(form, () => { Control<MaskedTextBox>("txtTime").Text = "06:45"; Control<TextBox>("txtEmail").Text = "desk@clinic.example"; FormDriver.Call(form, "btnSaveTiming_Click", form, EventArgs.Empty); });
+                Assert.Equal("Specified time and email id are saved successfully.", FormDriver.Answer(DialogResult.OK));
+                Assert.Contains("<emailaddress>desk@clinic.example</emailaddress>", AppList());
+                Assert.Contains("<timeforupdation>06:45</timeforupdation>", AppList());
+                Close();
+            });
+        }
+    }
+}
