@@ -162,5 +162,127 @@ namespace Tests
                 Close();
             });
         }
+
+        [Fact]
+        public void EditSavesTheChangedRowAndTheButtonSaysAddAgain()
+        {
+            FormDriver.InProgramDomain("ApplicationConfiguration.exe", () =>
+            {
+                Load();
+                string strPath = Path.Combine(Path.GetTempPath(), "ReportScheduler.exe");
+                string strNewPath = Path.Combine(Path.GetTempPath(), "ReportScheduler2.exe");
+                File.WriteAllText(strPath, "");
+                File.WriteAllText(strNewPath, "");
+                Add(strPath);
+                FormDriver.WaitFor(() => AppList().Contains(strPath) ? "" : null, 30);
+
+                Button btnAddNewRow = Control<Button>("btnAddNewRow");
+                form.Invoke((Action)(() => FormDriver.Call(form, "datagridApplist_CellContentDoubleClick", form, new DataGridViewCellEventArgs(1, 0))));
+                Assert.Equal("Save", (string)form.Invoke((Func<string>)(() => btnAddNewRow.Text)));
+                Assert.Equal(strPath, (string)form.Invoke((Func<string>)(() => Control<TextBox>("txtAppPath").Text)));
+                FormDriver.Post(form, () => { Control<TextBox>("txtAppPath").Text = strNewPath; FormDriver.Call(form, "btnAddNewRow_Click", form, EventArgs.Empty); });
+                FormDriver.WaitFor(() => AppList().Contains(strNewPath) ? "" : null, 30);
+                Assert.DoesNotContain("<applicationpath>" + strPath + "</applicationpath>", AppList());
+                Assert.Equal("Add", (string)form.Invoke((Func<string>)(() => btnAddNewRow.Text)));
+                Assert.Equal(1, (int)form.Invoke((Func<int>)(() => Control<DataGridView>("datagridApplist").RowCount)));
+                Close();
+            });
+        }
+
+        [Fact]
+        public void RefreshReadsTheFileAgainAndClearEmptiesTheEditors()
+        {
+            FormDriver.InProgramDomain("ApplicationConfiguration.exe", () =>
+            {
+                Load();
+                string strPath = Path.Combine(Path.GetTempPath(), "ReportScheduler.exe");
+                File.WriteAllText(strPath, "");
+                Add(strPath);
+                FormDriver.WaitFor(() => AppList().Contains(strPath) ? "" : null, 30);
+
+                form.Invoke((Action)(() =>
+                {
+                    FormDriver.Call(form, "btnRefreshAppList_Click", form, EventArgs.Empty);
+                    Control<TextBox>("txtAppPath").Text = strPath;
+                    FormDriver.Call(form, "btnClear_Click", form, EventArgs.Empty);
+                }));
+                Assert.Equal(1, (int)form.Invoke((Func<int>)(() => Control<DataGridView>("datagridApplist").RowCount)));
+                Assert.Equal("", (string)form.Invoke((Func<string>)(() => Control<TextBox>("txtAppPath").Text)));
+                Close();
+            });
+        }
+
+        [Fact]
+        public void ClosingTheWindowAsksSavesEmailAndTimeAndExits()
+        {
+            FormDriver.InProgramDomain("ApplicationConfiguration.exe", () =>
+            {
+                Load();
+                string strPath = Path.Combine(Path.GetTempPath(), "ReportScheduler.exe");
+                File.WriteAllText(strPath, "");
+                Add(strPath);
+                FormDriver.WaitFor(() => AppList().Contains(strPath) ? "" : null, 30);
+
+                FormDriver.Post(form, () => { Control<TextBox>("txtEmail").Text = "night@clinic.example"; form.Close(); });
+                Assert.Equal("Are you sure you want to exit Configuration setup?", FormDriver.Answer(DialogResult.Yes));
+                Assert.True(program.Join(20000));
+                Assert.Contains("<emailaddress>night@clinic.example</emailaddress>", AppList());
+            });
+        }
+
+        [Fact]
+        public void AnotherMachineNeedsItsUserAndPasswordAndItsRunAsCheckEndsInTheCodesMessage()
+        {
+            FormDriver.InProgramDomain("ApplicationConfiguration.exe", () =>
+            {
+                Load();
+                string strPath = Path.Combine(Path.GetTempPath(), "ReportScheduler.exe");
+                File.WriteAllText(strPath, "");
+                ComboBox cmbMachineList = Control<ComboBox>("cmbMachineList");
+                Action<string, string> addRemote = (strUser, strPassword) => FormDriver.Post(form, () =>
+                {
+                    Control<ComboBox>("cmbApplicationlist").SelectedIndex = 1;
+                    if (cmbMachineList.Items.Count == 1)
+                    {
+                        cmbMachineList.Items.Add("OTHER-PC");
+                    }
+                    cmbMachineList.SelectedIndex = 1;
+                    Control<TextBox>("txtAppPath").Text = strPath;
+                    Control<ListBox>("lstDBService").SetSelected(0, true);
+                    Control<TextBox>("txtEmail").Text = "it@clinic.example";
+                    Control<MaskedTextBox>("txtTime").Text = "10:30";
+                    Control<TextBox>("txtDomain").Text = "WORKGROUP";
+                    Control<TextBox>("txtUserName").Text = strUser;
+                    Control<TextBox>("txtPassword").Text = strPassword;
+                    FormDriver.Call(form, "btnAddNewRow_Click", form, EventArgs.Empty);
+                });
+                addRemote("", "");
+                Assert.Equal("Please enter username", FormDriver.Answer(DialogResult.OK));
+                addRemote("frontdesk", "");
+                Assert.Equal("Please enter password", FormDriver.Answer(DialogResult.OK));
+                addRemote("frontdesk", "secret");
+                Assert.StartsWith("An error occured while getting operating system information", FormDriver.Answer(DialogResult.OK));
+                Assert.DoesNotContain(strPath, AppList());
+                Close();
+            });
+        }
+
+        [Fact]
+        public void TheWebsiteAndHelpLinksWithoutInternetExplorerEndInTheCodesLog()
+        {
+            FormDriver.InProgramDomain("ApplicationConfiguration.exe", () =>
+            {
+                Load();
+                string strLog = Path.Combine(Application.StartupPath, "ServiceLog(s)", string.Format("{0:MMM-yyyy}", DateTime.Now), string.Format("{0:MM-dd-yyyy}", DateTime.Now) + ".txt");
+                long lLength = File.Exists(strLog) ? new FileInfo(strLog).Length : 0;
+                form.Invoke((Action)(() =>
+                {
+                    FormDriver.Call(form, "lblwebsite_LinkClicked", form, null);
+                    FormDriver.Call(form, "lnkHelp_Click_1", form, EventArgs.Empty);
+                }));
+                FormDriver.WaitFor(() => File.Exists(strLog) && new FileInfo(strLog).Length > lLength ? "" : null, 30);
+                Close();
+            });
+        }
     }
 }

@@ -19,7 +19,7 @@ namespace SolriVex
            ///// <summary>
            ///// has application path
            ///// </summary>
-            public static string strApplicationPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).Substring(6);
+            public static string strApplicationPath = Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
            ///// <summary>
            ///// LOGPATH
            ///// </summary>
