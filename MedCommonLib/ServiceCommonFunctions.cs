@@ -11,7 +11,7 @@ namespace MedCommonLib
         /// </summary>
         public bool ActivateDeactiveService(string strServiceName, WindowsServiceStatus status)
         {
-            return ChangeServiceStatus(new ServiceController(strServiceName), status);
+            return ChangeServiceStatus(new ServiceController(strServiceName), strServiceName, status);
         }
 
         /// <summary>
@@ -21,7 +21,7 @@ namespace MedCommonLib
         {
             using (new Impersonator(strUserName, strDomainName, strPassword))
             {
-                return ChangeServiceStatus(new ServiceController(strServiceName, strMachineName), status);
+                return ChangeServiceStatus(new ServiceController(strServiceName, strMachineName), strServiceName, status);
             }
         }
 
@@ -41,7 +41,7 @@ namespace MedCommonLib
             }
         }
 
-        private bool ChangeServiceStatus(ServiceController service, WindowsServiceStatus status)
+        private bool ChangeServiceStatus(ServiceController service, string strServiceName, WindowsServiceStatus status)
         {
             try
             {
@@ -65,7 +65,7 @@ namespace MedCommonLib
             }
             catch (Exception ex)
             {
-                FileOperations.LevelWriteLog(Level.Error, "Unable to " + status.ToString().ToLower() + " the service " + service.ServiceName + ": " + ex.Message);
+                FileOperations.LevelWriteLog(Level.Error, "Unable to " + status.ToString().ToLower() + " the service " + strServiceName + ": " + ex.Message);
                 return false;
             }
         }

@@ -268,11 +268,17 @@ namespace Tests
         }
 
         [Fact]
-        public void TheWebsiteAndHelpLinksWithoutInternetExplorerEndInTheCodesLog()
+        public void ConnectWithoutTheWindowsServiceEndsInTheCodesMessageAndTheLinksInItsLog()
         {
             FormDriver.InProgramDomain("ApplicationConfiguration.exe", () =>
             {
                 Load();
+                FormDriver.Post(form, () => FormDriver.Call(form, "btnConnect_Click", form, EventArgs.Empty));
+                Assert.Equal("  Unable to connect service ", FormDriver.Answer(DialogResult.OK));
+                Assert.Equal("Connect", (string)form.Invoke((Func<string>)(() => Control<Button>("btnConnect").Text)));
+                FormDriver.Post(form, () => { Control<Button>("btnConnect").Text = "Disconnect"; FormDriver.Call(form, "btnConnect_Click", form, EventArgs.Empty); });
+                Assert.Equal("  Unable to disconnect service ", FormDriver.Answer(DialogResult.OK));
+
                 string strLog = Path.Combine(Application.StartupPath, "ServiceLog(s)", string.Format("{0:MMM-yyyy}", DateTime.Now), string.Format("{0:MM-dd-yyyy}", DateTime.Now) + ".txt");
                 long lLength = File.Exists(strLog) ? new FileInfo(strLog).Length : 0;
                 form.Invoke((Action)(() =>
