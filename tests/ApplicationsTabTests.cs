@@ -55,8 +55,7 @@ namespace Tests
 
         private static void Close()
         {
-            FormDriver.Post(form, () => FormDriver.Call(form, "CloseApplication"));
-            Assert.True(program.Join(20000));
+            Assert.True(FormDriver.Close(form));
         }
 
         /// <summary>
@@ -77,16 +76,25 @@ namespace Tests
             });
         }
 
+        /// <summary>
+        /// Adds the file application on this machine and waits until Applist.xml has it.
+        /// </summary>
+        private static string AddReportScheduler()
+        {
+            string strPath = Path.Combine(Path.GetTempPath(), "ReportScheduler.exe");
+            File.WriteAllText(strPath, "");
+            Add(strPath);
+            FormDriver.WaitFor(() => AppList().Contains(strPath) ? "" : null, 30);
+            return strPath;
+        }
+
         [Fact]
         public void AddPutsTheApplicationInTheGridAndTheFile()
         {
             FormDriver.InProgramDomain("ApplicationConfiguration.exe", () =>
             {
                 Load();
-                string strPath = Path.Combine(Path.GetTempPath(), "ReportScheduler.exe");
-                File.WriteAllText(strPath, "");
-                Add(strPath);
-                FormDriver.WaitFor(() => AppList().Contains(strPath) ? "" : null, 30);
+                string strPath = AddReportScheduler();
                 Assert.Equal(1, (int)form.Invoke((Func<int>)(() => Control<DataGridView>("datagridApplist").RowCount)));
                 Assert.Contains("<applicationname>IMS Report Scheduler</applicationname>", AppList());
                 Assert.Contains("<emailaddress>it@clinic.example</emailaddress>", AppList());
@@ -127,10 +135,7 @@ namespace Tests
             FormDriver.InProgramDomain("ApplicationConfiguration.exe", () =>
             {
                 Load();
-                string strPath = Path.Combine(Path.GetTempPath(), "ReportScheduler.exe");
-                File.WriteAllText(strPath, "");
-                Add(strPath);
-                FormDriver.WaitFor(() => AppList().Contains(strPath) ? "" : null, 30);
+                string strPath = AddReportScheduler();
 
                 DataGridView grid = Control<DataGridView>("datagridApplist");
                 FormDriver.Post(form, () => { grid.Rows[0].Cells[0].Value = true; FormDriver.Call(form, "btnInactive_Click", form, EventArgs.Empty); });
@@ -148,10 +153,7 @@ namespace Tests
             FormDriver.InProgramDomain("ApplicationConfiguration.exe", () =>
             {
                 Load();
-                string strPath = Path.Combine(Path.GetTempPath(), "ReportScheduler.exe");
-                File.WriteAllText(strPath, "");
-                Add(strPath);
-                FormDriver.WaitFor(() => AppList().Contains(strPath) ? "" : null, 30);
+                string strPath = AddReportScheduler();
 
                 FormDriver.Post(form, () => { Control<MaskedTextBox>("txtTime").Text = "25:99"; FormDriver.Call(form, "btnSaveTiming_Click", form, EventArgs.Empty); });
                 Assert.Equal("Please enter valid time", FormDriver.Answer(DialogResult.OK));
@@ -195,10 +197,7 @@ namespace Tests
             FormDriver.InProgramDomain("ApplicationConfiguration.exe", () =>
             {
                 Load();
-                string strPath = Path.Combine(Path.GetTempPath(), "ReportScheduler.exe");
-                File.WriteAllText(strPath, "");
-                Add(strPath);
-                FormDriver.WaitFor(() => AppList().Contains(strPath) ? "" : null, 30);
+                string strPath = AddReportScheduler();
 
                 form.Invoke((Action)(() =>
                 {
@@ -218,10 +217,7 @@ namespace Tests
             FormDriver.InProgramDomain("ApplicationConfiguration.exe", () =>
             {
                 Load();
-                string strPath = Path.Combine(Path.GetTempPath(), "ReportScheduler.exe");
-                File.WriteAllText(strPath, "");
-                Add(strPath);
-                FormDriver.WaitFor(() => AppList().Contains(strPath) ? "" : null, 30);
+                string strPath = AddReportScheduler();
 
                 FormDriver.Post(form, () => { Control<TextBox>("txtEmail").Text = "night@clinic.example"; form.Close(); });
                 Assert.Equal("Are you sure you want to exit Configuration setup?", FormDriver.Answer(DialogResult.Yes));

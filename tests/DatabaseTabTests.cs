@@ -54,15 +54,7 @@ namespace Tests
 
         private static void Logout()
         {
-            // A warning the last step left open (the port check of the reloaded list) is closed first.
-            Thread.Sleep(1000);
-            while (Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm" && f.Visible))
-            {
-                FormDriver.Answer(DialogResult.OK);
-                Thread.Sleep(1000);
-            }
-            FormDriver.Post(form, () => FormDriver.Call(form, "CloseApplication"));
-            Assert.True(program.Join(20000), "Still open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " " + f.Visible)));
+            Assert.True(FormDriver.Close(form));
         }
 
         private static T OnUi<T>(Func<T> read)

@@ -97,6 +97,22 @@ namespace Tests
         }
 
         /// <summary>
+        /// Ends the program as its own close does (CloseApplication), once the message boxes a
+        /// step left open are answered, and waits for its thread.
+        /// </summary>
+        public static bool Close(Form form)
+        {
+            Thread.Sleep(1000);
+            while (Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm" && f.Visible && !answered.Contains(f)))
+            {
+                Answer(DialogResult.OK);
+                Thread.Sleep(1000);
+            }
+            Post(form, () => Call(form, "CloseApplication"));
+            return program.Join(20000);
+        }
+
+        /// <summary>
         /// Answers the message box that is open (waiting for one) and returns its text.
         /// </summary>
         public static string Answer(DialogResult result)
