@@ -27,7 +27,7 @@ namespace ApplicationConfiguration
             {
                 // Only the last folder name is listed, because the selection handler appends it to
                 // Program.LOGPATH.
-                cmbLogsMonth.Items.Add(yearMonth.Substring(yearMonth.LastIndexOf(@"\")).TrimStart(new char[] { '\\' }));
+                cmbLogsMonth.Items.Add(yearMonth.Substring(yearMonth.LastIndexOf(Path.DirectorySeparatorChar)).TrimStart(new char[] { Path.DirectorySeparatorChar }));
             }
         }
 
