@@ -1,5 +1,4 @@
 using System;
-using System.Data.Odbc;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -17,16 +16,6 @@ namespace Tests
     {
         private static frmSetup form;
         private static Thread program;
-
-        private static void Scalar(string strQuery)
-        {
-            using (OdbcConnection con = new OdbcConnection("DSN=IMS; uid=dba; pwd=sql;"))
-            using (OdbcCommand command = new OdbcCommand(strQuery, con))
-            {
-                con.Open();
-                command.ExecuteNonQuery();
-            }
-        }
 
         private static T Control<T>(string strName)
         {
@@ -46,8 +35,8 @@ namespace Tests
         {
             File.Delete(Path.Combine(Application.StartupPath, "Applist.xml"));
             File.Delete(Path.Combine(Application.StartupPath, "DBlist.xml"));
-            Scalar("delete from idba.databaseinformation");
-            Scalar("insert into idba.databaseinformation (EngineName, MachineName, MacID, ServiceName, IsLive, creadteddate, BranezaID, Status, uniquekey, PortNumber) values ('ims16', 'vm', '', 'SQL Anywhere - ims16', 1, now(), '10044', 1, 'k1', '2638')");
+            FormDriver.Sql("delete from idba.databaseinformation");
+            FormDriver.Sql("insert into idba.databaseinformation (EngineName, MachineName, MacID, ServiceName, IsLive, creadteddate, BranezaID, Status, uniquekey, PortNumber) values ('ims16', 'vm', '', 'SQL Anywhere - ims16', 1, now(), '10044', 1, 'k1', '2638')");
             program = FormDriver.StartProgram();
             form = FormDriver.OpenForm<frmSetup>();
             FormDriver.WaitFor(() => (bool)FormDriver.Field(form, "bIsLoaded") ? form : null);

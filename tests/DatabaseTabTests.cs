@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.Odbc;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -31,10 +30,10 @@ namespace Tests
             string strDBList = Path.Combine(Application.StartupPath, "DBlist.xml");
             strStaleKey = File.Exists(strDBList) && File.ReadAllText(strDBList).Contains("</UniqueKey>") ? Program.GetTagContent(File.ReadAllText(strDBList), "<UniqueKey>", "</UniqueKey>", false) : "";
             File.Delete(strDBList);
-            Scalar("delete from idba.databaseinformation");
-            Scalar("delete from system_parameters where parameter_id in ('K61','K62')");
-            Scalar("delete from updater_parameters where parameter_id in ('20','23')");
-            Scalar("drop user if exists idba");
+            FormDriver.Sql("delete from idba.databaseinformation");
+            FormDriver.Sql("delete from system_parameters where parameter_id in ('K61','K62')");
+            FormDriver.Sql("delete from updater_parameters where parameter_id in ('20','23')");
+            FormDriver.Sql("drop user if exists idba");
         }
 
         private static string strStaleKey = "";
@@ -84,16 +83,6 @@ namespace Tests
                 }
                 FormDriver.Call(form, strButtonHandler, form, EventArgs.Empty);
             });
-        }
-
-        private static string Scalar(string strQuery)
-        {
-            using (OdbcConnection con = new OdbcConnection("DSN=IMS; uid=dba; pwd=sql;"))
-            using (OdbcCommand command = new OdbcCommand(strQuery, con))
-            {
-                con.Open();
-                return Convert.ToString(command.ExecuteScalar());
-            }
         }
 
         /// <summary>
@@ -160,20 +149,20 @@ namespace Tests
                 TickAndClick("btnAddDatabase_Click", "8.2", "2638");
                 Assert.Equal(" SQL Anywhere - ims16 database service(s) successfully registered.", FormDriver.Answer(DialogResult.OK));
                 DBList("<Registered>True</Registered>");
-                Assert.Equal("1", Scalar("select count(*) from databaseinformation where status=1 and BranezaID='10044'"));
-                Assert.Equal("1", Scalar("select count(*) from mysql.user where user='idba'"));
-                Assert.Equal("2", Scalar("select count(distinct parameter_id) from system_parameters where parameter_id in ('K61','K62')"));
-                Assert.Equal("N", Scalar("select char_value from updater_parameters where parameter_id='20'"));
+                Assert.Equal("1", FormDriver.Sql("select count(*) from databaseinformation where status=1 and BranezaID='10044'"));
+                Assert.Equal("1", FormDriver.Sql("select count(*) from mysql.user where user='idba'"));
+                Assert.Equal("2", FormDriver.Sql("select count(distinct parameter_id) from system_parameters where parameter_id in ('K61','K62')"));
+                Assert.Equal("N", FormDriver.Sql("select char_value from updater_parameters where parameter_id='20'"));
                 // The vendor has it: another machine is refused the same Braneza id.
                 Assert.Contains("<ipaddress>", Registration(OTHERMACHINE));
 
                 TickAndClick("btnUpdatePort_Click", "8.2", "2640");
-                FormDriver.WaitFor(() => Scalar("select portnumber from databaseinformation where status=1 and BranezaID='10044'") == "2640" ? "" : null, 30);
+                FormDriver.WaitFor(() => FormDriver.Sql("select portnumber from databaseinformation where status=1 and BranezaID='10044'") == "2640" ? "" : null, 30);
 
                 TickAndClick("btnUnRegister_Click");
                 Assert.Equal(" SQL Anywhere - ims16 database service(s) successfully un-registered.", FormDriver.Answer(DialogResult.OK));
                 DBList("<Registered>False</Registered>");
-                Assert.Equal("0", Scalar("select count(*) from databaseinformation where status=1 and BranezaID='10044'"));
+                Assert.Equal("0", FormDriver.Sql("select count(*) from databaseinformation where status=1 and BranezaID='10044'"));
                 // The vendor dropped it: another machine now gets the Braneza id.
                 string strOtherKey = Program.GetTagContent(Registration(OTHERMACHINE), "<key>", "</key>", false);
                 Unregister(strOtherKey);

@@ -133,6 +133,19 @@ namespace Tests
             control.BeginInvoke(action);
         }
 
+        /// <summary>
+        /// One statement against the stand-in database, as its dba.
+        /// </summary>
+        public static string Sql(string strQuery)
+        {
+            using (System.Data.Odbc.OdbcConnection con = new System.Data.Odbc.OdbcConnection("DSN=IMS; uid=dba; pwd=sql;"))
+            using (System.Data.Odbc.OdbcCommand command = new System.Data.Odbc.OdbcCommand(strQuery, con))
+            {
+                con.Open();
+                return Convert.ToString(command.ExecuteScalar());
+            }
+        }
+
         public static object Field(object form, string strName)
         {
             return form.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
