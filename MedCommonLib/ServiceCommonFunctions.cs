@@ -11,7 +11,7 @@ namespace MedCommonLib
         /// </summary>
         public bool ActivateDeactiveService(string strServiceName, WindowsServiceStatus status)
         {
-            return ChangeServiceStatus(new ServiceController(strServiceName), strServiceName, status);
+            return ChangeServiceStatus(".", strServiceName, status);
         }
 
         /// <summary>
@@ -21,7 +21,7 @@ namespace MedCommonLib
         {
             using (new Impersonator(strUserName, strDomainName, strPassword))
             {
-                return ChangeServiceStatus(new ServiceController(strServiceName, strMachineName), strServiceName, status);
+                return ChangeServiceStatus(strMachineName, strServiceName, status);
             }
         }
 
@@ -41,10 +41,17 @@ namespace MedCommonLib
             }
         }
 
-        private bool ChangeServiceStatus(ServiceController service, string strServiceName, WindowsServiceStatus status)
+        private bool ChangeServiceStatus(string strMachineName, string strServiceName, WindowsServiceStatus status)
         {
+            ServiceController service = null;
             try
             {
+                // Mono cannot finalize a controller whose constructor refused the name, so a blank one is refused first.
+                if (strServiceName.Trim() == "")
+                {
+                    throw new ArgumentException("The service name is blank.");
+                }
+                service = new ServiceController(strServiceName, strMachineName);
                 using (service)
                 {
                     if (status == WindowsServiceStatus.Start)
@@ -67,6 +74,14 @@ namespace MedCommonLib
             {
                 FileOperations.LevelWriteLog(Level.Error, "Unable to " + status.ToString().ToLower() + " the service " + strServiceName + ": " + ex.Message);
                 return false;
+            }
+            finally
+            {
+                // Mono's controller throws in Dispose when it has no service manager; its finalizer would throw again.
+                if (service != null)
+                {
+                    GC.SuppressFinalize(service);
+                }
             }
         }
     }

@@ -14,7 +14,7 @@ namespace Tests
     [Collection("Current directory")]
     public class ApplicationsTabTests
     {
-        private static frmSetup form;
+        internal static frmSetup form;
         private static Thread program;
 
         private static T Control<T>(string strName)
@@ -22,7 +22,7 @@ namespace Tests
             return (T)FormDriver.Field(form, strName);
         }
 
-        private static string AppList()
+        internal static string AppList()
         {
             string strPath = Path.Combine(Application.StartupPath, "Applist.xml");
             return File.Exists(strPath) ? File.ReadAllText(strPath) : "";
@@ -31,7 +31,7 @@ namespace Tests
         /// <summary>
         /// Starts the program with no applications configured and the stand-in's database live.
         /// </summary>
-        private static void Load()
+        internal static void Load()
         {
             File.Delete(Path.Combine(Application.StartupPath, "Applist.xml"));
             File.Delete(Path.Combine(Application.StartupPath, "DBlist.xml"));
@@ -42,7 +42,7 @@ namespace Tests
             FormDriver.WaitFor(() => (bool)FormDriver.Field(form, "bIsLoaded") ? form : null);
         }
 
-        private static void Close()
+        internal static void Close()
         {
             Assert.True(FormDriver.Close(form));
         }
@@ -50,7 +50,7 @@ namespace Tests
         /// <summary>
         /// Fills the editors for the file application on this machine and clicks Add.
         /// </summary>
-        private static void Add(string strPath, string strEmail = "it@clinic.example", string strTime = "10:30", int iApplication = 1)
+        internal static void Add(string strPath, string strEmail = "it@clinic.example", string strTime = "10:30", int iApplication = 1)
         {
             FormDriver.Post(form, () =>
             {

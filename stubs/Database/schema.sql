@@ -35,7 +35,7 @@ CREATE TABLE system_parameters (
 );
 INSERT INTO system_parameters (company_id, parameter_id, parameter_desc, char_value, user_cd, restart_on_change, show_flag) VALUES
   ('0001', '44', 'Braneza ID', '10044', 'SYSTEM', 'N', 'Y'),
-  ('0001', '11', 'IMS Path', 'C:\\IMS', 'SYSTEM', 'N', 'Y');
+  ('0001', '11', 'IMS Path', 'C:\IMS', 'SYSTEM', 'N', 'Y');
 
 CREATE TABLE updater_parameters (
   parameter_id VARCHAR(10) NOT NULL,

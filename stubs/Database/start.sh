@@ -17,8 +17,10 @@ if [ ! -d "$state/mysql" ]; then
 fi
 if ! { [ -f "$state/mariadb.pid" ] && kill -0 "$(cat "$state/mariadb.pid")" 2>/dev/null; }; then
     mkdir -p /run/mysqld
+    # NO_BACKSLASH_ESCAPES: the backslashes of Windows paths in string literals are kept, as SQL Anywhere keeps them.
     mariadbd --user=root --datadir="$state/mysql" --socket=/run/mysqld/mysqld.sock --port=3306 \
         --bind-address=127.0.0.1 --lower-case-table-names=1 --init-connect='USE dba' \
+        --sql-mode=STRICT_TRANS_TABLES,ERROR_FOR_DIVISION_BY_ZERO,NO_AUTO_CREATE_USER,NO_ENGINE_SUBSTITUTION,NO_BACKSLASH_ESCAPES \
         --pid-file="$state/mariadb.pid" --log-error="$state/mariadb.err" &
     for _ in $(seq 120); do mariadb -uroot -e 'SELECT 1' >/dev/null 2>&1 && break; sleep 0.5; done
 fi

@@ -21,6 +21,7 @@ usage: update_server.py STATE_DIR [PORT]      (or env UPDATE_SERVER_STATE / UPDA
 """
 import base64
 import http.server
+import io
 import json
 import os
 import re
@@ -120,6 +121,21 @@ def encrypt_rj256(key, iv, text):
 # ---------------------------------------------------------------------------------------------
 # State
 # ---------------------------------------------------------------------------------------------
+def zip_folder(source, target):
+    """Zips a folder of data/: its files at the zip root, each subfolder as a zip of its own
+    (<name>.zip). An update package is so the application zip <base>.zip beside its database change
+    zip, the layout frmReplaceLogs.GetDBZipfile looks for once the package is extracted."""
+    with zipfile.ZipFile(target, "w", zipfile.ZIP_DEFLATED) as zf:
+        for name in sorted(os.listdir(source)):
+            path = os.path.join(source, name)
+            if os.path.isdir(path):
+                inner = io.BytesIO()
+                zip_folder(path, inner)
+                zf.writestr(name + ".zip", inner.getvalue())
+            else:
+                zf.write(path, name)
+
+
 class State:
     def __init__(self, folder, port):
         self.folder = folder
@@ -134,12 +150,8 @@ class State:
         for name in ("config.json", "catalog.json", "ims.json"):
             shutil.copyfile(os.path.join(SEED_DIR, name), os.path.join(self.folder, name))
         catalog = self.load("catalog.json")
-        # Each zip is made from the folder of the same name under data/: its files at the zip root.
         for item in catalog["packages"] + catalog["dbchanges"]:
-            source = os.path.join(SEED_DIR, item["source"])
-            with zipfile.ZipFile(os.path.join(self.files, item["file"]), "w", zipfile.ZIP_DEFLATED) as zf:
-                for name in sorted(os.listdir(source)):
-                    zf.write(os.path.join(source, name), name)
+            zip_folder(os.path.join(SEED_DIR, item["source"]), os.path.join(self.files, item["file"]))
 
     def load(self, name):
         with open(os.path.join(self.folder, name), encoding="utf-8") as f:

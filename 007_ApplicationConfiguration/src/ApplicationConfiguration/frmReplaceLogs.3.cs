@@ -528,8 +528,8 @@ namespace ApplicationConfiguration
 
                 strResponse = objMOSService.saveApplicationUpdateDetails(objCommonFunction.GetSystemParameters("44", "char_value" , strCurrentConnectionString), strMacAddress, System.Environment.MachineName, strlocalIP,
                     System.Environment.MachineName, Convert.ToString(drCurrentProduct[ColumnName.applicationname.ToString()]),
-                    strUpdateVersionCode, strUpdateVersionCode, strUpdateBuildDate != "" ? string.Format("{0:yyyy-MM-dd HH:mm:ss.ffff}", Convert.ToDateTime(strUpdateBuildDate)) : "",
-                    Convert.ToString(drCurrentProduct[ColumnName.applicationpath.ToString()]).Replace("//", @"\").Replace(@"\\", @"\\\") , sdrdrugcode, stode2ecode, strIMSVersion, strIMSVersionName, (Convert.ToString(drCurrentProduct[ColumnName.imsdate.ToString()]) != "" ? string.Format("{0:yyyy-MM-dd HH:mm:ss.ffff}", Convert.ToDateTime(drCurrentProduct[ColumnName.imsdate.ToString()])) : "1900-01-01 00:00:00.0000"),
+                    strProductVersion, strUpdateVersionCode, strUpdateBuildDate != "" ? string.Format("{0:yyyy-MM-dd HH:mm:ss.ffff}", Convert.ToDateTime(strUpdateBuildDate)) : "",
+                    Convert.ToString(drCurrentProduct[ColumnName.applicationpath.ToString()]).Replace("//", @"\").Replace(@"\\", @"\\\") , sdrdrugcode, stode2ecode, strIMSVersionName, strIMSVersion, (Convert.ToString(drCurrentProduct[ColumnName.imsdate.ToString()]) != "" ? string.Format("{0:yyyy-MM-dd HH:mm:ss.ffff}", Convert.ToDateTime(drCurrentProduct[ColumnName.imsdate.ToString()])) : "1900-01-01 00:00:00.0000"),
                     strCurrentBackupPath.Replace("//", @"\").Replace(@"\\", @"\\\"),strCurrentDatabaseBackupPath.Replace("//", @"\").Replace(@"\\", @"\\\"), strCurrentTableBackupPath.Replace("//", @"\").Replace(@"\\", @"\\\"));
 
                     if (strResponse == "1")

@@ -88,14 +88,13 @@ namespace ApplicationConfiguration
                                     {
 
                                         strBackUpFilePath = strBackupPath + "//" + tempPath;
-                                        // The lowercased application path is stripped out so the
-                                        // file's subfolder is mirrored under the backup folder.
+                                        // The application path is stripped out, ignoring case, so
+                                        // the file's subfolder is mirrored under the backup folder.
                                         // Example: backup "D:\Bk", application "C:\App", file
                                         // "C:\App\bin\a.dll". This gives
-                                        // "d:\bk//c:\app\bin\a.dll", then "d:\bk//\bin\a.dll",
-                                        // then the folder "d:\bk//\bin". The backup path ends up
-                                        // lowercased.
-                                        strBackUpFilePath = Path.GetDirectoryName(strBackUpFilePath.ToLower().Replace(strApplicationPath.ToLower(), ""));
+                                        // "D:\Bk//C:\App\bin\a.dll", then "D:\Bk//\bin\a.dll",
+                                        // then the folder "D:\Bk//\bin".
+                                        strBackUpFilePath = Path.GetDirectoryName(System.Text.RegularExpressions.Regex.Replace(strBackUpFilePath, System.Text.RegularExpressions.Regex.Escape(strApplicationPath), "", System.Text.RegularExpressions.RegexOptions.IgnoreCase));
                                         if (!Directory.Exists(Path.GetDirectoryName(strBackUpFilePath)))
                                         {
                                             Directory.CreateDirectory(strBackUpFilePath);

@@ -508,7 +508,6 @@ namespace ApplicationConfiguration
             this.dgvExecutionHistory.Columns[intColumnIndex].Name = "colapppath";
             intColumnIndex += 1;
 
-            this.dgvExecutionHistory.Columns[intColumnIndex].Width = 0;
             this.dgvExecutionHistory.Columns[intColumnIndex].HeaderText = "Files Replaced";
             this.dgvExecutionHistory.Columns[intColumnIndex].Name = "colfilesreplaced";
             this.dgvExecutionHistory.Columns[intColumnIndex].Visible = false;
@@ -530,32 +529,27 @@ namespace ApplicationConfiguration
             this.dgvExecutionHistory.Columns[intColumnIndex].Visible = false;
             intColumnIndex += 1;
 
-            this.dgvExecutionHistory.Columns[intColumnIndex].Width = 0;
             this.dgvExecutionHistory.Columns[intColumnIndex].HeaderText = "Backup Path";
             this.dgvExecutionHistory.Columns[intColumnIndex].Name = "coldbbackuppath";
             this.dgvExecutionHistory.Columns[intColumnIndex].Visible = false;
             intColumnIndex += 1;
 
-            this.dgvExecutionHistory.Columns[intColumnIndex].Width = 0;
             this.dgvExecutionHistory.Columns[intColumnIndex].HeaderText = "isdbbackup";
             this.dgvExecutionHistory.Columns[intColumnIndex].Name = "colisdbbackup";
             this.dgvExecutionHistory.Columns[intColumnIndex].Visible = false;
             intColumnIndex += 1;
 
 
-            this.dgvExecutionHistory.Columns[intColumnIndex].Width = 0;
             this.dgvExecutionHistory.Columns[intColumnIndex].HeaderText = "Database Backup Path";
             this.dgvExecutionHistory.Columns[intColumnIndex].Name = "coldbbackupPath";
             this.dgvExecutionHistory.Columns[intColumnIndex].Visible = false;
             intColumnIndex += 1;
 
-            this.dgvExecutionHistory.Columns[intColumnIndex].Width = 0;
             this.dgvExecutionHistory.Columns[intColumnIndex].HeaderText = "istablebackup";
             this.dgvExecutionHistory.Columns[intColumnIndex].Name = "colistablebackup";
             this.dgvExecutionHistory.Columns[intColumnIndex].Visible = false;
 
             intColumnIndex += 1;
-            this.dgvExecutionHistory.Columns[intColumnIndex].Width = 0;
             this.dgvExecutionHistory.Columns[intColumnIndex].HeaderText = "Table Backup Path";
             this.dgvExecutionHistory.Columns[intColumnIndex].Name = "coltablebackuppath";
             this.dgvExecutionHistory.Columns[intColumnIndex].Visible = false;
@@ -613,6 +607,8 @@ namespace ApplicationConfiguration
                     this.Text = "Application Updater Configuration 1.0 - Update";
                     break;
                 case "brieflog":
+                    cmbBriefLogList.Items.Clear();
+                    btnGetLogFile_Click(this, EventArgs.Empty);
                     pnlBriefLog.Visible = true;
                     pnlBriefLog.Size = new System.Drawing.Size(955, 409);
                     pnlBriefLog.Location = new System.Drawing.Point(12, 1);

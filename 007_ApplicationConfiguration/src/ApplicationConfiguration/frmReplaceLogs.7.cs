@@ -83,10 +83,105 @@ namespace ApplicationConfiguration
 
         private void frmReplaceLogs_Load(object sender, EventArgs e)
         {
+            SetSchema();
+            dtProduct = new DataTable();
+            dtProduct.ReadXml(Path.Combine(Application.StartupPath, "Products.xml"));
+            // dbisql runs from the bin folder of SQL Anywhere 16 and 12; for 9 ExecuteDBChanges adds WIN32.
+            strSybase9Path = objCommonFunction.GetSybaseInstallationPath();
+            strSybase16Path = strSybase12Path = strSybase9Path + (objCommonFunction.IS64bitOS() ? "\\BIN64" : "\\BIN32");
+            NetworkBrowser objNetworkComputer = new NetworkBrowser();
+            strMacAddress = objNetworkComputer.GetMacAddress();
+            strlocalIP = objNetworkComputer.GetIP();
+
+            // The update the server offers; InsertIntoMaster reads the packed link at position 27 and the IMS version name at 29.
+            foreach (string strColumn in new[] { "updateversion", "isupdateavailable", "downloadlink", "updatebuilddate", "imsversionname" })
+            {
+                dtApplicationList.Columns.Add(strColumn);
+            }
+            GetApplicationDetails();
+            foreach (DataRow drApplication in dtApplicationList.Rows)
+            {
+                try
+                {
+                    string strQuery = "ProductId=" + Convert.ToString(drApplication[ColumnName.productcode.ToString()]);
+                    drApplication["downloadlink"] = Convert.ToString(objCommonFunction.GetAppKeyConfigFile("EnableBackupServer")).ToLower() == "false"
+                        ? new SetupAutoupdateApplication.DownloadiDBLive.Downloads().GetVersionName(strQuery)
+                        : new SetupAutoupdateApplication.DownloadiDBLocal.Downloads().GetVersionName(strQuery);
+                }
+                catch (Exception ex)
+                {
+                    FileOperations.LevelWriteLog(Level.Error, "Error on getting the update of " + Convert.ToString(drApplication[ColumnName.applicationname.ToString()]) + ": " + ex.Message);
+                }
+                // URL|||build date|||version id|||version name|||IMS version
+                string[] strUpdate = Convert.ToString(drApplication["downloadlink"]).Split(new string[] { "|||" }, StringSplitOptions.None);
+                if (strUpdate.Length > 4)
+                {
+                    drApplication["updatebuilddate"] = strUpdate[1];
+                    drApplication["updateversion"] = strUpdate[3];
+                    drApplication["imsversionname"] = strUpdate[4];
+                    // As DownLoadFiles decides: another build date than the installed one is an update.
+                    string strBuildDate = Convert.ToString(drApplication[ColumnName.applicationbuilddate.ToString()]);
+                    drApplication["isupdateavailable"] = strUpdate[1] != (strBuildDate != "" ? Convert.ToDateTime(strBuildDate).ToString("yyyy/MM/dd") : "") ? "Update Available" : "Latest Build";
+                }
+            }
+
+            dgFileList.DataSource = dtApplicationList.DefaultView.ToTable(false, "guid", "applicationname", "applicationpath", "updateversion", "updatebuilddate", "isupdateavailable");
+            dgFileList.Columns.Insert(0, new DataGridViewCheckBoxColumn());
+            dgvColumnHeader = new DGVColumnHeader();
+            dgFileList.Columns[0].HeaderCell = dgvColumnHeader;
+            dgFileList.Columns[0].HeaderText = "";
+            dgFileList.Columns[1].Visible = false;
+            string[] strHeaderTexts = new string[] { "Application Name", "Application Path", "Update Version", "Build Date", "Status" };
+            for (int iIndex = 0; iIndex < strHeaderTexts.Length; iIndex++)
+            {
+                dgFileList.Columns[iIndex + 2].HeaderText = strHeaderTexts[iIndex];
+            }
+            if (sbApplicationPathNotFound.Length > 0)
+            {
+                lblStatus.Text = "Application not found at specified location: " + sbApplicationPathNotFound.ToString().TrimEnd(',');
+            }
+            LoadSteps(strCurrentStep);
         }
 
+        /// <summary>
+        /// Downloads, extracts and applies the update of each ticked application on a worker thread; the status label
+        /// and the progress bar follow strStatus until it ends.
+        /// </summary>
         private void btnReplace_Click(object sender, EventArgs e)
         {
+            isThreadRunning = true;
+            btnReplace.Enabled = btnNext.Enabled = false;
+            pbProgress.Visible = true;
+            System.Threading.Thread thread = new System.Threading.Thread(() =>
+            {
+                foreach (DataRow drApplication in dtApplicationList.Rows)
+                {
+                    if (!arrSelected.Contains(Convert.ToString(drApplication[ColumnName.guid.ToString()])))
+                        continue;
+                    strStatus = "Downloading " + Convert.ToString(drApplication[ColumnName.applicationname.ToString()]);
+                    string strDownloadPath = DownLoadFiles(Convert.ToString(drApplication[ColumnName.applicationbuilddate.ToString()]), strApplicationPath + "\\Downloads", Convert.ToString(drApplication["downloadlink"]), drApplication);
+                    if (strDownloadPath == "" || strDownloadPath == "LatestBuild")
+                        continue;
+                    // The package holds the application zip <name>.zip and the database change zip beside it.
+                    string strExtractPath = Path.GetDirectoryName(strDownloadPath) + "\\" + Path.GetFileNameWithoutExtension(strDownloadPath);
+                    FileOperations.UnZipFile(strDownloadPath, strExtractPath);
+                    GetDBZipfile(strExtractPath + "\\" + Path.GetFileName(strDownloadPath), out strDbfile, out strUpdatefilepath);
+                    StartUpdates(drApplication, strDownloadPath, dtProduct.Select("productcode='" + Convert.ToString(drApplication[ColumnName.productcode.ToString()]) + "'")[0]);
+                }
+                strStatus = "Update completed.";
+            });
+            thread.Start();
+            while (thread.IsAlive)
+            {
+                lblStatus.Text = strStatus;
+                pbProgress.Value = (pbProgress.Value + 1) % (pbProgress.Maximum + 1);
+                Application.DoEvents();
+                thread.Join(100);
+            }
+            lblStatus.Text = strStatus;
+            pbProgress.Visible = false;
+            btnReplace.Enabled = btnNext.Enabled = true;
+            isThreadRunning = false;
         }
 
         private void pbProgress_Click(object sender, EventArgs e)

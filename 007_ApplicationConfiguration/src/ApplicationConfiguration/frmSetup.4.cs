@@ -723,7 +723,6 @@ namespace ApplicationConfiguration
             dtApplicationList.Columns.Add("imsdate");
             dtApplicationList.Columns.Add("applicationbuilddate");
             dtApplicationList.Columns.Add("applicationversion");
-            dtApplicationList.Columns.Add("downloadlink");
             dsApplicationConfiguration.Tables.Add(dtApplicationList);
 
             dtConfigurationList = new DataTable();
