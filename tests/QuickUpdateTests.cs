@@ -110,7 +110,7 @@ namespace Tests
                 Assert.Equal("QuickUpdate", strFields[6]);
                 Assert.Equal("installed build", File.ReadAllText(Directory.GetFiles(strFields[5], "ReportScheduler.exe", SearchOption.AllDirectories).Single()));
                 Assert.True(File.Exists(Path.Combine(strFields[5], "Table", "system_parameters.xml")));
-                Assert.Equal("1", FormDriver.Sql("select count(*) from autoupdate_app_master where applicationpath = '" + strPath + "'"));
+                Assert.Equal("12|8.2", FormDriver.Sql("select concat_ws('|', ims_version, ims_version_name) from autoupdate_app_master where applicationpath = '" + strPath + "'"));
                 string strMOS = File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("UPDATE_SERVER_STATE"), "mos_saveApplicationUpdateDetails.jsonl"));
                 Assert.Contains("\"strAppPath\": \"" + strPath + "\", \"strIMSEngineName\": \"ims16\"", strMOS);
                 Assert.Contains("\"strAppVersion\": \"4.6\", \"intAppVersionId\": \"21\"", strMOS);
@@ -151,7 +151,7 @@ namespace Tests
             {
                 Open();
                 string strFolder = Path.Combine(Path.GetTempPath(), "quickupdate-" + Guid.NewGuid().ToString("N"));
-                string strLink = "http://127.0.0.1:8790/files/ReportScheduler_20240320.zip|||2024/03/20|||21|||4.6|||12";
+                string strLink = "http://127.0.0.1:8790/files/ReportScheduler_20240320.zip|||2024/03/20|||21|||4.6|||8.2";
                 DataRow drApplication = ((DataTable)FormDriver.Field(form, "dtApplicationList")).Rows[0];
                 Func<string, string> download = strBuildDate => OnForm(() => (string)form.GetType().GetMethod("DownLoadFiles", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                     .Invoke(form, new object[] { strBuildDate, strFolder, strLink, drApplication }));

@@ -295,8 +295,7 @@ def downloads_op(state, endpoint, op, args):
         product = find_product(catalog, args.get("productId", ""))
         name = args.get("versionName", "").strip()
         versions = product["versions"] if product else []
-        # A version id is taken as well: callers pass the id they got before (frmSetup.3.cs:296,
-        # packed link field 4 in frmReplaceLogs.2.cs:31).
+        # A version id is taken as well: frmSetup passes the id it got before (frmSetup.3.cs:296).
         match = next((v for v in versions if v["versionname"] == name), None) or find_version(product, name)
         return match["versionid"] if match else "0"
     if op == "GetVersionBuilds":
@@ -328,7 +327,8 @@ def us_datetime(text):
 
 
 def packed_update(state, catalog, product):
-    """Newest update package of a product: 'URL|||yyyy/MM/dd|||versionid|||versionname|||imsversionid'."""
+    """Newest update package of a product: 'URL|||yyyy/MM/dd|||versionid|||versionname|||imsversionname'
+    (the IMS version it needs, by name: InsertIntoMaster looks its id up)."""
     if product is None:
         return ""
     best = None
@@ -344,7 +344,12 @@ def packed_update(state, catalog, product):
     package, version, build = best
     builddate = datetime.strptime(build["builddate"], "%Y-%m-%d %H:%M:%S").strftime("%Y/%m/%d")
     return "|||".join((state.file_url(package["file"]), builddate, version["versionid"], version["versionname"],
-                       package.get("imsversionid", "")))
+                       version_name(find_product(catalog, "1"), package.get("imsversionid", ""))))
+
+
+def version_name(product, versionid):
+    version = find_version(product, versionid)
+    return version["versionname"] if version else ""
 
 
 # ---------------------------------------------------------------------------------------------
