@@ -29,8 +29,9 @@ namespace Tests
         }
 
         /// <summary>
-        /// Configures the Report Scheduler in a folder of its own (and one more whose file is then
-        /// removed, when asked) and opens Quick Update; returns the scheduler's path.
+        /// Configures the Report Scheduler in a folder of its own (and, when asked, one more whose
+        /// file is then removed and the Web Portal in that folder) and opens Quick Update; returns
+        /// the scheduler's path.
         /// </summary>
         private static string Open(bool bIsWithMissingPath = false)
         {
@@ -46,6 +47,10 @@ namespace Tests
                 ApplicationsTabTests.Add(strMissing);
                 FormDriver.WaitFor(() => ApplicationsTabTests.AppList().Contains(strMissing) ? "" : null, 30);
                 File.Delete(strMissing);
+                // A product run from the IMS server (apprunningon 2), configured by its folder.
+                string strPortal = Path.GetDirectoryName(strMissing);
+                ApplicationsTabTests.Add(strPortal, iApplication: 2);
+                FormDriver.WaitFor(() => ApplicationsTabTests.AppList().Contains(strPortal + "<") ? "" : null, 30);
             }
             frmSetup setup = ApplicationsTabTests.form;
             FormDriver.Post(setup, () => FormDriver.Call(setup, "btnQuickUpdate_Click", setup, EventArgs.Empty));
@@ -83,7 +88,8 @@ namespace Tests
             {
                 string strPath = Open(true);
                 DataGridView grid = Control<DataGridView>("dgFileList");
-                Assert.Equal(1, OnForm(() => grid.RowCount));
+                Assert.Equal(2, OnForm(() => grid.RowCount));
+                Assert.Equal("IMS Web Portal", Row(grid, 1)[1]);
                 Assert.Equal(new[] { "False", "IMS Report Scheduler", strPath, "4.6", "2024/03/20", "Update Available" }, Row(grid, 0).Select(s => s == "" ? "False" : s).ToArray());
                 Assert.StartsWith("Application not found at specified location: ", OnForm(() => Control<Label>("lblStatus").Text));
                 Close();

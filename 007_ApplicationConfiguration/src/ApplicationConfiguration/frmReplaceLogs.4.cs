@@ -467,14 +467,14 @@ namespace ApplicationConfiguration
                             // is stored as false.
                             dr[ColumnName.is64bit.ToString()] = (strIs64Bit == "64" ? true : false);
                         }
-                        // For apprunningon "2", one output row is made per distinct version, date
-                        // and path combination. ImportRow copies the row's current values, so each
-                        // copy carries the values set just above it.
+                        // For apprunningon "2", one output row is made per distinct row of the
+                        // worker table (engine, versions, dates and path). ImportRow copies the
+                        // row's current values, so each copy carries the values set just above it.
                         if (Convert.ToString(drProductDetails["apprunningon"]) == "2")
                         {
 
                             
-                            dtWorkerDownload = dtWorkerDownload.DefaultView.ToTable("tblWorkerList", true, "imsversion", "imsdate", "applicationpath");
+                            dtWorkerDownload = dtWorkerDownload.DefaultView.ToTable("tblWorkerList", true);
                             foreach (DataRow drTemp in dtWorkerDownload.Rows)
                             {
                                 // Columns are read by position: 2 and 3 hold the engine date and
