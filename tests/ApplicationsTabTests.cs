@@ -201,7 +201,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ClosingTheWindowAsksSavesEmailAndTimeAndExits()
+        public void ClosingTheWindowAsksSavesEmailAndTimeAndExitsAndTheNextStartListsTheApplications()
         {
             FormDriver.InProgramDomain("ApplicationConfiguration.exe", () =>
             {
@@ -212,6 +212,14 @@ namespace Tests
                 Assert.Equal("Are you sure you want to exit Configuration setup?", FormDriver.Answer(DialogResult.Yes));
                 Assert.True(program.Join(20000));
                 Assert.Contains("<emailaddress>night@clinic.example</emailaddress>", AppList());
+
+                program = FormDriver.StartProgram();
+                form = FormDriver.OpenForm<frmSetup>();
+                FormDriver.WaitFor(() => (bool)FormDriver.Field(form, "bIsLoaded") ? form : null);
+                DataGridView grid = Control<DataGridView>("datagridApplist");
+                form.Invoke((Action)(() => Control<TabControl>("tbContent").SelectedIndex = 1));
+                Assert.Equal("Active|True", (string)form.Invoke((Func<string>)(() => grid.Columns["colactive"].HeaderText + "|" + grid.Rows[0].Cells["colactive"].Value)));
+                Close();
             });
         }
 

@@ -746,6 +746,9 @@ namespace ApplicationConfiguration
             // added twice when the grid is filled again.
             datagridApplist.DataSource = null;
             datagridApplist.Columns.Clear();
+            // Mono binds the grid again when its handle is made (its tab first shown), which would drop what
+            // DesignGridView sets; the handle is made before the binding.
+            datagridApplist.Handle.ToString();
             // The order of these columns is the order DesignGridView names them in (1 to 14).
             datagridApplist.DataSource = dsApplicationConfiguration.Tables["tblApplicationList"].DefaultView.ToTable(false, "applicationname", "machinename", "applicationpath", "servicename", "imsdb", "drugdb", "isactive",
                 "imsdbdependent", "drugdependent", "apprunningon", "remotemachineusername", "remotemachinepassword", "remotedomainname", "guid");
