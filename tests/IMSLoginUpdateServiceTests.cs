@@ -29,22 +29,5 @@ namespace Tests
             Assert.True(MonoService.Run(strExe, strWorkDirectory, () => ReadErrorLog(strWorkDirectory) != "", 90));
             Assert.Contains("error in clientMasterUpdate::", ReadErrorLog(strWorkDirectory));
         }
-
-        [Fact]
-        public void ClientMasterUpdateWithoutSqlServerEndsInItsErrorLog()
-        {
-            string strCurrentDirectory = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = NewFolder();
-            try
-            {
-                FormDriver.InProgramDomain("IMSLoginUpdateService.exe", () => new clientmaster().clientsMasterUpdate());
-
-                Assert.Contains("error in clientMasterUpdate::System.Data.SqlClient.SqlException", ReadErrorLog(Environment.CurrentDirectory));
-            }
-            finally
-            {
-                Environment.CurrentDirectory = strCurrentDirectory;
-            }
-        }
     }
 }

@@ -51,27 +51,16 @@ namespace Tests
         [Fact]
         public void MalformedReplyIsLoggedToTheReceiveDataLogNotThrown()
         {
-            // The log folder is taken from the exe's code base without its leading "/", as the
-            // service finds it when run from the root folder.
-            string strCurrentDirectory = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = "/";
-            try
-            {
-                int iLogged = ReadLog("MSReceiveData_").Length;
-                NetSuiteManager.XMLResponse = "<Response><parameterid>P1</parameterid></Response>";
-                NetSuiteManager.ParseResponse();
-                ExtraInfoManager.XMLResponse = "<Result><ID>7</ID><Type>Inventory</Type><SQLQuery>not base64!</SQLQuery></Result>";
-                ExtraInfoManager.ParseResponse();
+            int iLogged = ReadLog("MSReceiveData_").Length;
+            NetSuiteManager.XMLResponse = "<Response><parameterid>P1</parameterid></Response>";
+            NetSuiteManager.ParseResponse();
+            ExtraInfoManager.XMLResponse = "<Result><ID>7</ID><Type>Inventory</Type><SQLQuery>not base64!</SQLQuery></Result>";
+            ExtraInfoManager.ParseResponse();
 
-                Assert.Empty(NetSuiteManager.Query);
-                Assert.Empty(ExtraInfoManager.Query);
-                string strLog = ReadLog("MSReceiveData_").Substring(iLogged);
-                Assert.Equal(2, strLog.Split(new[] { "Error while parsing response: " }, StringSplitOptions.None).Length - 1);
-            }
-            finally
-            {
-                Environment.CurrentDirectory = strCurrentDirectory;
-            }
+            Assert.Empty(NetSuiteManager.Query);
+            Assert.Empty(ExtraInfoManager.Query);
+            string strLog = ReadLog("MSReceiveData_").Substring(iLogged);
+            Assert.Equal(2, strLog.Split(new[] { "Error while parsing response: " }, StringSplitOptions.None).Length - 1);
         }
     }
 }

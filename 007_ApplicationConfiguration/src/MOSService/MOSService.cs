@@ -27,7 +27,7 @@ namespace SetupAutoupdateApplication {
         }
         
         private void OnupdateClientGoLiveDateOperationCompleted(object arg) {
-            // When dx is null the outcome, including any error, is dropped without notice.
+            // When updateClientGoLiveDateCompleted has no handler the outcome, including any error, is dropped without notice.
             if ((this.updateClientGoLiveDateCompleted != null)) {
                 // Error and Cancelled are passed on rather than thrown, so the receiver must check
                 // both before reading the results.
@@ -88,7 +88,7 @@ namespace SetupAutoupdateApplication {
         }
         
         private void OngetClientGoLiveDateOperationCompleted(object arg) {
-            // As in the other completion handlers, nothing is raised when dy is null.
+            // As in the other completion handlers, nothing is raised when getClientGoLiveDateCompleted has no handler.
             if ((this.getClientGoLiveDateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.getClientGoLiveDateCompleted(this, new getClientGoLiveDateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -149,7 +149,7 @@ namespace SetupAutoupdateApplication {
         }
         
         private void OncheckVARLoginOperationCompleted(object arg) {
-            // The login outcome is lost when dz is null, because the handler raises nothing in
+            // The login outcome is lost when checkVARLoginCompleted has no handler, because the handler raises nothing in
             // that case.
             if ((this.checkVARLoginCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -200,7 +200,7 @@ namespace SetupAutoupdateApplication {
         }
         
         private void OncheckClientStatusOperationCompleted(object arg) {
-            // When ea is null the status result and any error are both dropped.
+            // When checkClientStatusCompleted has no handler the status result and any error are both dropped.
             if ((this.checkClientStatusCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.checkClientStatusCompleted(this, new checkClientStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));

@@ -58,7 +58,7 @@ namespace IMSLoginUpdateService {
         
         /// <summary>
         /// Runs when an asynchronous checkVARLogin finishes. The argument is always the
-        /// InvokeCompletedEventArgs built by InvokeAsync, so the cast holds. When u is null the
+        /// InvokeCompletedEventArgs built by InvokeAsync, so the cast holds. When checkVARLoginCompleted has no handler the
         /// result, any error and the cancelled flag are all dropped, and nothing tells the caller
         /// the call ended.
         /// </summary>
@@ -117,7 +117,7 @@ namespace IMSLoginUpdateService {
         }
         
         /// <summary>
-        /// When v is null, the completion is ignored, including any error.
+        /// When checkClientStatusCompleted has no handler, the completion is ignored, including any error.
         /// </summary>
         private void OncheckClientStatusOperationCompleted(object arg) {
             if ((this.checkClientStatusCompleted != null)) {
