@@ -8,7 +8,8 @@
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
 state=$(mkdir -p "${1:?usage: start.sh STATE_FOLDER}" && cd "$1" && pwd)
-driver=/usr/lib/x86_64-linux-gnu/odbc/libmaodbc.so
+# The driver where the odbc-mariadb package of this machine's architecture put it.
+driver=$(dpkg -L "odbc-mariadb:$(dpkg --print-architecture)" | grep "/odbc/libmaodbc\.so$")
 
 fresh=0
 if [ ! -d "$state/mysql" ]; then
