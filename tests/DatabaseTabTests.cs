@@ -62,15 +62,18 @@ namespace Tests
         }
 
         /// <summary>
-        /// Ticks the stand-in's database in the grid, with a version and the first build of it,
-        /// and clicks the button.
+        /// Ticks the stand-in's database in the grid (a click on its box, unless it is ticked),
+        /// with a version and the first build of it, and clicks the button.
         /// </summary>
         private static void TickAndClick(string strButtonHandler, string strVersion = "8.2", string strPort = null)
         {
             FormDriver.Post(form, () =>
             {
                 DataGridViewRow row = grid.Rows[0];
-                row.Cells[0].Value = true;
+                if (!Convert.ToBoolean(row.Cells[0].Value))
+                {
+                    FormDriver.Click(grid, 0, 0);
+                }
                 row.Cells["Version"].Value = strVersion;
                 if (strVersion != "")
                 {
@@ -179,6 +182,9 @@ namespace Tests
             {
                 Reset();
                 Load();
+
+                // The header's box ticks every row, and unticks them.
+                Assert.Equal("True|False", OnUi(() => string.Join("|", new[] { 1, 2 }.Select(i => { FormDriver.Click(grid, 0, -1); return Convert.ToString(grid.Rows[0].Cells[0].Value); }))));
 
                 // A row without a version, or without a port, is not registered.
                 TickAndClick("btnAddDatabase_Click", "");

@@ -133,6 +133,20 @@ namespace Tests
         }
 
         /// <summary>
+        /// A left click in the middle of a grid's cell (row -1: its column header), handed to the
+        /// grid's own handling of the mouse messages, as a click of the user's is routed.
+        /// </summary>
+        public static void Click(DataGridView grid, int iColumn, int iRow)
+        {
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(iColumn, iRow, false);
+            IntPtr lParam = (IntPtr)(((cell.Y + cell.Height / 2) << 16) | (cell.X + cell.Width / 2));
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            // WM_LBUTTONDOWN with the left button (MK_LBUTTON), then WM_LBUTTONUP.
+            wndProc.Invoke(grid, new object[] { Message.Create(grid.Handle, 0x201, (IntPtr)1, lParam) });
+            wndProc.Invoke(grid, new object[] { Message.Create(grid.Handle, 0x202, IntPtr.Zero, lParam) });
+        }
+
+        /// <summary>
         /// One statement against the stand-in database, as its dba.
         /// </summary>
         public static string Sql(string strQuery)

@@ -92,6 +92,9 @@ namespace Tests
                 Assert.Equal("IMS Web Portal", Row(grid, 1)[1]);
                 Assert.Equal(new[] { "False", "IMS Report Scheduler", strPath, "4.6", "2024/03/20", "Update Available" }, Row(grid, 0).Select(s => s == "" ? "False" : s).ToArray());
                 Assert.StartsWith("Application not found at specified location: ", OnForm(() => Control<Label>("lblStatus").Text));
+                // The header's box ticks every row.
+                OnForm(() => { FormDriver.Click(grid, 0, -1); return true; });
+                Assert.Equal(new[] { "True", "True" }, OnForm(() => grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)).ToArray()));
                 Close();
             });
         }
@@ -104,7 +107,7 @@ namespace Tests
                 string strPath = Open();
                 FormDriver.Post(form, () =>
                 {
-                    FormDriver.Call(form, "dgFileList_CellClick", form, new DataGridViewCellEventArgs(0, 0));
+                    FormDriver.Click(Control<DataGridView>("dgFileList"), 0, 0);
                     FormDriver.Call(form, "btnReplace_Click", form, EventArgs.Empty);
                 });
                 FormDriver.WaitFor(() => OnForm(() => Control<Label>("lblStatus").Text == "Update completed." && !(bool)FormDriver.Field(form, "isThreadRunning")) ? form : null, 120);

@@ -661,6 +661,25 @@ namespace ApplicationConfiguration
             base.OnMouseClick(e);
         }
 
+        protected override void OnDataGridViewChanged()
+        {
+            base.OnDataGridViewChanged();
+            // Mono's grid raises ColumnHeaderMouseClick without calling the header cell's
+            // OnMouseClick; its MouseClick event, raised just before, hands the click on.
+            if (this.DataGridView != null && Type.GetType("Mono.Runtime") != null)
+                this.DataGridView.MouseClick += DataGridView_MouseClick;
+        }
+
+        private void DataGridView_MouseClick(object sender, MouseEventArgs e)
+        {
+            DataGridView.HitTestInfo hitTest = this.DataGridView.HitTest(e.X, e.Y);
+            if (hitTest.Type == DataGridViewHitTestType.ColumnHeader && hitTest.ColumnIndex == this.ColumnIndex)
+            {
+                Rectangle cellBounds = this.DataGridView.GetCellDisplayRectangle(hitTest.ColumnIndex, -1, false);
+                OnMouseClick(new DataGridViewCellMouseEventArgs(hitTest.ColumnIndex, -1, e.X - cellBounds.X, e.Y - cellBounds.Y, e));
+            }
+        }
+
         public bool CheckAll
         {
             get

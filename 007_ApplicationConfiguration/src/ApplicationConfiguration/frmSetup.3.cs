@@ -24,6 +24,9 @@ namespace ApplicationConfiguration
             try
             {
                 DataGridViewCheckBoxColumn oDGVColumn = new DataGridViewCheckBoxColumn();
+                // Read-only, so that only dgvDatabaseList_CellClick flips the box (the cell would
+                // toggle itself too, and its edit value would be committed over the click's).
+                oDGVColumn.ReadOnly = true;
                 dgvDatabaseList.Columns.Insert(0, oDGVColumn);
 
                 DataGridViewImageColumn imgColumn = new DataGridViewImageColumn();
