@@ -112,11 +112,16 @@ namespace MedCommonLib
             }
         }
 
-        public static bool UnZipFile(string strZipFilePath, string strDestinationPath)
+        /// <summary>
+        /// Extracts a zip, with its password when one is given; false when it fails (logged).
+        /// </summary>
+        public static bool UnZipFile(string strZipFilePath, string strDestinationPath, string strPassword = null)
         {
             try
             {
-                new FastZip().ExtractZip(MapPath(strZipFilePath), MapPath(strDestinationPath), null);
+                FastZip fastZip = new FastZip();
+                fastZip.Password = strPassword;
+                fastZip.ExtractZip(MapPath(strZipFilePath), MapPath(strDestinationPath), null);
                 return true;
             }
             catch (Exception ex)
