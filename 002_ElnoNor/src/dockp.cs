@@ -20,12 +20,12 @@ namespace ElnoNor
         BitmapImage bi2 = new BitmapImage();        
         System.Windows.Controls.Primitives.Popup myPopupWithText = new System.Windows.Controls.Primitives.Popup();
         Label lbpath = new Label();
-        private VELLENOApplications i;
+        private IMSApplications i;
 
         int no = 0;
         public DockPanel dp { get; set; }
 
-        public void onload(VELLENOApplications myapp, int sno)
+        public void onload(IMSApplications myapp, int sno)
         {            
             try
             {
@@ -270,7 +270,7 @@ namespace ElnoNor
                     lbpath.Content = FileName;                    
                     i.apppath = FileName;
 
-                    List<VELLENOApplications> lstapp = App.flist.FindAll(s => s.appid == i.appid);
+                    List<IMSApplications> lstapp = App.flist.FindAll(s => s.appid == i.appid);
                     App.flist.Remove(lstapp[0]);
                     App.flist.Add(i);
                 }
@@ -493,7 +493,7 @@ namespace ElnoNor
                     bi2.UriSource = new Uri("", UriKind.RelativeOrAbsolute);
                     myImage2.Source = bi2;
 
-                    List<VELLENOApplications> lstapp = App.flist.FindAll(s => s.appid == i.appid);
+                    List<IMSApplications> lstapp = App.flist.FindAll(s => s.appid == i.appid);
                     App.flist.Remove(lstapp[0]);
                     App.flist.Add(i);
 
@@ -521,7 +521,7 @@ namespace ElnoNor
                     }
 
                     i.apppath = Convert.ToString(lbpath.Content);
-                    List<VELLENOApplications> lstapp1 = App.flist.FindAll(s => s.appid == i.appid);
+                    List<IMSApplications> lstapp1 = App.flist.FindAll(s => s.appid == i.appid);
                     App.flist.Remove(lstapp1[0]);
                     App.flist.Add(i);
 
@@ -640,7 +640,7 @@ namespace ElnoNor
                     bi2.UriSource = new Uri("", UriKind.RelativeOrAbsolute);
                     myImage2.Source = bi2;
 
-                    List<VELLENOApplications> lstapp = App.flist.FindAll(s => s.appid == i.appid);
+                    List<IMSApplications> lstapp = App.flist.FindAll(s => s.appid == i.appid);
                     App.flist.Remove(lstapp[0]);
                     App.flist.Add(i);
 
@@ -684,7 +684,7 @@ namespace ElnoNor
                         lbpath.Content = result + "exe";
                         i.apppath = Convert.ToString(lbpath.Content);
 
-                        List<VELLENOApplications> lstapp1 = App.flist.FindAll(s => s.appid == i.appid);
+                        List<IMSApplications> lstapp1 = App.flist.FindAll(s => s.appid == i.appid);
                         App.flist.Remove(lstapp1[0]);
                         App.flist.Add(i);
 
@@ -741,7 +741,7 @@ namespace ElnoNor
                     lbpath.Content = path + i.appfile;
                     i.apppath = Convert.ToString(lbpath.Content);
                     i.appstatus = "";
-                    List<VELLENOApplications> lstapp1 = App.flist.FindAll(s => s.appid == i.appid);
+                    List<IMSApplications> lstapp1 = App.flist.FindAll(s => s.appid == i.appid);
                     App.flist.Remove(lstapp1[0]);
                     App.flist.Add(i);
                     MessageBoxResult mbResult = MessageBox.Show("Setup is complete." + Environment.NewLine + "Do you want to run this application?", MainWindow.strMessageTitle, MessageBoxButton.YesNo, MessageBoxImage.Question);
