@@ -525,7 +525,7 @@ namespace ElnoNor
             {
                 DoctorList p = new DoctorList();
                 p.isFromAppList = true;
-                p.t = this.label1.ToString();
+                p.t = Convert.ToString(this.label1.Content);
                 p.ShowDialog();
             }
             catch (Exception ex) { MessageBox.Show(ex.Message, MainWindow.strMessageTitle, MessageBoxButton.OK, MessageBoxImage.Information); }

@@ -676,7 +676,7 @@ namespace ElnoNor
 
                         string zipptxt = Path.GetFileNameWithoutExtension(Convert.ToString(lbpath.Content));
                         zipptxt = zipptxt + ".zip";
-                        ZipUtil.UnZipFiles(zipptxt, upperpath, "", true);
+                        ZipUtil.UnZipFiles(d.apppath, upperpath, "", true);
 
                         char[] charsToTrim = { 'p', 'i', 'z' };
 
