@@ -128,6 +128,15 @@ namespace Tests
                 DataGridView history = Control<DataGridView>("dgvExecutionHistory");
                 FormDriver.WaitFor(() => OnForm(() => history.Visible && history.RowCount == 1) ? form : null, 30);
                 Assert.Equal(new[] { "Update Available", "IMS Report Scheduler", strPath, "ReportScheduler.exe", "", strPath.Substring(0, strPath.Length - 20), "4.6" }, Row(history, 0));
+
+                // Quick Update opened again finds the build in its log (SELECT TOP 1 … autoupdate_app_log).
+                FormDriver.Post(form, () => FormDriver.Call(form, "button1_Click", form, EventArgs.Empty));
+                FormDriver.WaitFor(() => form.Visible ? null : form, 30);
+                frmSetup setup = ApplicationsTabTests.form;
+                FormDriver.Post(setup, () => FormDriver.Call(setup, "btnQuickUpdate_Click", setup, EventArgs.Empty));
+                form = FormDriver.WaitFor(() => Application.OpenForms.OfType<frmReplaceLogs>().FirstOrDefault(f => f != form));
+                FormDriver.WaitFor(() => OnForm(() => Control<DataGridView>("dgFileList").ColumnCount > 0) ? form : null);
+                Assert.Equal("Latest Build", Row(Control<DataGridView>("dgFileList"), 0)[5]);
                 Close();
             });
         }

@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Stand-in for the product's SQL Anywhere databases and their install on this machine (nothing of
-# SQL Anywhere can be had here): Debian's MariaDB on 127.0.0.1:3306 with its own data folder,
+# SQL Anywhere can be had here): Debian's MariaDB on 127.0.0.1:3307 with its own data folder,
+# behind the front sql_front.py on 127.0.0.1:3306 (SQL Anywhere's "SELECT TOP n" as "LIMIT n"),
 # unixODBC driver entries under the names the code uses and the DSN "IMS", and the registry
 # entries (Mono's registry) the programs read: the SQL Anywhere 16 install location and one
 # database engine run as a Windows service.
@@ -19,13 +20,18 @@ fi
 if ! { [ -f "$state/mariadb.pid" ] && kill -0 "$(cat "$state/mariadb.pid")" 2>/dev/null; }; then
     mkdir -p /run/mysqld
     # NO_BACKSLASH_ESCAPES: the backslashes of Windows paths in string literals are kept, as SQL Anywhere keeps them.
-    mariadbd --user=root --datadir="$state/mysql" --socket=/run/mysqld/mysqld.sock --port=3306 \
+    mariadbd --user=root --datadir="$state/mysql" --socket=/run/mysqld/mysqld.sock --port=3307 \
         --bind-address=127.0.0.1 --lower-case-table-names=1 --init-connect='USE dba' \
         --sql-mode=STRICT_TRANS_TABLES,ERROR_FOR_DIVISION_BY_ZERO,NO_AUTO_CREATE_USER,NO_ENGINE_SUBSTITUTION,NO_BACKSLASH_ESCAPES \
         --pid-file="$state/mariadb.pid" --log-error="$state/mariadb.err" &
     for _ in $(seq 120); do mariadb -uroot -e 'SELECT 1' >/dev/null 2>&1 && break; sleep 0.5; done
 fi
 [ "$fresh" = 1 ] && mariadb -uroot < "$here/schema.sql"
+if ! { [ -f "$state/sql_front.pid" ] && kill -0 "$(cat "$state/sql_front.pid")" 2>/dev/null; }; then
+    python3 "$here/sql_front.py" 3306 3307 >>"$state/sql_front.log" 2>&1 &
+    echo $! >"$state/sql_front.pid"
+    for _ in $(seq 50); do (echo >/dev/tcp/127.0.0.1/3306) 2>/dev/null && break; sleep 0.2; done
+fi
 
 for name in "Sql anywhere 16" "Sql anywhere 12" "Adaptive Server Anywhere 9.0"; do
     printf '[%s]\nDriver=%s\n' "$name" "$driver" | odbcinst -i -d -r >/dev/null
