@@ -168,7 +168,8 @@ namespace Tests
                 FormDriver.WaitFor(() => AppList().Contains(strPath) ? "" : null, 30);
 
                 Button btnAddNewRow = Control<Button>("btnAddNewRow");
-                form.Invoke((Action)(() => FormDriver.Call(form, "datagridApplist_CellContentDoubleClick", form, new DataGridViewCellEventArgs(1, 0))));
+                // A double-click on the row's Application Name opens it for editing.
+                form.Invoke((Action)(() => { Control<TabControl>("tbContent").SelectedIndex = 1; FormDriver.Click(Control<DataGridView>("datagridApplist"), 1, 0, true); }));
                 Assert.Equal("Save", (string)form.Invoke((Func<string>)(() => btnAddNewRow.Text)));
                 Assert.Equal(strPath, (string)form.Invoke((Func<string>)(() => Control<TextBox>("txtAppPath").Text)));
                 FormDriver.Post(form, () => { Control<TextBox>("txtAppPath").Text = strNewPath; FormDriver.Call(form, "btnAddNewRow_Click", form, EventArgs.Empty); });

@@ -133,17 +133,21 @@ namespace Tests
         }
 
         /// <summary>
-        /// A left click in the middle of a grid's cell (row -1: its column header), handed to the
-        /// grid's own handling of the mouse messages, as a click of the user's is routed.
+        /// A left click (or double-click) in the middle of a grid's cell (row -1: its column
+        /// header), handed to the grid's own handling of the mouse messages, as a click of the
+        /// user's is routed.
         /// </summary>
-        public static void Click(DataGridView grid, int iColumn, int iRow)
+        public static void Click(DataGridView grid, int iColumn, int iRow, bool bDouble = false)
         {
             System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(iColumn, iRow, false);
             IntPtr lParam = (IntPtr)(((cell.Y + cell.Height / 2) << 16) | (cell.X + cell.Width / 2));
             MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
-            // WM_LBUTTONDOWN with the left button (MK_LBUTTON), then WM_LBUTTONUP.
-            wndProc.Invoke(grid, new object[] { Message.Create(grid.Handle, 0x201, (IntPtr)1, lParam) });
-            wndProc.Invoke(grid, new object[] { Message.Create(grid.Handle, 0x202, IntPtr.Zero, lParam) });
+            // WM_LBUTTONDOWN with the left button (MK_LBUTTON), then WM_LBUTTONUP; a double-click
+            // goes on with WM_LBUTTONDBLCLK and WM_LBUTTONUP, as Windows sends it.
+            foreach (int iMessage in bDouble ? new[] { 0x201, 0x202, 0x203, 0x202 } : new[] { 0x201, 0x202 })
+            {
+                wndProc.Invoke(grid, new object[] { Message.Create(grid.Handle, iMessage, (IntPtr)(iMessage == 0x202 ? 0 : 1), lParam) });
+            }
         }
 
         /// <summary>

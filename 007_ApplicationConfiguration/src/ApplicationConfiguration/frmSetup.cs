@@ -57,6 +57,17 @@ namespace ApplicationConfiguration
         public frmSetup()
         {
             InitializeComponent();
+            // Mono's grid never raises CellContentDoubleClick; its MouseDoubleClick hands the
+            // double-click on a cell on.
+            if (Type.GetType("Mono.Runtime") != null)
+                datagridApplist.MouseDoubleClick += datagridApplist_MouseDoubleClick;
+        }
+
+        private void datagridApplist_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            DataGridView.HitTestInfo hitTest = datagridApplist.HitTest(e.X, e.Y);
+            if (hitTest.Type == DataGridViewHitTestType.Cell)
+                datagridApplist_CellContentDoubleClick(sender, new DataGridViewCellEventArgs(hitTest.ColumnIndex, hitTest.RowIndex));
         }
 
         #region "Events"
