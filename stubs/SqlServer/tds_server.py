@@ -18,7 +18,7 @@ import struct
 import sys
 import threading
 
-PRELOGIN, LOGIN7, SQL_BATCH, ATTENTION, REPLY = 0x12, 0x10, 0x01, 0x06, 0x04
+PRELOGIN, LOGIN7, SQL_BATCH, REPLY = 0x12, 0x10, 0x01, 0x04
 COLLATION = bytes([0x09, 0x04, 0xD0, 0x00, 0x34])  # Latin1_General_CI_AS
 MONTHS = ["jan", "feb", "mar", "apr", "may", "jun", "jul", "aug", "sep", "oct", "nov", "dec"]
 DATETIME_TEXT = re.compile(r"^\d{4}-\d{2}-\d{2} \d{2}:\d{2}:\d{2}\.\d{3}$")
@@ -42,7 +42,7 @@ def conversion_error():
 
 def parse_datetime(value, style=None):
     """convert(datetime, value[, style]), the style aside: text as SQL Server converts it: "" is 1 Jan 1900; "05 Mar 2027",
-    "Mar  5 2027 12:00AM", "March 5, 2027", "2027-03-05 10:00:00.000", "20270305", "03/05/2027"."""
+    "Mar  5 2027 12:00AM", "March 5, 2027", "2027-03-05 10:00:00.000"."""
     if value is None or DATETIME_TEXT.match(str(value)):
         return value
     text = str(value).strip()
@@ -65,12 +65,8 @@ def parse_datetime(value, style=None):
                 raise conversion_error()
             month = MONTHS.index(words[0][:3].lower()) + 1
             year, day = (numbers[1], numbers[0]) if len(numbers[1]) == 4 else (numbers[0], numbers[1])
-        elif len(numbers) == 1 and len(numbers[0]) == 8:
-            year, month, day = numbers[0][:4], numbers[0][4:6], numbers[0][6:]
         elif len(numbers) == 3 and len(numbers[0]) == 4:
             year, month, day = numbers
-        elif len(numbers) == 3:
-            month, day, year = numbers
         else:
             raise conversion_error()
         result = datetime.datetime(int(year), int(month), int(day), hour, minute, second, milli * 1000)
@@ -220,10 +216,6 @@ def error_token(number, message, severity=16):
 
 def column_kind(values):
     present = [v for v in values if v is not None]
-    if present and all(isinstance(v, int) for v in present):
-        return "int"
-    if present and all(isinstance(v, (int, float)) for v in present):
-        return "float"
     if present and all(isinstance(v, str) and DATETIME_TEXT.match(v) for v in present):
         return "datetime"
     return "text"
@@ -233,18 +225,13 @@ def result_set(names, rows):
     kinds = [column_kind([row[i] for row in rows]) for i in range(len(names))]
     data = b"\x81" + struct.pack("<H", len(names))
     for name, kind in zip(names, kinds):
-        type_info = {"int": b"\x26\x08", "float": b"\x6D\x08", "datetime": b"\x6F\x08",
-                     "text": b"\xE7" + struct.pack("<H", 8000) + COLLATION}[kind]
+        type_info = {"datetime": b"\x6F\x08", "text": b"\xE7" + struct.pack("<H", 8000) + COLLATION}[kind]
         data += struct.pack("<IH", 0, 0x0001) + type_info + b_varchar(name or "")
     for row in rows:
         data += b"\xD1"
         for value, kind in zip(row, kinds):
             if value is None:
                 data += b"\xFF\xFF" if kind == "text" else b"\x00"
-            elif kind == "int":
-                data += b"\x08" + struct.pack("<q", value)
-            elif kind == "float":
-                data += b"\x08" + struct.pack("<d", value)
             elif kind == "datetime":
                 moment = datetime.datetime.strptime(value, "%Y-%m-%d %H:%M:%S.%f")
                 since = moment - datetime.datetime(1900, 1, 1)
@@ -300,8 +287,6 @@ class Session(socketserver.BaseRequestHandler):
             elif kind == SQL_BATCH and database is not None:
                 total = struct.unpack("<I", payload[:4])[0]
                 self.reply(self.batch(database, payload[total:].decode("utf-16-le")))
-            elif kind == ATTENTION:
-                self.reply(done(0x20))
             else:
                 self.reply(error_token(40000, "This stand-in takes SQL batches only.") + done(0x02))
         if database is not None:
@@ -321,15 +306,13 @@ class Session(socketserver.BaseRequestHandler):
         def field(at):
             offset, length = struct.unpack("<HH", payload[at:at + 4])
             return payload[offset:offset + 2 * length].decode("utf-16-le")
-        user, name = field(40), field(68) or "master"
+        name = field(68)
         path = os.path.join(STATE, name + ".db")
         if not os.path.exists(path):
             message = "Cannot open database \"%s\" requested by the login. The login failed." % name
-            return None, error_token(4060, message, 11) + error_token(18456, "Login failed for user '%s'." % user, 14) + done(0x02)
+            return None, error_token(4060, message, 11) + done(0x02)
         ack = struct.pack("<B", 1) + struct.pack(">I", 0x74000004) + b_varchar("Microsoft SQL Server") + bytes([11, 0, 0, 0])
-        answer = env_change(1, name, "master") + env_change(4, "4096", "4096")
-        answer += b"\xE3" + struct.pack("<H", 3 + len(COLLATION)) + b"\x07" + bytes([len(COLLATION)]) + COLLATION + b"\x00"
-        answer += b"\xAD" + struct.pack("<H", len(ack)) + ack + done()
+        answer = env_change(1, name, "master") + b"\xAD" + struct.pack("<H", len(ack)) + ack + done()
         return open_database(path), answer
 
     def batch(self, database, sql):
