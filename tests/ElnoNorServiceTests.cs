@@ -37,6 +37,22 @@ namespace Tests
         }
 
         [Fact]
+        public void ServiceRunsOnWhenItsLogFolderCannotBeMade()
+        {
+            string strBinPath = Path.GetDirectoryName(typeof(Service1).Assembly.Location);
+            string strCopyPath = Path.Combine(Path.GetTempPath(), "elnonor-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(strCopyPath);
+            foreach (string strFile in Directory.GetFiles(strBinPath))
+            {
+                File.Copy(strFile, Path.Combine(strCopyPath, Path.GetFileName(strFile)));
+            }
+            // A file where the log folder should be: the folder can't be made.
+            File.WriteAllText(Path.Combine(strCopyPath, "ServiceLog(s)"), "");
+
+            Assert.True(MonoService.Run(Path.Combine(strCopyPath, "ElnoNorService.exe"), "/", () => false, 5));
+        }
+
+        [Fact]
         public void WriteLogRoutesEachKindToItsOwnFile()
         {
             string strLogPath = Path.Combine(Path.GetTempPath(), "elnonor-" + Guid.NewGuid().ToString("N")) + "/";

@@ -102,7 +102,9 @@ namespace ElnoNorService
             }
             catch (Exception ex)
             {
-                WriteLog("Error from Create Directory:" + ex.Message, strLogFor);
+                // Not when the failed folder is the log's own: WriteLog would come back here.
+                if (!strDirectoryPath.StartsWith(LOGPATH.Replace('\\', Path.DirectorySeparatorChar)))
+                    WriteLog("Error from Create Directory:" + ex.Message, strLogFor);
             }
         }
 
@@ -316,7 +318,7 @@ namespace ElnoNorService
             string strCRbyMD = string.Empty;
             string strCRbyDefault = string.Empty;
             string strCR = string.Empty;
-            string strCRByDefault = "<dba-password>";
+            string strCRByDefault = Convert.ToString(ConfigurationManager.AppSettings["DBAPassword"]);
 
             try
             {
@@ -364,7 +366,7 @@ namespace ElnoNorService
                 else if (strCRbyUser == string.Empty && strCRbyDefault == string.Empty)
                 {
                     strCR = strCRByDefault;
-                    connectionString = connectionString.Replace("{uid}", "dba").Replace("{password}", "<dba-password>");
+                    connectionString = connectionString.Replace("{uid}", "dba").Replace("{password}", strCRByDefault);
                 }
 
 
@@ -442,10 +444,11 @@ namespace ElnoNorService
                     dataAdapter.Fill(dtTbl);
                     return dtTbl;
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    // Any query error returns the table as filled so far, often empty, without
-                    // logging. Callers cannot tell an error apart from an empty result.
+                    // Any query error is logged and returns the table as filled so far, often
+                    // empty.
+                    WriteLog("Error from GetTable:" + ex.Message, LogForSendData);
                     return dtTbl;
                 }
                 finally

@@ -501,7 +501,10 @@ namespace ElnoNorService
 
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                Program.WriteLog("Error in ProcessRegister:" + ex.Message, "");
+            }
 
         }
 
@@ -559,6 +562,7 @@ namespace ElnoNorService
                         else
                         {
                             Program.WriteLog(sybase16Path + "\\" + sybase16BinPath + "\\dbsvc.exe not exists.", strLogFor);
+                            continue;
                         }
 
                         GetServerDetails(strDBLocateFilePath, iOfficeCnt, service, false, strLogFor);
@@ -842,6 +846,7 @@ namespace ElnoNorService
                         else
                         {
                             Program.WriteLog(strPath + "\\dbsvc.exe not exists.", Program.LogForSendData);
+                            continue;
                         }
                         GetServiceDetails(strDBLocateFilePath, iOfficeCnt, service, true);
 
@@ -863,6 +868,7 @@ namespace ElnoNorService
                         else
                         {
                             Program.WriteLog(strPath + "\\dbsvc.exe not exists.", Program.LogForSendData);
+                            continue;
                         }
                         GetServiceDetails(strDBLocateFilePath, iOfficeCnt, service, true);
 
@@ -884,88 +890,95 @@ namespace ElnoNorService
 
         private void GetServiceDetails(string strFileName, int iofficeCnt, ServiceController service, bool bisAdaptiveServer)
         {
-            string strOutData = ReadFile(strFileName);
-            string[] StrArrServiceOpt = { "Service command line options:", "SQL Anywhere Service Utility", "Display Name:", "Service group:" };
-            string[] strarrServiceSections = strOutData.Split(StrArrServiceOpt, StringSplitOptions.RemoveEmptyEntries);
-
-            int iLen = strarrServiceSections.Length;
-            string strArr = strarrServiceSections[iLen - 1].Replace("\r", " ").Replace("\t", " ").Replace("\n", " ");
-            string[] strarrTmpArrSplit = new string[] { "-n" };
-
-            string[] strarrTmpArrSplit2 = Convert.ToString(strArr).Split(strarrTmpArrSplit, StringSplitOptions.RemoveEmptyEntries);
-
-
-            int iLineCnt = strarrTmpArrSplit2.Length;
-
-            strarrTmpArrSplit2[iLineCnt - 1] = strarrTmpArrSplit2[iLineCnt - 1].Replace("\"", "");
-
-            strarrTmpArrSplit = new string[] { " " };
-            string[] strarrTmpArrSplitDBPath = strarrTmpArrSplit2[iLineCnt - 1].Split(strarrTmpArrSplit, StringSplitOptions.RemoveEmptyEntries);
-
-            if (bisAdaptiveServer == false)
+            try
             {
-                strarrTmpArrSplit = new string[] { "@" };
-                strarrTmpArrSplitDBPath = strarrTmpArrSplit2[iLineCnt - 1].Split(strarrTmpArrSplit, StringSplitOptions.RemoveEmptyEntries);
+                string strOutData = ReadFile(strFileName);
+                string[] StrArrServiceOpt = { "Service command line options:", "SQL Anywhere Service Utility", "Display Name:", "Service group:" };
+                string[] strarrServiceSections = strOutData.Split(StrArrServiceOpt, StringSplitOptions.RemoveEmptyEntries);
+
+                int iLen = strarrServiceSections.Length;
+                string strArr = strarrServiceSections[iLen - 1].Replace("\r", " ").Replace("\t", " ").Replace("\n", " ");
+                string[] strarrTmpArrSplit = new string[] { "-n" };
+
+                string[] strarrTmpArrSplit2 = Convert.ToString(strArr).Split(strarrTmpArrSplit, StringSplitOptions.RemoveEmptyEntries);
+
+
+                int iLineCnt = strarrTmpArrSplit2.Length;
+
+                strarrTmpArrSplit2[iLineCnt - 1] = strarrTmpArrSplit2[iLineCnt - 1].Replace("\"", "");
 
                 strarrTmpArrSplit = new string[] { " " };
-                strarrTmpArrSplitDBPath = strarrTmpArrSplitDBPath[0].Split(strarrTmpArrSplit, StringSplitOptions.RemoveEmptyEntries);
-            }
+                string[] strarrTmpArrSplitDBPath = strarrTmpArrSplit2[iLineCnt - 1].Split(strarrTmpArrSplit, StringSplitOptions.RemoveEmptyEntries);
 
-            StringBuilder sbDBPath = new StringBuilder();
-            int cnt1 = strarrTmpArrSplitDBPath.Length;
-
-            if (cnt1 > 1)
-            {
-                sbDBPath.Append(strarrTmpArrSplitDBPath[1].Trim());
-            }
-            FileInfo fi = new FileInfo(sbDBPath.ToString());
-            String strDBSize = ConvertBytesToMegabytes(fi.Length).ToString("0.00");
-            string strDBname = Path.GetFileNameWithoutExtension(sbDBPath.ToString());
-            string strPortNumber = Convert.ToString(strarrServiceSections[iLen - 2]);
-
-            DataRow dtrow = dtDBList.NewRow();
-            dtrow["SrNo"] = iofficeCnt + 1;
-            dtrow["Sr"] = "(" + (iofficeCnt + 1) + ")";
-            dtrow["Display"] = strarrTmpArrSplitDBPath[0] + ", " + strDBname;
-            dtrow["ServiceName"] = Convert.ToString(service.DisplayName).Replace("Adaptive Server Anywhere - ", "").Replace("SQL Anywhere - ", "");;
-
-            if ((strPortNumber.Contains("dbsrv12")) || (strPortNumber.Contains("dbeng12")))
-            {
-                dtrow["DBVersion"] = "Sybase12";
-                dtrow["Driver"] = "SQL Anywhere 12";
-            }
-            else if ((strPortNumber.Contains("dbsrv16")) || (strPortNumber.Contains("dbeng16")))
-            {
-                dtrow["DBVersion"] = "Sybase16";
-                dtrow["Driver"] = "SQL Anywhere 16";
-            }
-            else if ((strPortNumber.Contains("dbsrv9")) || (strPortNumber.Contains("dbeng9")))
-            {
-                dtrow["DBVersion"] = "Sybase9";
-                dtrow["Driver"] = "SQL Anywhere 9";
-            }
-
-            dtrow["EngineName"] = strarrTmpArrSplitDBPath[0];
-            dtrow["DBName"] = strDBname;
-            dtrow["DBSize"] = strDBSize;
-
-
-            DataRow[] foundrows;
-            foundrows = dtServer.Select("ServiceName='" + strarrTmpArrSplitDBPath[0].Replace("'", "''") + "'");
-            if (foundrows.Length > 0)
-            {
-                string strServerDetails = Convert.ToString(foundrows[0]["MachineName"]);
-                var servers = strServerDetails.Split(':');
-                if (servers.Length == 2)
+                if (bisAdaptiveServer == false)
                 {
-                    dtrow["PortNumber"] = servers[1];
+                    strarrTmpArrSplit = new string[] { "@" };
+                    strarrTmpArrSplitDBPath = strarrTmpArrSplit2[iLineCnt - 1].Split(strarrTmpArrSplit, StringSplitOptions.RemoveEmptyEntries);
+
+                    strarrTmpArrSplit = new string[] { " " };
+                    strarrTmpArrSplitDBPath = strarrTmpArrSplitDBPath[0].Split(strarrTmpArrSplit, StringSplitOptions.RemoveEmptyEntries);
                 }
-                else
+
+                StringBuilder sbDBPath = new StringBuilder();
+                int cnt1 = strarrTmpArrSplitDBPath.Length;
+
+                if (cnt1 > 1)
                 {
-                    dtrow["PortNumber"] = "";
+                    sbDBPath.Append(strarrTmpArrSplitDBPath[1].Trim());
                 }
+                FileInfo fi = new FileInfo(sbDBPath.ToString());
+                String strDBSize = ConvertBytesToMegabytes(fi.Length).ToString("0.00");
+                string strDBname = Path.GetFileNameWithoutExtension(sbDBPath.ToString());
+                string strPortNumber = Convert.ToString(strarrServiceSections[iLen - 2]);
+
+                DataRow dtrow = dtDBList.NewRow();
+                dtrow["SrNo"] = iofficeCnt + 1;
+                dtrow["Sr"] = "(" + (iofficeCnt + 1) + ")";
+                dtrow["Display"] = strarrTmpArrSplitDBPath[0] + ", " + strDBname;
+                dtrow["ServiceName"] = Convert.ToString(service.DisplayName).Replace("Adaptive Server Anywhere - ", "").Replace("SQL Anywhere - ", "");;
+
+                if ((strPortNumber.Contains("dbsrv12")) || (strPortNumber.Contains("dbeng12")))
+                {
+                    dtrow["DBVersion"] = "Sybase12";
+                    dtrow["Driver"] = "SQL Anywhere 12";
+                }
+                else if ((strPortNumber.Contains("dbsrv16")) || (strPortNumber.Contains("dbeng16")))
+                {
+                    dtrow["DBVersion"] = "Sybase16";
+                    dtrow["Driver"] = "SQL Anywhere 16";
+                }
+                else if ((strPortNumber.Contains("dbsrv9")) || (strPortNumber.Contains("dbeng9")))
+                {
+                    dtrow["DBVersion"] = "Sybase9";
+                    dtrow["Driver"] = "SQL Anywhere 9";
+                }
+
+                dtrow["EngineName"] = strarrTmpArrSplitDBPath[0];
+                dtrow["DBName"] = strDBname;
+                dtrow["DBSize"] = strDBSize;
+
+
+                DataRow[] foundrows;
+                foundrows = dtServer.Select("ServiceName='" + strarrTmpArrSplitDBPath[0].Replace("'", "''") + "'");
+                if (foundrows.Length > 0)
+                {
+                    string strServerDetails = Convert.ToString(foundrows[0]["MachineName"]);
+                    var servers = strServerDetails.Split(':');
+                    if (servers.Length == 2)
+                    {
+                        dtrow["PortNumber"] = servers[1];
+                    }
+                    else
+                    {
+                        dtrow["PortNumber"] = "";
+                    }
+                }
+                dtDBList.Rows.Add(dtrow);
             }
-            dtDBList.Rows.Add(dtrow);
+            catch (Exception ex)
+            {
+                Program.WriteLog("Error in GetServiceDetails:" + ex.Message, Program.LogForSendData);
+            }
         }
 
         public static string ReadFile(string strFilePath)
