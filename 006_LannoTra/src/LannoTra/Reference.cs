@@ -11,7 +11,7 @@ namespace LannoTra {
         /// <remarks/>
         [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
         public ULWWebService() {
-            this.Url = "http://ws.example/WebServices/index.php?ws=WebServer/ULWService";
+            this.Url = "https://ws.example/WebServices/index.php?ws=WebServer/ULWService";
         }
         
         /// <remarks/>

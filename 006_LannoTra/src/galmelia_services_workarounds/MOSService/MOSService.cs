@@ -94,7 +94,7 @@ namespace galmelia_services_workarounds.MOSService {
         private System.Threading.SendOrPostCallback updateToBeUpdatedCasesOperationCompleted;
         
         public MOSService() {
-            this.Url = "http://mos.service.example/webservice/mos.php";
+            this.Url = "https://mos.service.example/webservice/mos.php";
         }
         
         public event getEmployeeApplicationCompletedEventHandler getEmployeeApplicationCompleted;
