@@ -245,7 +245,7 @@ namespace ElnoNor
                 {
                     a.apppath = ilist[0].apppath;
                     a.downloadpath = AppDomain.CurrentDomain.BaseDirectory + "App" + a.appid + "\\" + a.appfile;
-                    if (File.Exists(a.downloadpath))
+                    if (File.Exists(a.downloadpath) && !a.downloadpath.Equals(a.apppath, StringComparison.OrdinalIgnoreCase))
                     {
                         File.Delete(a.downloadpath);
                     }
@@ -287,9 +287,9 @@ namespace ElnoNor
                             a.downloadpath = AppDomain.CurrentDomain.BaseDirectory + "App" + a.appid + "\\" + a.appfile;
                             break;
                         case "S":
-                            if (File.Exists(Getpath(a.appfile) + a.appfile))
+                            if (File.Exists(Path.Combine(Getpath(a.appfile), a.appfile)))
                             {
-                                a.apppath = Getpath(a.appfile) + a.appfile;
+                                a.apppath = Path.Combine(Getpath(a.appfile), a.appfile);
                                 a.appstatus = "";
                             }
                             else
@@ -415,7 +415,6 @@ namespace ElnoNor
                     {
                         mypath = Convert.ToString(appPath.GetValue("Path"));
                         mypath = mypath.IndexOf(';') > 0 ? mypath.Substring(0, mypath.IndexOf(';')) : mypath;
-                        appPath.Close();
                     }
                     else
                     {
@@ -424,6 +423,7 @@ namespace ElnoNor
                 }
             }
             catch (Exception ex) { MessageBox.Show(ex.Message,MainWindow.strMessageTitle,MessageBoxButton.OK,MessageBoxImage.Information); }
+            if (appPath != null) appPath.Close();
             return mypath;
         }
         #endregion

@@ -209,7 +209,7 @@ namespace ElnoNor
                         usertype = "MEM";
                 }
 
-                login_sql = "<Request><CommandType>VALIDATE_USER</CommandType><Username>" + System.Security.SecurityElement.Escape(txtUserName.Text.Trim()) + "</Username><Password>" + System.Security.SecurityElement.Escape(txtPassword.Password.Trim()) + "</Password><UserType>" + usertype + "</UserType></Request>";
+                login_sql = "<Request><CommandType>VALIDATE_USER</CommandType><Username>" + System.Security.SecurityElement.Escape(txtUserName.Text.Trim()) + "</Username><Password>" + System.Security.SecurityElement.Escape(txtPassword.Password) + "</Password><UserType>" + usertype + "</UserType></Request>";
                 tmpData = "";
 
                 try
@@ -446,7 +446,7 @@ namespace ElnoNor
                 // Get Gateway Id from Server
                 if (File.Exists(System.Windows.Forms.Application.StartupPath + "\\ServerID.txt"))
                 {
-                    gatewayID = File.ReadAllText(System.Windows.Forms.Application.StartupPath + "\\ServerID.txt");
+                    gatewayID = File.ReadAllText(System.Windows.Forms.Application.StartupPath + "\\ServerID.txt").Trim();
                     App.WriteLog("Get content from " + System.Windows.Forms.Application.StartupPath + "\\ServerID.txt is: " + gatewayID);
                 }
 
@@ -492,6 +492,7 @@ namespace ElnoNor
                 if (softwareKey != null)
                 {
                     sybase16Path = Convert.ToString(softwareKey.GetValue(SYBASELOCATION));
+                    softwareKey.Close();
                 }
 
                 GetSybaseRunningServices();
@@ -798,12 +799,14 @@ namespace ElnoNor
                 if (softwareKey != null)
                 {
                     sybase9path = Convert.ToString(softwareKey.GetValue(SYBASELOCATION));
+                    softwareKey.Close();
                 }
 
                 softwareKey = Registry.LocalMachine.OpenSubKey(!is64BitSystem ? SYBASE1632BITPATH : SYBASE1664BITPATH);
                 if (softwareKey != null)
                 {
                     sybase12path = Convert.ToString(softwareKey.GetValue(SYBASELOCATION));
+                    softwareKey.Close();
                 }
                 sybase9binpath = !is64BitSystem ? "Bin32" : "Bin64";
 
@@ -811,6 +814,7 @@ namespace ElnoNor
                 if (softwareKey != null)
                 {
                     sybase11path = Convert.ToString(softwareKey.GetValue(SYBASELOCATION));
+                    softwareKey.Close();
                 }
                 sybase12binpath = !is64BitSystem ? "Bin32" : "Bin64";
 

@@ -418,7 +418,7 @@ namespace ElnoNor
                             else if (Convert.ToString(lbpath.Content).ToLower().Contains("imssp1migration.exe"))
                             {
                                 DateTime datAppVer = Convert.ToDateTime(i.lastversiondate);
-                                DateTime datDownVer = Convert.ToDateTime("09/26/2012");
+                                DateTime datDownVer = Convert.ToDateTime("09/26/2012", System.Globalization.CultureInfo.InvariantCulture);
                                 if (datAppVer < datDownVer)
                                 {
                                     MessageBox.Show("Please un-install current version of SP1 Migration application and install latest version.", MainWindow.strMessageTitle, MessageBoxButton.OK, MessageBoxImage.Asterisk);
@@ -462,13 +462,12 @@ namespace ElnoNor
                 {
                     path = Convert.ToString(rk.GetValue("Path"));
                     path = path.IndexOf(';') > 0 ? path.Substring(0, path.IndexOf(';')) : path;
-
-                    rk.Close();
                 }
                 else
                 {
                     App.WriteLog("In registry path is not defined for " + i.appfile);
                 }
+                rk.Close();
             }
             return path;
         }
@@ -490,7 +489,7 @@ namespace ElnoNor
                 i.appstatus = "";
                 if (d.bIsError == false)
                 {
-                    bi2.UriSource = new Uri("", UriKind.RelativeOrAbsolute);
+                    bi2 = new BitmapImage(new Uri("", UriKind.RelativeOrAbsolute));
                     myImage2.Source = bi2;
 
                     List<IMSApplications> lstapp = App.flist.FindAll(s => s.appid == i.appid);
@@ -637,7 +636,7 @@ namespace ElnoNor
                 i.appstatus = "";
                 if (d.bIsError == false)
                 {
-                    bi2.UriSource = new Uri("", UriKind.RelativeOrAbsolute);
+                    bi2 = new BitmapImage(new Uri("", UriKind.RelativeOrAbsolute));
                     myImage2.Source = bi2;
 
                     List<IMSApplications> lstapp = App.flist.FindAll(s => s.appid == i.appid);
@@ -738,7 +737,7 @@ namespace ElnoNor
                 string path = Getpath();
                 if (path != "")
                 {
-                    lbpath.Content = path + i.appfile;
+                    lbpath.Content = Path.Combine(path, i.appfile);
                     i.apppath = Convert.ToString(lbpath.Content);
                     i.appstatus = "";
                     List<IMSApplications> lstapp1 = App.flist.FindAll(s => s.appid == i.appid);
