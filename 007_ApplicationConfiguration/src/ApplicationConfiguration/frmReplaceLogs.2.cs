@@ -281,7 +281,7 @@ namespace ApplicationConfiguration
                 // One detail log is written per run. The file name includes the engine, the script
                 // name and the time to the second, and the files are grouped into one folder per
                 // month.
-                strLogFile = Application.StartupPath + "\\LogFiles\\" + string.Format("{0:MMM-yyyy}", DateTime.Now) + "\\" + strEngineName + "_detail_" + Path.GetFileName(strExcutepath.Replace(".sql", "")) + "_" + string.Format("{0:MMddyyhhmmss}", DateTime.Now) + ".txt";
+                strLogFile = Application.StartupPath + "\\LogFiles\\" + string.Format("{0:MMM-yyyy}", DateTime.Now) + "\\" + strEngineName + "_detail_" + Path.GetFileName(strExcutepath.Replace(".sql", "")) + "_" + string.Format("{0:MMddyyHHmmss}", DateTime.Now) + ".txt";
 
                 string Dirpath = Path.GetDirectoryName(strLogFile);
                 FileOperations.LevelWriteLog(MedCommonLib.Level.Info, "Start creating log directory.");
@@ -383,7 +383,7 @@ namespace ApplicationConfiguration
                     // contain no "START :" and the loop skips them.
                     string[] strLogs = Regex.Split(strFileContent, "(Continuing after error)");
 
-                    strBriefLogfile = Application.StartupPath + "\\LogFiles\\" + string.Format("{0:MMM-yyyy}", DateTime.Now) + "\\" + strEngineName + "_brieflog_" + Path.GetFileName(strExcutepath.Replace(".sql", "")) + "_" + string.Format("{0:MMddyyhhmmss}", DateTime.Now) + ".txt";
+                    strBriefLogfile = Application.StartupPath + "\\LogFiles\\" + string.Format("{0:MMM-yyyy}", DateTime.Now) + "\\" + strEngineName + "_brieflog_" + Path.GetFileName(strExcutepath.Replace(".sql", "")) + "_" + string.Format("{0:MMddyyHHmmss}", DateTime.Now) + ".txt";
 
                     #region Create brief log.
                     FileOperations.LevelWriteLog(MedCommonLib.Level.Info, "Start Creating Brief Log File Path");

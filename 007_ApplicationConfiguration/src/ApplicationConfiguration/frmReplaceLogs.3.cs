@@ -74,7 +74,7 @@ namespace ApplicationConfiguration
                 {
                     isExtract = false ;
                     strApplicationPath = objCommonFunction.GetSystemParameters(Convert.ToString(11), "char_value", strCurrentConnectionString);
-                    strApplicationBackupPath = strApplicationPath + _strFolderPath + Convert.ToString(drServerDetails["applicationname"]) + "_Backup" + string.Format("{0:MMddyyyyhhmm}", DateTime.Now);
+                    strApplicationBackupPath = strApplicationPath + _strFolderPath + Convert.ToString(drServerDetails["applicationname"]) + "_Backup" + string.Format("{0:MMddyyyyHHmm}", DateTime.Now);
                 }
                 else
                 {
@@ -82,12 +82,12 @@ namespace ApplicationConfiguration
                     if (Convert.ToString(drServerDetails["isfolder"]).ToLower() == "false")
                     {
                         strApplicationPath = Path.GetDirectoryName(Convert.ToString(drCurrentProduct[ColumnName.applicationpath.ToString()]));
-                        strApplicationBackupPath = BACKUPFOLDERPATH + _strFolderPath + Convert.ToString(drServerDetails["applicationname"]) + "_Backup" + string.Format("{0:MMddyyyyhhmm}", DateTime.Now);
+                        strApplicationBackupPath = BACKUPFOLDERPATH + _strFolderPath + Convert.ToString(drServerDetails["applicationname"]) + "_Backup" + string.Format("{0:MMddyyyyHHmm}", DateTime.Now);
                     }
                     else
                     {
                         strApplicationPath = Convert.ToString(drCurrentProduct[ColumnName.applicationpath.ToString()]);
-                        strApplicationBackupPath = BACKUPFOLDERPATH + _strFolderPath + Convert.ToString(drServerDetails["applicationname"]) + "_Backup" + string.Format("{0:MMddyyyyhhmm}", DateTime.Now);
+                        strApplicationBackupPath = BACKUPFOLDERPATH + _strFolderPath + Convert.ToString(drServerDetails["applicationname"]) + "_Backup" + string.Format("{0:MMddyyyyHHmm}", DateTime.Now);
                     }
                 }
 

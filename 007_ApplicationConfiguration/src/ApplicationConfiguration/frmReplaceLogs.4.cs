@@ -391,7 +391,7 @@ namespace ApplicationConfiguration
 
                         if (Convert.ToString(dr[ColumnName.drugdb.ToString()]) != "")
                         {
-                            strAssociatedDrugDatabase = Convert.ToString(dr[ColumnName.imsenginename.ToString()]).Split(',');
+                            strAssociatedDrugDatabase = Convert.ToString(dr[ColumnName.drugdb.ToString()]).Split(',');
                         }
                         else
                         {
@@ -435,7 +435,7 @@ namespace ApplicationConfiguration
                         }
                         string strIs64Bit = "";
                         //Get Architecture of the operating system
-                        if (Convert.ToString(dr[ColumnName.machinename.ToString()]) != Environment.MachineName)
+                        if (Convert.ToString(dr[ColumnName.machinename.ToString()]).ToUpper() != Environment.MachineName.ToUpper())
                         {
                             strIs64Bit = objCommonFunction.GetSysInfo(Convert.ToString(dr[ColumnName.remotedomainname.ToString()]), Convert.ToString(dr[ColumnName.machinename.ToString()]),
                                                                             Convert.ToString(dr[ColumnName.remotemachineusername.ToString()]),
@@ -582,6 +582,7 @@ namespace ApplicationConfiguration
 
                             }
                             strIMSBuildDate = string.Format("{0:yyyy-MM-dd 00:00:00.000}", dateIMSBuild); 
+                            strIMSVersionName = Convert.ToString(dtCurrentDatabaseInformation.Rows[0]["IMSVersion"]);
                         }
                         else
                         {
@@ -666,6 +667,7 @@ namespace ApplicationConfiguration
                                 dateIMSBuild = DateTime.Now;
                             }
                             strIMSBuildDate = string.Format("{0:yyyy-MM-dd 00:00:00.000}", dateIMSBuild);
+                            strIMSVersionName = Convert.ToString(dtCurrentDatabaseInformation.Rows[0]["IMSVersion"]);
                         }
                         else
                         {

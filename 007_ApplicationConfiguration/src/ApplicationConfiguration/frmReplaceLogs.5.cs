@@ -86,9 +86,9 @@ namespace ApplicationConfiguration
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                ;
+                FileOperations.LevelWriteLog(Level.Exception, "Exception on replacing path in file " + filename + " : " + ex.Message);
             }
         }
        
@@ -125,9 +125,10 @@ namespace ApplicationConfiguration
                     strDownLoadPath = Convert.ToString(Directory.GetParent(strFullDownLoadPath));
                     FileOperations.CreateDirectory(strDownLoadPath);
 
-                    WebClient wc = new WebClient();
-                    wc.DownloadFile(new Uri(strArray[0]), strFullDownLoadPath);
-                    wc.Dispose();
+                    using (WebClient wc = new WebClient())
+                    {
+                        wc.DownloadFile(new Uri(strArray[0]), strFullDownLoadPath);
+                    }
 
 
                     FileOperations.LevelWriteLog(Level.Information, "Full Downloaded at" + strFullDownLoadPath);

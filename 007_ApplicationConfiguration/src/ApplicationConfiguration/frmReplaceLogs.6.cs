@@ -226,7 +226,7 @@ namespace ApplicationConfiguration
                         try
                         {
                             bool flag = false;
-                            while (!flag)
+                            while (!flag && !reader.EndOfStream)
                             {
                                 string line = reader.ReadLine();
                                 if (line.IndexOf("//@!@") == 0)
@@ -252,7 +252,7 @@ namespace ApplicationConfiguration
                     FileOperations.LevelWriteLog(Level.Debug, "End replace file path in db changes file.");
 
                     //Make Out file of logs 
-                    strDetailLogPath = strServerPath + "\\LogFiles\\" + string.Format("{0:MMM-yyyy}", DateTime.Now) + "\\detaillog_" + System.IO.Path.GetFileName(strPathLogDBChange.Replace(".sql", "")) + "_" + string.Format("{0:MMddyyhhmmss}", DateTime.Now) + ".txt";
+                    strDetailLogPath = strServerPath + "\\LogFiles\\" + string.Format("{0:MMM-yyyy}", DateTime.Now) + "\\detaillog_" + System.IO.Path.GetFileName(strPathLogDBChange.Replace(".sql", "")) + "_" + string.Format("{0:MMddyyHHmmss}", DateTime.Now) + ".txt";
                     string strFilePath = System.IO.Path.GetDirectoryName(strDetailLogPath);
 
                     FileOperations.LevelWriteLog(Level.Debug, "Start creating log directory.");
@@ -290,7 +290,7 @@ namespace ApplicationConfiguration
 
                         string[] mor = System.Text.RegularExpressions.Regex.Split(str, @"(Continuing after error)");
 
-                        strBriefLogPath = strServerPath + "\\LogFiles\\" + string.Format("{0:MMM-yyyy}", DateTime.Now) + "\\brieflog_" + System.IO.Path.GetFileName(strPathLogDBChange.Replace(".sql", "")) + "_" + string.Format("{0:MMddyyhhmmss}", DateTime.Now) + ".txt";
+                        strBriefLogPath = strServerPath + "\\LogFiles\\" + string.Format("{0:MMM-yyyy}", DateTime.Now) + "\\brieflog_" + System.IO.Path.GetFileName(strPathLogDBChange.Replace(".sql", "")) + "_" + string.Format("{0:MMddyyHHmmss}", DateTime.Now) + ".txt";
                         if (!System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(strBriefLogPath)))
                             FileOperations.CreateDirectory(System.IO.Path.GetDirectoryName(strBriefLogPath));
 
@@ -473,6 +473,7 @@ namespace ApplicationConfiguration
                 pnlBriefLog.Size = new System.Drawing.Size(940, 430);
                 pnlExecutionHistory.Visible = false;
 
+                cmbBriefLogList.Items.Clear();
                 foreach (string strFileName in arrLogFileNames)
                 {
                     ComboboxItem objItem = new ComboboxItem();

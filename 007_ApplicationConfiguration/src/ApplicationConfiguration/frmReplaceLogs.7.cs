@@ -634,7 +634,8 @@ namespace ApplicationConfiguration
                 formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
 
             // Drawn after the base paint, so the gray fill covers whatever the base drew.
-            graphics.FillRectangle(new SolidBrush(Color.LightGray), cellBounds);
+            using (SolidBrush sbBack = new SolidBrush(Color.LightGray))
+                graphics.FillRectangle(sbBack, cellBounds);
 
             CheckBoxRegion = new Rectangle(cellBounds.Location.X + 15, cellBounds.Location.Y + 2, 20, cellBounds.Size.Height - 4);
             if (checkAll)
@@ -644,7 +645,8 @@ namespace ApplicationConfiguration
 
             // The text starts 51 px in (1 + 50), clear of the check box drawn from 15 to 35 px.
             Rectangle textRect = new Rectangle(cellBounds.Location.X + 1 + 50, cellBounds.Location.Y, cellBounds.Size.Width - 50, cellBounds.Size.Height);
-            graphics.DrawString(value.ToString(), cellStyle.Font, new SolidBrush(cellStyle.ForeColor), textRect);
+            using (SolidBrush sbText = new SolidBrush(cellStyle.ForeColor))
+                graphics.DrawString(value.ToString(), cellStyle.Font, sbText, textRect);
         }
 
         protected override void OnMouseClick(DataGridViewCellMouseEventArgs e)

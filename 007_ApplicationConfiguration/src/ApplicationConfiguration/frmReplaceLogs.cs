@@ -275,10 +275,10 @@ namespace ApplicationConfiguration
                 if (Convert.ToString(drCurrentProduct["applicationname"]).ToLower() == "xampp")
                 {
                     // The backup folder sits next to the application folder and has a timestamp
-                    // suffix, for example ..\Xampp_Backup061520241030. The hour is in 12-hour "hh"
+                    // suffix, for example ..\Xampp_Backup061520241030. The hour is in 24-hour "HH"
                     // format and there are no seconds, so two runs in the same minute share a
                     // folder name.
-                    strCurrentBackupPath = System.IO.Directory.GetParent(Convert.ToString(drCurrentProduct["applicationpath"])) + @"\Xampp_Backup" + String.Format("{0:MMddyyyyhhmm}", DateTime.Now);
+                    strCurrentBackupPath = System.IO.Directory.GetParent(Convert.ToString(drCurrentProduct["applicationpath"])) + @"\Xampp_Backup" + String.Format("{0:MMddyyyyHHmm}", DateTime.Now);
                     if (Convert.ToString(drCurrentProduct["machinename"]) == Environment.MachineName)
                     {
                         FileOperations.LevelWriteLog(Level.Info, "Start taking backup of the existing xampp.");

@@ -247,8 +247,8 @@ namespace ApplicationConfiguration
                         {
                             try
                             {
-                                // A port that cannot be parsed is ignored by the empty catch, so
-                                // only values that parse to zero or less are rejected here.
+                                // A port that cannot be parsed, or parses to zero or less, is
+                                // rejected here.
                                 double doPort = Convert.ToDouble(Convert.ToString(row.Cells["PortNumber"].Value));
                                 if (doPort <= 0)
                                 {
@@ -258,6 +258,8 @@ namespace ApplicationConfiguration
                             }
                             catch
                             {
+                                MessageBox.Show("Please select valid port number for " + Convert.ToString(row.Cells["ServiceName"].Value) + " database service.", Program.MESSAGETITLE, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                return;
                             }
                         }
                         else
@@ -385,6 +387,8 @@ namespace ApplicationConfiguration
                             }
                             catch
                             {
+                                MessageBox.Show("Please select valid port number for " + Convert.ToString(row.Cells["ServiceName"].Value) + " database service name.", Program.MESSAGETITLE, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                return;
                             }
                         }
                         else
@@ -412,9 +416,9 @@ namespace ApplicationConfiguration
                 }
                 UnRegisterDatabaseList(strAlert);
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show("Error: " + ex.Message, Program.MESSAGETITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -745,8 +749,11 @@ namespace ApplicationConfiguration
             }
             catch (Exception ex)
             {
+                MessageBox.Show("Error: " + ex.Message, Program.MESSAGETITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.btnConnect.Enabled = true;
+                return;
             }
-            // The service is started or stopped even when the save above was skipped or failed.
+            // The service is started or stopped even when the save above was skipped.
             ServiceCommonFunctions objWindowService = new ServiceCommonFunctions();
             // The button caption decides whether to start or stop the service. It is compared in
             // upper case with "CONNECT", so the caption from the resource file must match that

@@ -92,13 +92,6 @@ namespace ApplicationConfiguration
                         drRowtoAdd["IsHosting"] = Convert.ToString(drApp.Cells["IsHosting"].Value);
                         drRowtoAdd["IMSBuildDate"] = Convert.ToString(drApp.Cells["BuildDate"].Value);
 
-                        // The earlier row is removed here. It is added back, as the new row, only
-                        // when the service returns a key.
-                        if (drTempRowObj.Length > 0)
-                        {
-                            dtRegisteredDatabase.Rows.Remove(drTempRowObj[0]);
-                        }
-
                         // Despite its name, this variable holds the connection string returned by
                         // GenerateConnectionString. It is the target for the updater_parameters
                         // and system_parameters statements below.
@@ -257,6 +250,12 @@ namespace ApplicationConfiguration
                             // new row.
                             objDBClass.ExecuteScallar("update DBA.system_parameters set char_value='" + EscapeSqlValue(Convert.ToString(drApp.Cells["InstalledDirectory"].Value).Replace("\\\\", "\\\\\\")) + "' where parameter_id='K61' and user_cd='system'", strPortNumber);
                             objDBClass.ExecuteScallar("update DBA.system_parameters set char_value='" + EscapeSqlValue(Convert.ToString(drApp.Cells["ApplicationPath"].Value).Replace("\\\\", "\\\\\\")) + "' where parameter_id='K62' and user_cd='system'", strPortNumber);
+                            // The earlier row is replaced by the new one only now that the
+                            // service has returned a key; without one it stays as it was.
+                            if (drTempRowObj.Length > 0)
+                            {
+                                dtRegisteredDatabase.Rows.Remove(drTempRowObj[0]);
+                            }
                             dtRegisteredDatabase.Rows.Add(drRowtoAdd);
                         }
                         else

@@ -134,12 +134,14 @@ namespace ApplicationConfiguration
                         try
                         {
                             
-                            // A failure from the web service is swallowed. The database update
+                            // A failure from the web service is shown. The database update
                             // above has already run by then, so the two can disagree.
                             address = objIMS.getData(Convert.ToString(stbCallingParams));
                         }
-                        catch
-                        { }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show("Error: " + ex.Message, Program.MESSAGETITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
 
 
                     }
@@ -186,6 +188,7 @@ namespace ApplicationConfiguration
                     objApplicationProcess.dtApplicationList = dtApplicationList;
                     objApplicationProcess.dtBindLiveDatabase = dtBindLiveDatabase;
                     objApplicationProcess.ShowDialog(this);
+                    objApplicationProcess.Dispose();
                 }
                 else
                 {
