@@ -135,12 +135,12 @@ namespace Tests
         /// <summary>
         /// A left click (or double-click) in the middle of a grid's cell (row -1: its column
         /// header), handed to the grid's own handling of the mouse messages, as a click of the
-        /// user's is routed.
+        /// user's is routed; iCellX, when given, is the click's distance from the cell's left edge.
         /// </summary>
-        public static void Click(DataGridView grid, int iColumn, int iRow, bool bDouble = false)
+        public static void Click(DataGridView grid, int iColumn, int iRow, bool bDouble = false, int iCellX = -1)
         {
             System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(iColumn, iRow, false);
-            IntPtr lParam = (IntPtr)(((cell.Y + cell.Height / 2) << 16) | (cell.X + cell.Width / 2));
+            IntPtr lParam = (IntPtr)(((cell.Y + cell.Height / 2) << 16) | (cell.X + (iCellX >= 0 ? iCellX : cell.Width / 2)));
             MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
             // WM_LBUTTONDOWN with the left button (MK_LBUTTON), then WM_LBUTTONUP; a double-click
             // goes on with WM_LBUTTONDBLCLK and WM_LBUTTONUP, as Windows sends it.

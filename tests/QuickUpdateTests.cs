@@ -92,8 +92,8 @@ namespace Tests
                 Assert.Equal("IMS Web Portal", Row(grid, 1)[1]);
                 Assert.Equal(new[] { "False", "IMS Report Scheduler", strPath, "4.6", "2024/03/20", "Update Available" }, Row(grid, 0).Select(s => s == "" ? "False" : s).ToArray());
                 Assert.StartsWith("Application not found at specified location: ", OnForm(() => Control<Label>("lblStatus").Text));
-                // The header's box ticks every row.
-                OnForm(() => { FormDriver.Click(grid, 0, -1); return true; });
+                // The header's box (drawn 15 to 35 px in) ticks every row.
+                OnForm(() => { FormDriver.Click(grid, 0, -1, iCellX: 25); return true; });
                 Assert.Equal(new[] { "True", "True" }, OnForm(() => grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)).ToArray()));
                 Close();
             });

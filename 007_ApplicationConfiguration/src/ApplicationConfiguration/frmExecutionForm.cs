@@ -55,6 +55,7 @@ namespace ApplicationConfiguration
                 {
                     drExecution = dtExecutionLog.NewRow();
                     drExecution = dtExecutionLog.NewRow();
+                    s2 = null;
                     if (s != "\r" && s != "")
                     {
                         try

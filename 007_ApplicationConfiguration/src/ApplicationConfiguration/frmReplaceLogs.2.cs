@@ -22,7 +22,7 @@ namespace ApplicationConfiguration
                     string[] delimiter1 = new string[] { "~", "!" };
                     // The packed version field is split on "|||". Element 0 is not used, and at
                     // least five parts are needed. Fewer parts throw here, and the catch logs the
-                    // error while the version fields keep whatever values they had before.
+                    // error and returns, so no row is written with an earlier product's values.
                     string[] vListVersionName = Convert.ToString(drCurrentProduct[27]).Split(new string[] { "|||" }, StringSplitOptions.None);
                     strUpdateBuildDate = vListVersionName[1];
                     strUpdateVersionCode = vListVersionName[2];
@@ -58,6 +58,7 @@ namespace ApplicationConfiguration
                 catch (Exception ex)
                 {
                     FileOperations.LevelWriteLog(MedCommonLib.Level.Error, "Error on getting Version : " + ex.Message);
+                    return;
                 }
 
                 // The path is normalised the same way the INSERT stores it, so this lookup finds

@@ -223,7 +223,7 @@ namespace ApplicationConfiguration
                                         sb.Append(System.Environment.NewLine + "PRODUCT" + _intProduct.ToString() + "=\"" + Path.GetFileName(strUpdatefilepath) + ";" + Convert.ToString(drServerDetails["exename"]) + ";%APPPATH%" + (Convert.ToString(drServerDetails["extractfoldername"]) != "" ? "\\" + Convert.ToString(drServerDetails["extractfoldername"]) : "") + "\"");
                                         sb.Append(System.Environment.NewLine + System.Environment.NewLine + "SENDMAILALERT" + strSlitArray[1]);
 
-                                        System.IO.StreamWriter objStreamWriteInif = new System.IO.StreamWriter(strApplicationPath + "\\Updates\\FILESPARA.INI");
+                                        System.IO.StreamWriter objStreamWriteInif = new System.IO.StreamWriter(strPARAFile);
                                         objStreamWriteInif.Write(System.Convert.ToString(sb));
                                         objStreamWriteInif.Close();
                                     }
@@ -455,7 +455,7 @@ namespace ApplicationConfiguration
 		        objStringBuilderDumpData.Append("createddate,isIMSdependent,associatedimsdb,");
 		        objStringBuilderDumpData.Append("updatedby) ");
 		        objStringBuilderDumpData.Append("VALUES");
-                objStringBuilderDumpData.Append(" ('" + strm_tran_id + @"','" + (strUpdateBuildDate != "" ? string.Format("{0:yyyy-MM-dd HH:mm:ss.ffff}", strUpdateBuildDate) : "1900-01-01 00:00:00.0000") + "',");
+                objStringBuilderDumpData.Append(" ('" + strm_tran_id + @"','" + (strUpdateBuildDate != "" ? string.Format("{0:yyyy-MM-dd HH:mm:ss.ffff}", Convert.ToDateTime(strUpdateBuildDate)) : "1900-01-01 00:00:00.0000") + "',");
                 objStringBuilderDumpData.Append(" '" + Convert.ToString(drCurrentProduct[ColumnName.applicationname.ToString()]).Replace("'", "''") + "',");
                 objStringBuilderDumpData.Append(" '" + Convert.ToString(drCurrentProduct[ColumnName.applicationpath.ToString()]).Replace("//", @"\").Replace(@"\\", @"\\\").Replace("'", "''") + "',");
                 objStringBuilderDumpData.Append(" '" + Convert.ToString(drCurrentProduct[ColumnName.applicationpath.ToString()]).Replace("//", @"\").Replace(@"\\", @"\\\").Replace("'", "''") + "',");

@@ -77,12 +77,11 @@ namespace ApplicationConfiguration
                             foreach (string tempPath in song1Paths)
                             {
                                 // An existing file counts as the installed copy of this entry if
-                                // its name contains the entry's base name and its extension
-                                // contains the entry's extension, ignoring case. For example,
-                                // entry "app.exe" matches "App.EXE" on disk. The first match is
+                                // its name equals the entry's name, ignoring case. For example,
+                                // entry "app.exe" matches "App.EXE" on disk. The match is
                                 // backed up and its on-disk name is reused for the new file, which
                                 // keeps the installed casing.
-                                if (Path.GetFileName(tempPath).ToLower().Contains(Path.GetFileNameWithoutExtension(strFileReferenceName).ToLower()) && (Path.GetExtension(tempPath).ToLower().Contains(Path.GetExtension(strFileReferenceName).ToLower())))
+                                if (Path.GetFileName(tempPath).ToLower() == strFileReferenceName.ToLower())
                                 {
                                     try
                                     {
@@ -95,7 +94,7 @@ namespace ApplicationConfiguration
                                         // "D:\Bk//C:\App\bin\a.dll", then "D:\Bk//\bin\a.dll",
                                         // then the folder "D:\Bk//\bin".
                                         strBackUpFilePath = Path.GetDirectoryName(System.Text.RegularExpressions.Regex.Replace(strBackUpFilePath, System.Text.RegularExpressions.Regex.Escape(strApplicationPath), "", System.Text.RegularExpressions.RegexOptions.IgnoreCase));
-                                        if (!Directory.Exists(Path.GetDirectoryName(strBackUpFilePath)))
+                                        if (!Directory.Exists(strBackUpFilePath))
                                         {
                                             Directory.CreateDirectory(strBackUpFilePath);
                                         }

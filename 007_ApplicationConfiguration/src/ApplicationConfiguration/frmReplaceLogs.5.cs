@@ -79,7 +79,7 @@ namespace ApplicationConfiguration
                     string strFileData = FileOperations.ReadFile(filename);
                     string strFilePath = System.IO.Path.GetDirectoryName(filename);
                     strFilePath = strFilePath.Replace(@"\", @"\\");
-                    if (strFileData.IndexOf("%PATH%") > 0)
+                    if (strFileData.IndexOf("%PATH%") >= 0)
                     {
                         strFileData = strFileData.Replace("%PATH%", strFilePath + @"\\");
                         FileOperations.WriteFile(filename, strFileData, false, false);
@@ -114,7 +114,7 @@ namespace ApplicationConfiguration
                 FileOperations.LevelWriteLog(Level.Information, "IMS Version:" + strIMSVersion);
 
 
-                if ( strUpdateBuildDate != ((strApplicationBuildDate != "") ? Convert.ToDateTime(strApplicationBuildDate).ToString("yyyy/MM/dd") : ""))
+                if ( strUpdateBuildDate != ((strApplicationBuildDate != "") ? Convert.ToDateTime(strApplicationBuildDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) : ""))
                 {
                     HttpWebRequest uir = (HttpWebRequest)WebRequest.Create(strArray[0]);
                     strRelPath = uir.Address.PathAndQuery;

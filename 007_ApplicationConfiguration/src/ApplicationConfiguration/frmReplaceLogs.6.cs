@@ -100,17 +100,17 @@ namespace ApplicationConfiguration
                         if (strDBFile == "NoRecord")
                         {
                             FileOperations.LevelWriteLog(Level.Debug, "There is no latest database change available on server.");
-                            break;
+                            continue;
                         }
                         else if (strDBFile == "RecordError" || strDBFile == "FileError")
                         {
                             FileOperations.LevelWriteLog(Level.Debug, "Error in downloading  DB change " + strDatabaseChangeAndItsVersion);
-                            break;
+                            continue;
                         }
                         else if (strDBFile == "")
                         {
                             FileOperations.LevelWriteLog(Level.Debug, "Error in downloading  DB change " + strDatabaseChangeAndItsVersion);
-                            break;
+                            continue;
                         }
                         ws.Dispose();
                     }
@@ -135,17 +135,17 @@ namespace ApplicationConfiguration
                         if (strDBFile == "NoRecord")
                         {
                             FileOperations.LevelWriteLog(Level.Debug, "There is no latest database change available on server.");
-                            break;
+                            continue;
                         }
                         else if (strDBFile == "RecordError" || strDBFile == "FileError")
                         {
                             FileOperations.LevelWriteLog(Level.Debug, "Error in downloading  DB change " + strDatabaseChangeAndItsVersion);
-                            break;
+                            continue;
                         }
                         else if (strDBFile == "")
                         {
                             FileOperations.LevelWriteLog(Level.Debug, "Error in downloading  DB change " + strDatabaseChangeAndItsVersion);
-                            break;
+                            continue;
                         }
                         ws.Dispose();
                     }

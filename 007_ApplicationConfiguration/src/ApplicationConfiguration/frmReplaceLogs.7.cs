@@ -121,7 +121,7 @@ namespace ApplicationConfiguration
                     drApplication["imsversionname"] = strUpdate[4];
                     // As DownLoadFiles decides: another build date than the installed one is an update.
                     string strBuildDate = Convert.ToString(drApplication[ColumnName.applicationbuilddate.ToString()]);
-                    drApplication["isupdateavailable"] = strUpdate[1] != (strBuildDate != "" ? Convert.ToDateTime(strBuildDate).ToString("yyyy/MM/dd") : "") ? "Update Available" : "Latest Build";
+                    drApplication["isupdateavailable"] = strUpdate[1] != (strBuildDate != "" ? Convert.ToDateTime(strBuildDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) : "") ? "Update Available" : "Latest Build";
                 }
             }
 
@@ -651,13 +651,13 @@ namespace ApplicationConfiguration
 
         protected override void OnMouseClick(DataGridViewCellMouseEventArgs e)
         {
-            // e.Location is relative to the cell, so the hit test starts at the cell origin and
-            // reuses only the size saved by the last Paint.
-            Rectangle realCheckBoxRegion = new Rectangle(new Point(0, 0), CheckBoxRegion.Size);
-            // The flag flips on every header click; only the repaint depends on the hit test.
-            checkAll = !checkAll;
+            // e.Location is relative to the cell, so the hit test uses the box's offset within the
+            // cell (15, 2), as Paint draws it, with the size saved by the last Paint.
+            Rectangle realCheckBoxRegion = new Rectangle(new Point(15, 2), CheckBoxRegion.Size);
+            // Only a click on the box flips the flag, and the grid is repainted to show it.
             if (realCheckBoxRegion.Contains(e.Location))
             {
+                checkAll = !checkAll;
                 this.DataGridView.Invalidate();
             }
             base.OnMouseClick(e);

@@ -17,8 +17,9 @@ namespace ApplicationConfiguration
         /// Runs one product's update from start to finish. First it stops the process or service,
         /// then applies database changes to each live database. For the xampp bundle it then backs
         /// up, replaces and restarts the files, and finally writes a log row into every database in
-        /// dtBindLiveDatabase. Any exception is caught and only logged, so a failure part way
-        /// through leaves later steps unrun and the process or service may stay stopped.
+        /// dtBindLiveDatabase. Any exception is caught, logged and clears isUpdateAvailable; a
+        /// failure part way through leaves later steps unrun and the process or service may stay
+        /// stopped.
         /// </summary>
         private void StartUpdates(DataRow drCurrentProduct, string strDownloadPath, DataRow drServerProductSetting)
         {
@@ -31,7 +32,8 @@ namespace ApplicationConfiguration
             // runs when it is true, so an application that was not started before the update is
             // not started after it.
             bool isStarted = false;
-            // Set before any work, so it stays true even when a step below fails or returns early.
+            // Set before any work. A step below that throws clears it again; an early return leaves
+            // it true.
             isUpdateAvailable = true;
             try
             {
@@ -96,7 +98,7 @@ namespace ApplicationConfiguration
                                 objServiceClass.RemoteServiceActivateDeactive(Convert.ToString(drCurrentProduct["machinename"]), Convert.ToString(drCurrentProduct["remotedomainname"]),
                                     objCommonFunction.Decode64BitString(Convert.ToString(drCurrentProduct["remotemachinepassword"])),
                                      Convert.ToString(drCurrentProduct["remotemachineusername"]), Convert.ToString(drCurrentProduct["servicename"]),
-                                    WindowsServiceStatus.START);
+                                    WindowsServiceStatus.STOP);
                             }
                             else
                             { FileOperations.LevelWriteLog(Level.Info, "Blank Service Name."); }
@@ -447,7 +449,7 @@ namespace ApplicationConfiguration
                         stbLog.Append("VALUES");
                         // When strUpdateBuildDate is empty, the build date falls back to the
                         // 1900-01-01 sentinel.
-                        stbLog.Append(" ('" + EscapeSqlValue(strLastTranId) + "','" + EscapeSqlValue(strUpdateBuildDate != "" ? String.Format("{0:yyyy-MM-dd HH:mm:ss.ffff}", strUpdateBuildDate) : "1900-01-01 00:00:00.0000") + "',");
+                        stbLog.Append(" ('" + EscapeSqlValue(strLastTranId) + "','" + EscapeSqlValue(strUpdateBuildDate != "" ? String.Format("{0:yyyy-MM-dd HH:mm:ss.ffff}", Convert.ToDateTime(strUpdateBuildDate)) : "1900-01-01 00:00:00.0000") + "',");
                         stbLog.Append(" '" + EscapeSqlValue(Convert.ToString(drCurrentProduct[ApplicationConfiguration.ColumnName.applicationname.ToString()])) + "',");
                         stbLog.Append(" '" + EscapeSqlValue(Convert.ToString(drCurrentProduct[ApplicationConfiguration.ColumnName.applicationpath.ToString()]).Replace("//", "\\").Replace(@"\\", @"\\\")) + "',");
                         stbLog.Append(" '" + EscapeSqlValue(Convert.ToString(drCurrentProduct[ApplicationConfiguration.ColumnName.applicationpath.ToString()]).Replace("//", "\\").Replace(@"\\", @"\\\")) + "',");
@@ -466,7 +468,7 @@ namespace ApplicationConfiguration
                         stbLog.Append("NULL,");
                         stbLog.Append(" '" + (isDbChangeExecuted.ToString() == "True" ? "1" : "0") + "',");
                         stbLog.Append(" '" + EscapeSqlValue(strCurrentBackupPath.Replace("//", "\\").Replace(@"\\", @"\\\")) + "',");
-                        stbLog.Append(" '" + (isDbChangeExecuted.ToString() == "True" ? "1" : "0") + "',");
+                        stbLog.Append(" '" + (isDbBackpTaken.ToString() == "True" ? "1" : "0") + "',");
                         stbLog.Append(" '" + EscapeSqlValue(strCurrentDatabaseBackupPath.Replace("//", "\\").Replace(@"\\", @"\\\")) + "',");
                         stbLog.Append(" '" + (isTableBackpTaken.ToString() == "True" ? "1" : "0") + "',");
                         stbLog.Append(" '" + EscapeSqlValue(strCurrentTableBackupPath.Replace("//", "\\").Replace(@"\\", @"\\\")) + "',");
@@ -492,6 +494,7 @@ namespace ApplicationConfiguration
             catch (Exception e)
             {
                 FileOperations.LevelWriteLog(Level.Error, "Start Updates: " + e.Message);
+                isUpdateAvailable = false;
             }
             // Resets the flag once the run has finished, or after an exception has been caught.
             isStarted = false;
