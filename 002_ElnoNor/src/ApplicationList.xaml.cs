@@ -53,11 +53,11 @@ namespace ElnoNor
             {
                 if (Convert.ToString(ConfigurationManager.AppSettings["MOSDown"]) == "" || Convert.ToString(ConfigurationManager.AppSettings["MOSDown"]).ToLower() == "false")
                 {
-                    ims.Url = "http://mos.gateway.example/webservice/apps.php";
+                    ims.Url = "https://mos.gateway.example/webservice/apps.php";
                 }
                 else
                 {
-                    ims.Url = "http://mos.gateway.example/webservice/apps.php";
+                    ims.Url = "https://mos.gateway.example/webservice/apps.php";
                 }
             }
             else if (Convert.ToString(ConfigurationManager.AppSettings["ProductID"]) == "2")

@@ -177,9 +177,9 @@ namespace ElnoNor
                 if (Convert.ToString(ConfigurationManager.AppSettings["ProductID"]) == "1")
                 {
                     if (Convert.ToString(ConfigurationManager.AppSettings["MOSDown"]) == "" || Convert.ToString(ConfigurationManager.AppSettings["MOSDown"]).ToLower() == "false")
-                        ims_object.Url = "http://ips.gateway.example/webservice/apps.php";
+                        ims_object.Url = "https://ips.gateway.example/webservice/apps.php";
                     else
-                        ims_object.Url = "http://ips.gateway.example/webservice/apps.php";
+                        ims_object.Url = "https://ips.gateway.example/webservice/apps.php";
                 }
                 else if (Convert.ToString(ConfigurationManager.AppSettings["ProductID"]) == "2")
                 {
