@@ -37,7 +37,7 @@ namespace Tests
                 string strMonth = System.IO.Path.Combine(Program.LOGPATH, "Nov-2026");
                 System.IO.Directory.CreateDirectory(strMonth);
                 System.IO.File.WriteAllText(System.IO.Path.Combine(strMonth, "Application_11-02-2026.txt"),
-                    "11/02/2026 10:15:00--[I]Start execution process.\n11/02/2026 10:15:02--[W]Low disk\n\n11/02/2026 10:16:00--[E]Error while extracting x.zip\n");
+                    "11/02/2026 10:15:00--[I]Start execution process.\n11/02/2026 10:15:02--[W]Low disk\nno marker\n\n11/02/2026 10:16:00--[E]Error while extracting x.zip\n");
                 frmExecutionForm form = new frmExecutionForm();
                 form.Show();
                 ComboBox cmbLogsMonth = (ComboBox)FormDriver.Field(form, "cmbLogsMonth");

@@ -272,6 +272,10 @@ namespace Tests
                 Assert.Equal("Connect", (string)form.Invoke((Func<string>)(() => Control<Button>("btnConnect").Text)));
                 FormDriver.Post(form, () => { Control<Button>("btnConnect").Text = "Disconnect"; FormDriver.Call(form, "btnConnect_Click", form, EventArgs.Empty); });
                 Assert.Equal("  Unable to disconnect service ", FormDriver.Answer(DialogResult.OK));
+                // On the applications tab it first saves the email and time.
+                FormDriver.Post(form, () => { Control<TabControl>("tbContent").SelectedIndex = 1; Control<TextBox>("txtEmail").Text = "desk@clinic.example"; Control<MaskedTextBox>("txtTime").Text = "06:45"; FormDriver.Call(form, "btnConnect_Click", form, EventArgs.Empty); });
+                Assert.Equal("  Unable to disconnect service ", FormDriver.Answer(DialogResult.OK));
+                Assert.Contains("<emailaddress>desk@clinic.example</emailaddress>", AppList());
 
                 string strLog = Path.Combine(Application.StartupPath, "ServiceLog(s)", string.Format("{0:MMM-yyyy}", DateTime.Now), string.Format("{0:MM-dd-yyyy}", DateTime.Now) + ".txt");
                 long lLength = File.Exists(strLog) ? new FileInfo(strLog).Length : 0;

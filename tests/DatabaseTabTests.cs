@@ -159,6 +159,20 @@ namespace Tests
                 // The vendor has it: another machine is refused the same Braneza id.
                 Assert.Contains("<ipaddress>", Registration(OTHERMACHINE));
 
+                // An empty or unreadable port is refused, and the stored one stays.
+                TickAndClick("btnUpdatePort_Click", "8.2", "");
+                Assert.Equal("Please enter port number on which SQL Anywhere - ims16 service is running.", FormDriver.Answer(DialogResult.OK));
+                TickAndClick("btnUpdatePort_Click", "8.2", "x");
+                Assert.Equal("Please select valid port number for SQL Anywhere - ims16 database service name.", FormDriver.Answer(DialogResult.OK));
+                Assert.Equal("2638", OnUi(() => FormDriver.Sql("select portnumber from databaseinformation where status=1 and BranezaID='10044'")));
+
+                // A key the vendor doesn't know: the unregister is refused and the row stays registered.
+                FormDriver.Sql("update idba.databaseinformation set uniquekey=concat(uniquekey,'-x') where status=1");
+                TickAndClick("btnUnRegister_Click", "8.2", "2638");
+                Assert.Equal("There was some problem while un-registering SQL Anywhere - ims16 database service(s). Please contact your software vendor.", FormDriver.Answer(DialogResult.OK));
+                Assert.Contains("<Registered>True</Registered>", OnUi(() => File.ReadAllText(Path.Combine(Application.StartupPath, "DBlist.xml"))));
+                FormDriver.Sql("update idba.databaseinformation set uniquekey=replace(uniquekey,'-x','') where status=1");
+
                 TickAndClick("btnUpdatePort_Click", "8.2", "2640");
                 FormDriver.WaitFor(() => FormDriver.Sql("select portnumber from databaseinformation where status=1 and BranezaID='10044'") == "2640" ? "" : null, 30);
 
@@ -183,8 +197,8 @@ namespace Tests
                 Reset();
                 Load();
 
-                // The header's box ticks every row, and unticks them.
-                Assert.Equal("True|False", OnUi(() => string.Join("|", new[] { 1, 2 }.Select(i => { FormDriver.Click(grid, 0, -1); return Convert.ToString(grid.Rows[0].Cells[0].Value); }))));
+                // The header's box (where it was last painted) ticks every row, and unticks them.
+                Assert.Equal("True|False", OnUi(() => string.Join("|", new[] { 1, 2 }.Select(i => { grid.Refresh(); FormDriver.Click(grid, 0, -1); return Convert.ToString(grid.Rows[0].Cells[0].Value); }))));
 
                 // A row without a version, or without a port, is not registered.
                 TickAndClick("btnAddDatabase_Click", "");

@@ -92,7 +92,9 @@ namespace Tests
                 Assert.Equal("IMS Web Portal", Row(grid, 1)[1]);
                 Assert.Equal(new[] { "False", "IMS Report Scheduler", strPath, "4.6", "2024/03/20", "Update Available" }, Row(grid, 0).Select(s => s == "" ? "False" : s).ToArray());
                 Assert.StartsWith("Application not found at specified location: ", OnForm(() => Control<Label>("lblStatus").Text));
-                // The header's box (drawn 15 to 35 px in) ticks every row.
+                // The header's box (drawn 15 to 35 px in) ticks every row; a click beside it doesn't.
+                OnForm(() => { grid.Refresh(); FormDriver.Click(grid, 0, -1, iCellX: 60); return true; });
+                Assert.DoesNotContain("True", OnForm(() => grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)).ToArray()));
                 OnForm(() => { FormDriver.Click(grid, 0, -1, iCellX: 25); return true; });
                 Assert.Equal(new[] { "True", "True" }, OnForm(() => grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)).ToArray()));
                 Close();
@@ -175,6 +177,11 @@ namespace Tests
                     .Invoke(form, new object[] { strBuildDate, strFolder, strLink, drApplication }));
 
                 Assert.Equal("LatestBuild", download("2024-03-20 00:00:00.000"));
+                // Also where dates are written with another separator (the culture goes with the call).
+                System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("nl-NL");
+                Assert.Equal("LatestBuild", download("2024-03-20 00:00:00.000"));
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
                 Assert.False(Directory.Exists(strFolder));
                 DataRow drLog = ((DataTable)FormDriver.Field(form, "dtApplicationReplacementLogs")).Rows[0];
                 Assert.Equal("Latest Build|4.6", drLog["isupdateavailable"] + "|" + drLog["updateversion"]);
@@ -211,20 +218,37 @@ namespace Tests
                 Directory.CreateDirectory(strApplication);
                 File.WriteAllText(Path.Combine(strApplication, "ReportScheduler.exe"), "installed build");
                 string strZip = Path.Combine(strFolder, "ReportScheduler.zip");
-                using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(File.Create(strZip)))
+                Action<string[]> zipOf = strEntries =>
                 {
-                    foreach (string strEntry in new[] { "ReportScheduler.exe", "../outside.txt" })
+                    using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(File.Create(strZip)))
                     {
-                        zip.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry(strEntry));
-                        byte[] data = System.Text.Encoding.ASCII.GetBytes("new " + strEntry);
-                        zip.Write(data, 0, data.Length);
+                        foreach (string strEntry in strEntries)
+                        {
+                            zip.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry(strEntry));
+                            byte[] data = System.Text.Encoding.ASCII.GetBytes("new " + strEntry);
+                            zip.Write(data, 0, data.Length);
+                        }
                     }
-                }
+                };
+                zipOf(new[] { "ReportScheduler.exe", "../outside.txt" });
                 Assert.True(OnForm(() => (bool)form.GetType().GetMethod("UnZipFileAndTakeBackup", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { strZip, strApplication, strBackup })));
                 Assert.Equal("installed build", File.ReadAllText(Path.Combine(strBackup, "ReportScheduler.exe")));
                 Assert.Equal("new ReportScheduler.exe", File.ReadAllText(Path.Combine(strApplication, "ReportScheduler.exe")));
                 Assert.False(File.Exists(Path.Combine(strFolder, "outside.txt")));
                 Assert.Equal("ReportScheduler.exe|outside.txt", FormDriver.Field(form, "sbReplacedFiles") + "|" + FormDriver.Field(form, "sbNotReplacedFiles"));
+
+                // Another file whose name holds the entry's stays; a file in a subfolder is backed up
+                // into the same subfolder of a backup folder that is already there.
+                Directory.CreateDirectory(Path.Combine(strApplication, "bin"));
+                File.Delete(Path.Combine(strApplication, "ReportScheduler.exe"));
+                File.WriteAllText(Path.Combine(strApplication, "ReportSchedulerOld.exe"), "old build");
+                File.WriteAllText(Path.Combine(strApplication, "bin", "a.dll"), "installed a.dll");
+                zipOf(new[] { "ReportScheduler.exe", "bin/a.dll" });
+                Assert.True(OnForm(() => (bool)form.GetType().GetMethod("UnZipFileAndTakeBackup", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { strZip, strApplication, strBackup })));
+                Assert.Equal("old build", File.ReadAllText(Path.Combine(strApplication, "ReportSchedulerOld.exe")));
+                Assert.Equal("new ReportScheduler.exe", File.ReadAllText(Path.Combine(strApplication, "ReportScheduler.exe")));
+                Assert.Equal("installed a.dll", File.ReadAllText(Path.Combine(strBackup, "bin", "a.dll")));
+                Assert.Equal("new bin/a.dll", File.ReadAllText(Path.Combine(strApplication, "bin", "a.dll")));
                 Close();
             });
         }

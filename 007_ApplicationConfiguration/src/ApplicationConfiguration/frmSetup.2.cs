@@ -73,7 +73,7 @@ namespace ApplicationConfiguration
                         else
                         {
                             lstDBService.Enabled = true;
-                            DataView dVw = dtBindLiveDatabase.DefaultView;
+                            DataView dVw = new DataView(dtBindLiveDatabase);
                             // The list is only filtered and rebound when the table carries an
                             // "enginename" column; otherwise the list stays enabled with whatever
                             // it was bound to before.
@@ -86,9 +86,8 @@ namespace ApplicationConfiguration
                                     // engine except those.
                                     dVw.RowFilter = "enginename like 'drug%'";
                                     lstDBService.ClearSelected();
-                                    // ToTable copies the filtered view, so the RowFilter just set
-                                    // on the shared DefaultView stays on dtBindLiveDatabase after
-                                    // this call.
+                                    // ToTable copies the filtered view. The view is this call's
+                                    // own, so dtBindLiveDatabase itself stays unfiltered.
                                     lstDBService.DataSource = dVw.ToTable();
                                     lstDBService.DisplayMember = "DBList";
                                     lstDBService.ValueMember = "enginename";
@@ -140,7 +139,7 @@ namespace ApplicationConfiguration
                 // The AppSettings value must be "false" to use the live download service; any
                 // other value uses the local backup one. If the key is missing, Convert.ToString
                 // returns an empty string, which takes the local branch.
-                if ((Convert.ToString(ConfigurationManager.AppSettings["EnableBackupServer"]).ToLower() == "false"))
+                if ((Convert.ToString(ConfigurationManager.AppSettings["EnableBackupServer"] ?? "").ToLower() == "false"))
                 {
                     SetupAutoupdateApplication.DownloadiDBLive.Downloads objDownload = new SetupAutoupdateApplication.DownloadiDBLive.Downloads();
                     // The timeout is in milliseconds: 600000 allows up to ten minutes for the
@@ -700,10 +699,8 @@ namespace ApplicationConfiguration
             {
                 this.btnConnect.Enabled = false;
                 CommonFunctions objCF = new CommonFunctions();
-                // This compares the tab control's TabIndex (its tab order), not SelectedIndex,
-                // with the tab's position, so whether validation and saving run does not depend on
-                // which tab is showing.
-                if (this.tbContent.TabIndex == tbContent.TabPages.IndexOf(this.tbApplicationConfiguration))
+                // Validation and saving run only while the application configuration tab is showing.
+                if (this.tbContent.SelectedIndex == tbContent.TabPages.IndexOf(this.tbApplicationConfiguration))
                 {
                     if (!objCF.IsValidEmail(this.txtEmail.Text))
                     {

@@ -37,8 +37,8 @@ namespace ApplicationConfiguration
         /// <param name="strErrorMessage">If there is any warning, please show the warning with it.</param>
         private void AddEditDatabaseList(string strErrorMessage)
         {
-            // Any exception stops the loop for the remaining rows and is only logged. No message
-            // box is shown, and the XML file is not rewritten in that case.
+            // Any exception stops the loop for the remaining rows. It is logged and shown, and the
+            // rows registered before it are saved to the XML file.
             try
             {
                 DataRow drRowtoAdd;
@@ -136,7 +136,7 @@ namespace ApplicationConfiguration
                         // Only the exact value "false", in any case, selects the live download
                         // service. Any other value, including a missing setting, selects the local
                         // one.
-                        if (Convert.ToString(ConfigurationManager.AppSettings["EnableBackupServer"]).ToLower() == "false")
+                        if (Convert.ToString(ConfigurationManager.AppSettings["EnableBackupServer"] ?? "").ToLower() == "false")
                         {
                             Downloads objDownloadLive = new Downloads();
                             // The timeout is in milliseconds, so 600000 allows ten minutes per
@@ -304,6 +304,9 @@ namespace ApplicationConfiguration
             catch (Exception ex)
             {
                 Program.WriteLog("Error while registering database: " + ex.Message, "");
+                lblLoadingText.Visible = false;
+                dtRegisteredDatabase.WriteXml(strDBXMLPath);
+                MessageBox.Show("Error while registering database: " + ex.Message, Program.MESSAGETITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -366,8 +369,6 @@ namespace ApplicationConfiguration
                         drRowtoAdd["IMSVersion"] = Convert.ToString(drTempRowObj[0]["IMSVersion"]);
                         drRowtoAdd["IsHosting"] = Convert.ToString(drTempRowObj[0]["IsHosting"]);
                         drRowtoAdd["IMSBuildDate"] = Convert.ToString(drTempRowObj[0]["IMSBuildDate"]);
-
-                        dtRegisteredDatabase.Rows.Remove(drTempRowObj[0]);
                     }
 
                     strPortNumber = objDBClass.GenerateConnectionString("IMS", Convert.ToString(drApp.Cells["EngineName"].Value), Convert.ToString(drApp.Cells["DBName"].Value), Convert.ToString(drApp.Cells["DriverName"].Value));
@@ -457,8 +458,12 @@ namespace ApplicationConfiguration
                             // Status 0 marks the key as inactive, so a later unregister will not
                             // find it.
                             objDBClass.ExecuteScallar("Update databaseinformation set status=0 where uniquekey='" + EscapeSqlValue(strUniquecode) + "'", strServer);
-                            // On success the row is re-added with Registered false. On failure it
-                            // stays removed from the table.
+                            // On success the stored row is replaced by one with Registered false.
+                            // On failure, or when no key is found, the stored row stays as it was.
+                            if (drTempRowObj.Length > 0)
+                            {
+                                dtRegisteredDatabase.Rows.Remove(drTempRowObj[0]);
+                            }
                             dtRegisteredDatabase.Rows.Add(drRowtoAdd);
                         }
                         else
@@ -601,7 +606,7 @@ namespace ApplicationConfiguration
 
             // The version name is first mapped to an ID. The builds are then requested with that
             // ID in a second call to the same chosen service.
-            if (Convert.ToString(ConfigurationManager.AppSettings["EnableBackupServer"]).ToLower() == "false")
+            if (Convert.ToString(ConfigurationManager.AppSettings["EnableBackupServer"] ?? "").ToLower() == "false")
             {
                 Downloads objDownloadLive = new Downloads();
                 objDownloadLive.Timeout = 600000;
@@ -618,7 +623,7 @@ namespace ApplicationConfiguration
 
 
             strResult = "";
-            if (Convert.ToString(ConfigurationManager.AppSettings["EnableBackupServer"]).ToLower() == "false")
+            if (Convert.ToString(ConfigurationManager.AppSettings["EnableBackupServer"] ?? "").ToLower() == "false")
             {
                 Downloads objDownloadLive = new Downloads();
                 objDownloadLive.Timeout = 600000;

@@ -49,9 +49,8 @@ namespace ApplicationConfiguration
                         {
                             try
                             {
-                                // Only a port of zero or less is rejected here. Text that does not
-                                // parse as a number goes to the empty catch and passes, and so
-                                // does a fractional value such as "1.5".
+                                // A port of zero or less, or text that does not parse as a number,
+                                // is rejected here. A fractional value such as "1.5" passes.
                                 double dblPort = Convert.ToDouble(Convert.ToString(row.Cells["PortNumber"].Value));
                                 if (dblPort <= 0)
                                 {
@@ -59,13 +58,17 @@ namespace ApplicationConfiguration
                                     return;
                                 }
                             }
-                            catch { }
+                            catch
+                            {
+                                MessageBox.Show("Please select valid port number for " + Convert.ToString(row.Cells["ServiceName"].Value) + " database service name.", Program.MESSAGETITLE, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                return;
+                            }
                         }
                         else
                         {
-                            // An empty port only shows a message and does not return. The row is
-                            // still processed below, and an empty portnumber is written.
+                            // An empty port shows a message and nothing is updated.
                             MessageBox.Show("Please enter port number on which " + Convert.ToString(row.Cells["ServiceName"].Value) + " service is running.", Program.MESSAGETITLE, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            return;
                         }
                     }
 

@@ -583,6 +583,7 @@ namespace ApplicationConfiguration
         {
             if (isApplication)
             {
+                Process testProcess = null;
                 try
                 {
                     ProcessStartInfo psi = new ProcessStartInfo(path);
@@ -590,7 +591,7 @@ namespace ApplicationConfiguration
                     psi.Password = MakeSecureString(password);
                     psi.WorkingDirectory = @"C:\Windows\System32"; // or other suitable place
                     psi.UseShellExecute = false;
-                    Process.Start(psi);
+                    testProcess = Process.Start(psi);
                     return true;
                 }
                 catch (System.ComponentModel.Win32Exception ex)
@@ -603,9 +604,11 @@ namespace ApplicationConfiguration
                 {
                     try
                     {
+                        // Only the launch above is ended, not other running copies of the program.
                         foreach (Process process in Process.GetProcessesByName(Path.GetFileNameWithoutExtension(path)))
                         {
-                            process.Kill();
+                            if (testProcess != null && process.Id == testProcess.Id)
+                                process.Kill();
                         }
                     }
                     catch
