@@ -156,6 +156,9 @@ namespace Tests
                 Assert.Equal("1", FormDriver.Sql("select count(*) from mysql.user where user='idba'"));
                 Assert.Equal("2", FormDriver.Sql("select count(distinct parameter_id) from system_parameters where parameter_id in ('K61','K62')"));
                 Assert.Equal("N", FormDriver.Sql("select char_value from updater_parameters where parameter_id='20'"));
+                // The stored idba password decrypts to its text alone, with no padding.
+                string strPassword = Program.DecryptRJ256(Program.sKy, Program.sIV, FormDriver.Sql("select char_value from updater_parameters where parameter_id='23'"));
+                Assert.Equal(strPassword.Trim('\0'), strPassword);
                 // The vendor has it: another machine is refused the same Braneza id.
                 Assert.Contains("<ipaddress>", Registration(OTHERMACHINE));
 

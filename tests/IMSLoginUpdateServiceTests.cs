@@ -67,7 +67,7 @@ namespace Tests
             DataTable dtClients = Query(strConnectionString, "select * from tbl_ims_client_master order by client_id");
             Assert.Equal(new object[] { "1", GoLiveFromInterview(30), "Upcoming", "Done" }, new[] { dtClients.Rows[0][0], dtClients.Rows[0][1], dtClients.Rows[0][2], dtClients.Rows[0][3] });
             Assert.Equal(new object[] { "2", GoLiveFromInterview(-30), "Inactive", "Done" }, new[] { dtClients.Rows[1][0], dtClients.Rows[1][1], dtClients.Rows[1][2], dtClients.Rows[1][3] });
-            Assert.Equal(new object[] { "3", "Mar  05 2027", "Ongoing", "Done" }, new[] { dtClients.Rows[2][0], dtClients.Rows[2][1], dtClients.Rows[2][2], dtClients.Rows[2][3] });
+            Assert.Equal(new object[] { "3", "Mar  5 2027", "Ongoing", "Done" }, new[] { dtClients.Rows[2][0], dtClients.Rows[2][1], dtClients.Rows[2][2], dtClients.Rows[2][3] });
             Assert.Equal(new object[] { "4", DBNull.Value, "Ongoing", "Done" }, new[] { dtClients.Rows[3][0], dtClients.Rows[3][1], dtClients.Rows[3][2], dtClients.Rows[3][3] });
             Assert.Equal(new object[] { "X5", DBNull.Value, "New", DBNull.Value, DBNull.Value }, dtClients.Rows[4].ItemArray);
             for (int i = 0; i < 4; i++)

@@ -422,8 +422,11 @@ namespace SolriVex
             MemoryStream msDecrypt = new MemoryStream(sEncrypted);
             CryptoStream csDecrypt = new CryptoStream(msDecrypt, decryptor, CryptoStreamMode.Read);
 
-            csDecrypt.Read(fromEncrypt, 0, fromEncrypt.Length);
-            return System.Text.Encoding.ASCII.GetString(fromEncrypt);
+            // Read to the end; the zero padding of the last block is not part of the text.
+            int iRead = 0, iCount;
+            while ((iCount = csDecrypt.Read(fromEncrypt, iRead, fromEncrypt.Length - iRead)) > 0)
+                iRead += iCount;
+            return System.Text.Encoding.ASCII.GetString(fromEncrypt, 0, iRead).TrimEnd('\0');
         }
 
         #endregion

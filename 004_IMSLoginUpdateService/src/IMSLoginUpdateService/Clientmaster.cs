@@ -92,9 +92,9 @@ namespace IMSLoginUpdateService
                     DateTime dateInpute = Convert.ToDateTime(interviewStartDateClient);
                     int monthNumber = dateInpute.Month;
 
-                    if (monthNumber < 10)
+                    if (dateInpute.Day < 10)
                     {
-                        character = "0";
+                        character = " ";
 
                     }
                     else
@@ -107,8 +107,9 @@ namespace IMSLoginUpdateService
                     // least three characters.
                     string monthName = System.Globalization.DateTimeFormatInfo.CurrentInfo.GetMonthName(monthNumber);
 
-                    // Two spaces follow the month. For example, 7 Nov 2024 gives "Nov  7 2024".
-                    subString = monthName.Substring(0, 3) + "  " + character + System.Convert.ToString(dateInpute.Day) + " " + Convert.ToString(dateInpute.Year);
+                    // The day is padded with a space to two places, as in SQL Server's default text
+                    // form. For example, 7 Nov 2024 gives "Nov  7 2024" and 17 Nov 2024 "Nov 17 2024".
+                    subString = monthName.Substring(0, 3) + " " + character + System.Convert.ToString(dateInpute.Day) + " " + Convert.ToString(dateInpute.Year);
 
                     qry = "update a set a.go_live_Date='" + subString.Replace("'", "''") + "' from tbl_ims_client_master a where client_id=" + clientid + "";
                 }
