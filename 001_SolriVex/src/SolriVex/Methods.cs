@@ -388,14 +388,12 @@ namespace SolriVex
         #region "Parsing string"
         public static string GetTagContent(string strParseString, string strStartString, string strEndString, bool isDecode = true)
        {
-           string strReturnValue = string.Empty;
-           strReturnValue = strParseString.Substring(strParseString.IndexOf(strStartString) + strStartString.Length,
+           string strReturnValue = strParseString.Substring(strParseString.IndexOf(strStartString) + strStartString.Length,
                             strParseString.IndexOf(strEndString) - (strParseString.IndexOf(strStartString) +
                             strStartString.Length));
            if (isDecode)
            {
-               strReturnValue = Convert.ToString(System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(strReturnValue)));
-               return strReturnValue;
+               return System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(strReturnValue));
            }
            return strReturnValue;
        }
@@ -404,19 +402,15 @@ namespace SolriVex
        #region "DecryptRJ256"
         public static string DecryptRJ256(string prm_key, string prm_iv, string prm_text_to_decrypt)
         {
-            string sEncryptedString = prm_text_to_decrypt;
             RijndaelManaged myRijndael = new RijndaelManaged();
             myRijndael.Padding = PaddingMode.Zeros;
             myRijndael.Mode = CipherMode.CBC;
             myRijndael.KeySize = 256;
             myRijndael.BlockSize = 256;
-            byte[] key = null;
-            byte[] IV = null;
-
-            key = System.Text.Encoding.ASCII.GetBytes(prm_key);
-            IV = System.Text.Encoding.ASCII.GetBytes(prm_iv);
+            byte[] key = System.Text.Encoding.ASCII.GetBytes(prm_key);
+            byte[] IV = System.Text.Encoding.ASCII.GetBytes(prm_iv);
             ICryptoTransform decryptor = myRijndael.CreateDecryptor(key, IV);
-            byte[] sEncrypted = Convert.FromBase64String(sEncryptedString);
+            byte[] sEncrypted = Convert.FromBase64String(prm_text_to_decrypt);
             byte[] fromEncrypt = new byte[sEncrypted.Length + 1];
 
             MemoryStream msDecrypt = new MemoryStream(sEncrypted);
