@@ -1,4 +1,4 @@
-namespace galmelia_services_workarounds.MOSService {
+namespace LannoTra.MOSService {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void getEmployeeApplicationCompletedEventHandler(object sender, getEmployeeApplicationCompletedEventArgs e);
