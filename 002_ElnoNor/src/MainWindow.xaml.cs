@@ -774,9 +774,9 @@ namespace ElnoNor
         {
             bool is64BitSystem = false;
             string sybase9path = string.Empty;
-            string sybase11path = string.Empty;
-            string sybase9binpath = string.Empty;
             string sybase12path = string.Empty;
+            string sybase16binpath = string.Empty;
+            string sybase16path = string.Empty;
             string sybase12binpath = string.Empty;
             try
             {
@@ -805,15 +805,15 @@ namespace ElnoNor
                 softwareKey = Registry.LocalMachine.OpenSubKey(!is64BitSystem ? SYBASE1632BITPATH : SYBASE1664BITPATH);
                 if (softwareKey != null)
                 {
-                    sybase12path = Convert.ToString(softwareKey.GetValue(SYBASELOCATION));
+                    sybase16path = Convert.ToString(softwareKey.GetValue(SYBASELOCATION));
                     softwareKey.Close();
                 }
-                sybase9binpath = !is64BitSystem ? "Bin32" : "Bin64";
+                sybase16binpath = !is64BitSystem ? "Bin32" : "Bin64";
 
                 softwareKey = Registry.LocalMachine.OpenSubKey(!is64BitSystem ? @"SOFTWARE\Sybase\SQL Anywhere\12.0" : @"SOFTWARE\WOW6432Node\Sybase\SQL Anywhere\12.0");
                 if (softwareKey != null)
                 {
-                    sybase11path = Convert.ToString(softwareKey.GetValue(SYBASELOCATION));
+                    sybase12path = Convert.ToString(softwareKey.GetValue(SYBASELOCATION));
                     softwareKey.Close();
                 }
                 sybase12binpath = !is64BitSystem ? "Bin32" : "Bin64";
@@ -835,13 +835,13 @@ namespace ElnoNor
                 ServiceController[] services = ServiceController.GetServices();
                 string filename = System.Windows.Forms.Application.StartupPath + "\\ServerDetail.txt";
                 string sybaseBinPath = "";
-                if (sybase12path != "")
+                if (sybase16path != "")
+                {
+                    sybaseBinPath = sybase16path + "\\" + sybase12binpath;
+                }
+                else if (sybase12path != "")
                 {
                     sybaseBinPath = sybase12path + "\\" + sybase12binpath;
-                }
-                else if (sybase11path != "")
-                {
-                    sybaseBinPath = sybase11path + "\\" + sybase12binpath;
                 }
                 else if (sybase9path != "")
                 {
