@@ -531,7 +531,7 @@ namespace ElnoNorService
         {
             try
             {
-                string strDBLocateFilePath = string.Empty;
+                string strServerDetailFilePath = string.Empty;
                 int iOfficeCnt = 0;
                 dtDBList = new DataTable("DBList");
                 dtDBList.Columns.Add("ServiceName");
@@ -544,7 +544,7 @@ namespace ElnoNorService
                 ServiceController[] scServices;
                 scServices = ServiceController.GetServices();
 
-                strDBLocateFilePath = Program.applicationPath + "\\ServerDetail.txt";
+                strServerDetailFilePath = Program.applicationPath + "\\ServerDetail.txt";
                 foreach (ServiceController service in scServices)
                 {
                     if (service.DisplayName.ToLower().Contains("sql anywhere"))
@@ -557,7 +557,7 @@ namespace ElnoNorService
 
                         if (File.Exists(sybase16Path + "\\" + sybase16BinPath + "\\dbsvc.exe"))
                         {
-                            Program.StartProcess("cmd.exe", "/C \"\"" + sybase16Path + "\\" + sybase16BinPath + "\\dbsvc\" -g \"" + service.DisplayName.Replace("SQL Anywhere - ", "").Replace("\"", "") + "\" > \"" + strDBLocateFilePath + "\"\"", true, false, true, "", strLogFor);
+                            Program.StartProcess("cmd.exe", "/C \"\"" + sybase16Path + "\\" + sybase16BinPath + "\\dbsvc\" -g \"" + service.DisplayName.Replace("SQL Anywhere - ", "").Replace("\"", "") + "\" > \"" + strServerDetailFilePath + "\"\"", true, false, true, "", strLogFor);
                         }
                         else
                         {
@@ -565,7 +565,7 @@ namespace ElnoNorService
                             continue;
                         }
 
-                        GetServerDetails(strDBLocateFilePath, iOfficeCnt, service, false, strLogFor);
+                        GetServerDetails(strServerDetailFilePath, iOfficeCnt, service, false, strLogFor);
 
                         iOfficeCnt += 1;
                     }
@@ -574,7 +574,7 @@ namespace ElnoNorService
 
                 Program.WriteLog("Service Count:" + dtDBList.Rows.Count, strLogFor);
 
-                Program.DeleteFile(strDBLocateFilePath);
+                Program.DeleteFile(strServerDetailFilePath);
 
             }
             catch (Exception ex)
@@ -682,7 +682,7 @@ namespace ElnoNorService
 
             string strPath12 = string.Empty;
             string strPath16 = string.Empty;
-            string strDBLocateFilePath = string.Empty;
+            string strServerDetailFilePath = string.Empty;
 
             string strBin16 = string.Empty;
             string strBin12 = string.Empty;
@@ -754,7 +754,7 @@ namespace ElnoNorService
                 ServiceController[] scServices;
                 scServices = ServiceController.GetServices();
 
-                strDBLocateFilePath = Program.applicationPath + "\\ServerDetail.txt";
+                strServerDetailFilePath = Program.applicationPath + "\\ServerDetail.txt";
 
 
                 string strPath = "";
@@ -841,14 +841,14 @@ namespace ElnoNorService
 
                         if (File.Exists(strPath + "\\dbsvc.exe"))
                         {
-                            Program.StartProcess("cmd.exe", "/C \"\"" + strPath + "\\dbsvc\" -g \"" + service.DisplayName.Replace("SQL Anywhere - ", "").Replace("\"", "") + "\" > \"" + strDBLocateFilePath + "\"\"", true, false, true, "", Program.LogForSendData);
+                            Program.StartProcess("cmd.exe", "/C \"\"" + strPath + "\\dbsvc\" -g \"" + service.DisplayName.Replace("SQL Anywhere - ", "").Replace("\"", "") + "\" > \"" + strServerDetailFilePath + "\"\"", true, false, true, "", Program.LogForSendData);
                         }
                         else
                         {
                             Program.WriteLog(strPath + "\\dbsvc.exe not exists.", Program.LogForSendData);
                             continue;
                         }
-                        GetServiceDetails(strDBLocateFilePath, iOfficeCnt, service, true);
+                        GetServiceDetails(strServerDetailFilePath, iOfficeCnt, service, true);
 
                         iOfficeCnt = iOfficeCnt + 1;
                     }
@@ -863,14 +863,14 @@ namespace ElnoNorService
 
                         if (File.Exists(strPath + "\\dbsvc.exe"))
                         {
-                            Program.StartProcess("cmd.exe", "/C \"\"" + strPath + "\\dbsvc\" -g \"" + service.DisplayName.Replace("Adaptive Server Anywhere - ", "").Replace("\"", "") + "\" > \"" + strDBLocateFilePath + "\"\"", true, false, true, "", Program.LogForSendData);
+                            Program.StartProcess("cmd.exe", "/C \"\"" + strPath + "\\dbsvc\" -g \"" + service.DisplayName.Replace("Adaptive Server Anywhere - ", "").Replace("\"", "") + "\" > \"" + strServerDetailFilePath + "\"\"", true, false, true, "", Program.LogForSendData);
                         }
                         else
                         {
                             Program.WriteLog(strPath + "\\dbsvc.exe not exists.", Program.LogForSendData);
                             continue;
                         }
-                        GetServiceDetails(strDBLocateFilePath, iOfficeCnt, service, true);
+                        GetServiceDetails(strServerDetailFilePath, iOfficeCnt, service, true);
 
                         iOfficeCnt = iOfficeCnt + 1;
 
