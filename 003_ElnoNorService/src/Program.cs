@@ -316,7 +316,7 @@ namespace ElnoNorService
         {
             string strCRbyUser = string.Empty;
             string strCRbyMD = string.Empty;
-            string strCRbyDefault = string.Empty;
+            string strUID = string.Empty;
             string strCR = string.Empty;
             string strCRByDefault = Convert.ToString(ConfigurationManager.AppSettings["DBAPassword"]);
 
@@ -350,7 +350,7 @@ namespace ElnoNorService
                                 if (arrDBCRForServer1.Length > 1)
                                 {
                                     strCRbyUser = Convert.ToString(arrDBCRForServer1[0]);
-                                    strCRbyDefault = Convert.ToString(arrDBCRForServer1[1]);
+                                    strUID = Convert.ToString(arrDBCRForServer1[1]);
                                     strCR = strCRbyUser;
                                 }
                             }
@@ -359,11 +359,11 @@ namespace ElnoNorService
                 }
                 // When only one of the two parts is non-empty, neither branch runs and the
                 // placeholders stay in the string.
-                if (strCRbyUser != string.Empty && strCRbyDefault != string.Empty)
+                if (strCRbyUser != string.Empty && strUID != string.Empty)
                 {
-                    connectionString = connectionString.Replace("{uid}", strCRbyDefault).Replace("{password}", strCRbyUser);
+                    connectionString = connectionString.Replace("{uid}", strUID).Replace("{password}", strCRbyUser);
                 }
-                else if (strCRbyUser == string.Empty && strCRbyDefault == string.Empty)
+                else if (strCRbyUser == string.Empty && strUID == string.Empty)
                 {
                     strCR = strCRByDefault;
                     connectionString = connectionString.Replace("{uid}", "dba").Replace("{password}", strCRByDefault);
