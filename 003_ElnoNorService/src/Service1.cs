@@ -459,8 +459,8 @@ namespace ElnoNorService
                     }
                     else
                     {
-                        DateTime file = File.GetLastWriteTime(path1);
-                        if (file < serverFileDate)
+                        DateTime localFileDate = File.GetLastWriteTime(path1);
+                        if (localFileDate < serverFileDate)
                         {
                             FileStream outStream = new FileStream(path1, FileMode.Create);
 
