@@ -547,7 +547,7 @@ namespace ElnoNorService
             {
                 // The "?" marker is positional in ODBC, so the single parameter binds by order,
                 // not by name. A null id is sent as "".
-                return ExecuteScaller("SELECT char_value FROM  system_parameters where UPPER(User_CD)='SYSTEM' and parameter_id = ?", connectionString, new OdbcParameter[] { new OdbcParameter("parameter_id", (object)strParameterID ?? "") });
+                return ExecuteScaller("SELECT char_value FROM  system_parameters where UPPER(User_CD)='SYSTEM' and parameter_id = ?", connectionString, new OdbcParameter[] { new OdbcParameter("parameter_id", strParameterID ?? "") });
             }
             catch (Exception ex)
             {
