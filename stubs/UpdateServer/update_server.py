@@ -295,7 +295,7 @@ def downloads_op(state, endpoint, op, args):
         product = find_product(catalog, args.get("productId", ""))
         name = args.get("versionName", "").strip()
         versions = product["versions"] if product else []
-        # A version id is taken as well: frmSetup passes the id it got before (frmSetup.3.cs:296).
+        # A version id is taken as well: frmSetup passes the id it got before (frmSetup.DatabaseGrid.cs:296).
         match = next((v for v in versions if v["versionname"] == name), None) or find_version(product, name)
         return match["versionid"] if match else "0"
     if op == "GetVersionBuilds":
