@@ -136,20 +136,20 @@ namespace ApplicationConfiguration
                         // Only the exact value "false", in any case, selects the live download
                         // service. Any other value, including a missing setting, selects the local
                         // one.
-                        if (Convert.ToString(ConfigurationManager.AppSettings["EnableBackupServer"] ?? "").ToLower() == "false")
+                        if ((ConfigurationManager.AppSettings["EnableBackupServer"] ?? "").ToLower() == "false")
                         {
                             Downloads objDownloadLive = new Downloads();
                             // The timeout is in milliseconds, so 600000 allows ten minutes per
                             // call.
                             objDownloadLive.Timeout = 600000;
-                            strVersionName = objDownloadLive.GetVersionIDByVersionName("1", Convert.ToString(drApp.Cells["Version"].Value)) as string;
+                            strVersionName = objDownloadLive.GetVersionIDByVersionName("1", Convert.ToString(drApp.Cells["Version"].Value));
                             objDownloadLive.Dispose();
                         }
                         else
                         {
                             SetupAutoupdateApplication.DownloadiDBLocal.Downloads objDownloadLocal = new SetupAutoupdateApplication.DownloadiDBLocal.Downloads();
                             objDownloadLocal.Timeout = 600000;
-                            strVersionName = objDownloadLocal.GetVersionIDByVersionName("1", Convert.ToString(drApp.Cells["Version"].Value)) as string;
+                            strVersionName = objDownloadLocal.GetVersionIDByVersionName("1", Convert.ToString(drApp.Cells["Version"].Value));
                             objDownloadLocal.Dispose();
                         }
 
@@ -606,35 +606,35 @@ namespace ApplicationConfiguration
 
             // The version name is first mapped to an ID. The builds are then requested with that
             // ID in a second call to the same chosen service.
-            if (Convert.ToString(ConfigurationManager.AppSettings["EnableBackupServer"] ?? "").ToLower() == "false")
+            if ((ConfigurationManager.AppSettings["EnableBackupServer"] ?? "").ToLower() == "false")
             {
                 Downloads objDownloadLive = new Downloads();
                 objDownloadLive.Timeout = 600000;
-                strIMSVersionID = objDownloadLive.GetVersionIDByVersionName("1", strVersionName) as string;
+                strIMSVersionID = objDownloadLive.GetVersionIDByVersionName("1", strVersionName);
                 objDownloadLive.Dispose();
             }
             else
             {
                 SetupAutoupdateApplication.DownloadiDBLocal.Downloads objDownloadLocal = new SetupAutoupdateApplication.DownloadiDBLocal.Downloads();
                 objDownloadLocal.Timeout = 600000;
-                strIMSVersionID = objDownloadLocal.GetVersionIDByVersionName("1", strVersionName) as string;
+                strIMSVersionID = objDownloadLocal.GetVersionIDByVersionName("1", strVersionName);
                 objDownloadLocal.Dispose();
             }
 
 
             strResult = "";
-            if (Convert.ToString(ConfigurationManager.AppSettings["EnableBackupServer"] ?? "").ToLower() == "false")
+            if ((ConfigurationManager.AppSettings["EnableBackupServer"] ?? "").ToLower() == "false")
             {
                 Downloads objDownloadLive = new Downloads();
                 objDownloadLive.Timeout = 600000;
-                strResult = objDownloadLive.GetVersionBuilds(1, strIMSVersionID) as string;
+                strResult = objDownloadLive.GetVersionBuilds(1, strIMSVersionID);
                 objDownloadLive.Dispose();
             }
             else
             {
                 SetupAutoupdateApplication.DownloadiDBLocal.Downloads objDownloadLocal = new SetupAutoupdateApplication.DownloadiDBLocal.Downloads();
                 objDownloadLocal.Timeout = 600000;
-                strResult = objDownloadLocal.GetVersionBuilds(1, strIMSVersionID) as string;
+                strResult = objDownloadLocal.GetVersionBuilds(1, strIMSVersionID);
                 objDownloadLocal.Dispose();
             }
 

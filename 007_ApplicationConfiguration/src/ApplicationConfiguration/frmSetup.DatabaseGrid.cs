@@ -271,7 +271,7 @@ namespace ApplicationConfiguration
                         string strVersionID = "";
                         // Only the exact text "false" picks the live service. A missing setting
                         // gives "" and so selects the local service.
-                        if (Convert.ToString(ConfigurationManager.AppSettings["EnableBackupServer"] ?? "").ToLower() == "false")
+                        if ((ConfigurationManager.AppSettings["EnableBackupServer"] ?? "").ToLower() == "false")
                         {
                             SetupAutoupdateApplication.DownloadiDBLive.Downloads objDownload = new SetupAutoupdateApplication.DownloadiDBLive.Downloads();
                             // The timeout is 600000 ms, i.e. 10 minutes per call. It runs on the

@@ -34,7 +34,7 @@ namespace ApplicationConfiguration
                     // Column 10 of the selected row must be exactly "1" for the item to count as a
                     // Windows service; any other value, including empty, treats it as a plain
                     // application and disables the service picker.
-                    if (Convert.ToString(((System.Data.DataRowView)(this.cmbApplicationlist.SelectedItem)).Row.ItemArray[10].ToString()) != "1")
+                    if (((System.Data.DataRowView)(this.cmbApplicationlist.SelectedItem)).Row.ItemArray[10].ToString() != "1")
                     {
                         this.cmbWIndowsService.Enabled = false;
                         lblAppType.Text = Properties.Resources.Caption_TypeasApplication;
@@ -48,7 +48,7 @@ namespace ApplicationConfiguration
                     }
                     // Single quotes in the product code are doubled so the DataTable.Select filter
                     // stays a valid string literal.
-                    DataRow[] dr = dtProduct.Select("productcode='" + Convert.ToString(((System.Data.DataRowView)(this.cmbApplicationlist.SelectedItem)).Row.ItemArray[8].ToString()).Replace("'", "''") + "'");
+                    DataRow[] dr = dtProduct.Select("productcode='" + ((System.Data.DataRowView)(this.cmbApplicationlist.SelectedItem)).Row.ItemArray[8].ToString().Replace("'", "''") + "'");
                     // Every matching product row is applied in turn, so if the code matches more
                     // than one row, the last row decides bisFolder and the database list binding.
                     foreach (DataRow row in dr)
@@ -139,7 +139,7 @@ namespace ApplicationConfiguration
                 // The AppSettings value must be "false" to use the live download service; any
                 // other value uses the local backup one. If the key is missing, Convert.ToString
                 // returns an empty string, which takes the local branch.
-                if ((Convert.ToString(ConfigurationManager.AppSettings["EnableBackupServer"] ?? "").ToLower() == "false"))
+                if ((ConfigurationManager.AppSettings["EnableBackupServer"] ?? "").ToLower() == "false")
                 {
                     SetupAutoupdateApplication.DownloadiDBLive.Downloads objDownload = new SetupAutoupdateApplication.DownloadiDBLive.Downloads();
                     // The timeout is in milliseconds: 600000 allows up to ten minutes for the
@@ -567,7 +567,7 @@ namespace ApplicationConfiguration
                         {
                             // The time counts as empty when only the ":" separators are left, so
                             // an untouched time field is not validated.
-                            if (Convert.ToString(this.txtTime.Text.Trim().Replace(":", "")) != "")
+                            if (this.txtTime.Text.Trim().Replace(":", "") != "")
                             {
                                 if (!objCF.IsTimeValid(this.txtTime.Text))
                                 {
@@ -584,7 +584,7 @@ namespace ApplicationConfiguration
                                     return;
                                 }
                             }
-                            if (Convert.ToString(this.txtEmail.Text.Trim()) != "")
+                            if (this.txtEmail.Text.Trim() != "")
                             {
                                 if (!objCF.IsValidEmail(this.txtEmail.Text))
                                 {
@@ -674,7 +674,7 @@ namespace ApplicationConfiguration
             CommonFunctions objCF = new CommonFunctions();
             try
             {
-                if (Convert.ToString(this.txtTime.Text.Trim().Replace(":", "")) != "")
+                if (this.txtTime.Text.Trim().Replace(":", "") != "")
                 {
                     if (!objCF.IsTimeValid(this.txtTime.Text))
                     {
@@ -824,7 +824,7 @@ namespace ApplicationConfiguration
         {
             MedCommonLib.ProcessClass objProcess = new MedCommonLib.ProcessClass();
             // If helpurlIMS is missing or empty, the built-in vendor address is opened instead.
-            objProcess.StartProcess("iexplore.exe", Convert.ToString(ConfigurationManager.AppSettings["helpurlIMS"]) != "" ? Convert.ToString(ConfigurationManager.AppSettings["helpurlIMS"]) : "http://www.vendor.example", false, false, false, "");
+            objProcess.StartProcess("iexplore.exe", ConfigurationManager.AppSettings["helpurlIMS"] != "" ? ConfigurationManager.AppSettings["helpurlIMS"] : "http://www.vendor.example", false, false, false, "");
             objProcess = null;
         }
         /// <summary>

@@ -445,7 +445,7 @@ namespace ApplicationConfiguration
                 }
 
                 // Validate Window Services Name for Windows Service Type Application
-                if (Convert.ToString(((DataRowView)cmbApplicationlist.SelectedItem).Row.ItemArray[10].ToString()) == "1")
+                if (((DataRowView)cmbApplicationlist.SelectedItem).Row.ItemArray[10].ToString() == "1")
                 {
                     if (cmbWIndowsService.SelectedIndex == -1)
                     {
@@ -644,7 +644,7 @@ namespace ApplicationConfiguration
             try
             {
                 txtAppPath.Text = "";
-                DataRow[] drApp = dtProduct.Select("productcode='" + Convert.ToString(((DataRowView)cmbApplicationlist.SelectedItem).Row.ItemArray[8].ToString()).Replace("'", "''") + "'");
+                DataRow[] drApp = dtProduct.Select("productcode='" + ((DataRowView)cmbApplicationlist.SelectedItem).Row.ItemArray[8].ToString().Replace("'", "''") + "'");
                 DialogResult result;
                 string[] strApp;
                 DataRow[] drRow;
@@ -735,7 +735,7 @@ namespace ApplicationConfiguration
                 {
                     if (cmbWIndowsService.DataSource != null)
                     {
-                        lblServiceStatus.Text = "Status: " + Convert.ToString(((DataRowView)cmbWIndowsService.SelectedItem).Row.ItemArray[1].ToString());
+                        lblServiceStatus.Text = "Status: " + ((DataRowView)cmbWIndowsService.SelectedItem).Row.ItemArray[1].ToString();
                     }
                     else
                     {
