@@ -37,7 +37,6 @@ namespace ApplicationConfiguration
             try
             {
                 bool isAnyServiceSelected = false;
-                string strAppName = string.Empty, strService = string.Empty,strResult = string.Empty;
                 foreach (DataGridViewRow row in dgvDatabaseList.Rows)
                 {
                     // Column 0 is the selection checkbox. Its value is compared as text, so an
@@ -133,13 +132,12 @@ namespace ApplicationConfiguration
                         stbCallingParams.Append("</RecordSet>");
                       
                         stbCallingParams.Append("</Request>");
-                        string address;
                         try
                         {
                             
                             // A failure from the web service is shown. The database update
                             // above has already run by then, so the two can disagree.
-                            address = objIMS.getData(Convert.ToString(stbCallingParams));
+                            objIMS.getData(Convert.ToString(stbCallingParams));
                         }
                         catch (Exception ex)
                         {
@@ -173,12 +171,10 @@ namespace ApplicationConfiguration
             {
                 if (dsApplicationConfiguration.Tables["tblApplicationList"].Rows.Count > 0)
                 {
-                    DataTable dtApplicationList = new DataTable();
                     frmReplaceLogs objApplicationProcess = new frmReplaceLogs();
                     objApplicationProcess.dtApplicationList.Clear();
-                    dtApplicationList = dsApplicationConfiguration.Tables["tblApplicationList"].Clone();
-                    // Copy() replaces the Clone() result, bringing both the schema and the rows.
-                    dtApplicationList = dsApplicationConfiguration.Tables["tblApplicationList"].Copy();
+                    // Copy() brings both the schema and the rows.
+                    DataTable dtApplicationList = dsApplicationConfiguration.Tables["tblApplicationList"].Copy();
                     // Delete Row which are not in use
                     DataRow[] foundRows;
                     // isactive is compared as the text 'False', so a row whose isactive is null is

@@ -569,8 +569,7 @@ namespace ApplicationConfiguration
                 }
                 strSybaseInstallationPath = strSybaseInstallationPath + @"\" + strSybaseBinPath;
 
-                string strLoginUsername = Program.Login();
-                lblUserWelcome.Text = strLoginUsername;
+                lblUserWelcome.Text = Program.Login();
 
                 SetSchema();
 

@@ -259,13 +259,11 @@ namespace ApplicationConfiguration
                         chkCell.ReadOnly = true;
                     }
 
-                    DataGridViewComboBoxCell versionCell = new DataGridViewComboBoxCell();
                     // The web service is asked for a version ID only when the row already has a
                     // stored version. Otherwise the Tag stays unset and builds are fetched for an
                     // empty ID.
                     if (Convert.ToString(dgvRow.Cells["IMSVersion"].Value) != "")
                     {
-                        versionCell.Value = Convert.ToString(dgvRow.Cells["IMSVersion"].Value);
                         dgvRow.Cells[18].Value = Convert.ToString(dgvRow.Cells["IMSVersion"].Value);
 
                         string strVersionID = "";
@@ -293,13 +291,11 @@ namespace ApplicationConfiguration
                         dgvRow.Cells[18].Tag = strVersionID;
                     }
 
-                    versionCell = new DataGridViewComboBoxCell();
                     // Reloads dtBuild for this row's version before its build date is set. The
                     // date must be among the builds of that version.
                     GetVersionBuilds(Convert.ToString(dgvRow.Cells[18].Tag));
                     if (Convert.ToString(dgvRow.Cells["IMSBuildDate"].Value) != "")
                     {
-                        versionCell.Value = Convert.ToString(dgvRow.Cells["IMSBuildDate"].Value);
                         dgvRow.Cells[19].Value = Convert.ToString(dgvRow.Cells["IMSBuildDate"].Value);
                     }
 

@@ -296,7 +296,6 @@ namespace ApplicationConfiguration
         {
             string strTemp = "";
             string[] strMachinename;
-            string strRunAsStatus;
             DataRow[] drProducts;
             DataRow[] drExistRow;
             bool isDrug = false;
@@ -619,7 +618,6 @@ namespace ApplicationConfiguration
             }            
             else
             {
-                MedCommonLib.ServiceCommonFunctions oServiceCommonFunctions = new MedCommonLib.ServiceCommonFunctions();
                 string strWindowsServiceStatus = "";
 
                 try
