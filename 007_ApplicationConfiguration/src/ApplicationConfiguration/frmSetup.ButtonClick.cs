@@ -230,14 +230,14 @@ namespace ApplicationConfiguration
             else
             {
                 StringBuilder strChks = new StringBuilder();
-                foreach (DataGridViewRow rows in datagridApplist.Rows)
+                foreach (DataGridViewRow row in datagridApplist.Rows)
                 {
-                    if (Convert.ToString(rows.Cells[0].Value).ToLower() == "true")
+                    if (Convert.ToString(row.Cells[0].Value).ToLower() == "true")
                     {
                         // Column 14 holds the application guid. Each id is followed by ';', so
                         // Split leaves a trailing empty entry. That entry matches only a row whose
                         // guid is empty.
-                        strChks.Append(Convert.ToString(rows.Cells[14].Value) + ";");
+                        strChks.Append(Convert.ToString(row.Cells[14].Value) + ";");
                     }
                 }
 

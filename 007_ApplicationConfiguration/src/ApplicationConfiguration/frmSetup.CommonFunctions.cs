@@ -51,51 +51,50 @@ namespace ApplicationConfiguration
                 string strServicename = string.Empty;
                 string strIPAddress = string.Empty;
                 string strMachinename = string.Empty;
-                string strPortNumber = string.Empty;
+                string strConnectionString = string.Empty;
                 string strIsLive = string.Empty;
                 string strIsHosting = string.Empty;
                 StringBuilder sbMessageToShow = new StringBuilder();
 
                 lblLoadingText.Visible = true;
 
-                foreach (DataGridViewRow drApp in dgvDatabaseList.Rows)
+                foreach (DataGridViewRow dgvRow in dgvDatabaseList.Rows)
                 {
                     // Only rows that are ticked in the first column and not yet registered are
                     // handled. A Registered cell holding "false" and an empty cell both count as
                     // unregistered.
-                    if (Convert.ToString(drApp.Cells[0].Value).ToLower() == "true" && (Convert.ToString(drApp.Cells["Registered"].Value).ToLower() == "false" || Convert.ToString(drApp.Cells["Registered"].Value).ToLower() == ""))
+                    if (Convert.ToString(dgvRow.Cells[0].Value).ToLower() == "true" && (Convert.ToString(dgvRow.Cells["Registered"].Value).ToLower() == "false" || Convert.ToString(dgvRow.Cells["Registered"].Value).ToLower() == ""))
                     {
                         // An existing GUID is reused so that the persisted row for this service
                         // keeps its identity across registrations. A new GUID is created only when
                         // no earlier row exists.
-                        DataRow[] drTempRowObj = dtRegisteredDatabase.Select("guid='" + Convert.ToString(drApp.Cells["GUID"].Value) + "'");
+                        DataRow[] drExistRow = dtRegisteredDatabase.Select("guid='" + Convert.ToString(dgvRow.Cells["GUID"].Value) + "'");
                         drRowtoAdd = dtRegisteredDatabase.NewRow();
 
-                        if (drTempRowObj.Length > 0)
+                        if (drExistRow.Length > 0)
                         {
-                            drRowtoAdd["GUID"] = Convert.ToString(drTempRowObj[0]["GUID"]);
+                            drRowtoAdd["GUID"] = Convert.ToString(drExistRow[0]["GUID"]);
                         }
                         else
                         {
                             drRowtoAdd["GUID"] = System.Guid.NewGuid().ToString();
                         }
-                        drRowtoAdd["ServiceName"] = Convert.ToString(drApp.Cells["ServiceName"].Value);
-                        drRowtoAdd["EngineName"] = Convert.ToString(drApp.Cells["EngineName"].Value);
+                        drRowtoAdd["ServiceName"] = Convert.ToString(dgvRow.Cells["ServiceName"].Value);
+                        drRowtoAdd["EngineName"] = Convert.ToString(dgvRow.Cells["EngineName"].Value);
                         drRowtoAdd["MachineName"] = Environment.MachineName;
                         drRowtoAdd["MacID"] = objNetworkComputer.GetMacAddress();
                         drRowtoAdd["IPAddress"] = objNetworkComputer.GetIP();
-                        drRowtoAdd["BranezaID"] = Convert.ToString(drApp.Cells["BranezaID"].Value);
-                        drRowtoAdd["DBName"] = Convert.ToString(drApp.Cells["DBName"].Value);
-                        drRowtoAdd["IsLive"] = Convert.ToString(drApp.Cells["IsLive"].Value);
+                        drRowtoAdd["BranezaID"] = Convert.ToString(dgvRow.Cells["BranezaID"].Value);
+                        drRowtoAdd["DBName"] = Convert.ToString(dgvRow.Cells["DBName"].Value);
+                        drRowtoAdd["IsLive"] = Convert.ToString(dgvRow.Cells["IsLive"].Value);
                         drRowtoAdd["Registered"] = true;
-                        drRowtoAdd["IMSVersion"] = Convert.ToString(drApp.Cells["Version"].Value);
-                        drRowtoAdd["IsHosting"] = Convert.ToString(drApp.Cells["IsHosting"].Value);
-                        drRowtoAdd["IMSBuildDate"] = Convert.ToString(drApp.Cells["BuildDate"].Value);
+                        drRowtoAdd["IMSVersion"] = Convert.ToString(dgvRow.Cells["Version"].Value);
+                        drRowtoAdd["IsHosting"] = Convert.ToString(dgvRow.Cells["IsHosting"].Value);
+                        drRowtoAdd["IMSBuildDate"] = Convert.ToString(dgvRow.Cells["BuildDate"].Value);
 
-                        // Despite its name, this variable holds the connection string returned by
-                        // GenerateConnectionString. It is the target for the updater_parameters
-                        // and system_parameters statements below.
-                        strPortNumber = objDBClass.GenerateConnectionString("IMS", Convert.ToString(drRowtoAdd["EngineName"]), Convert.ToString(drRowtoAdd["DBName"]), Convert.ToString(drApp.Cells["DriverName"].Value));
+                        // The connection string returned by GenerateConnectionString is the
+                        // target for the updater_parameters and system_parameters statements below.
+                        strConnectionString = objDBClass.GenerateConnectionString("IMS", Convert.ToString(drRowtoAdd["EngineName"]), Convert.ToString(drRowtoAdd["DBName"]), Convert.ToString(dgvRow.Cells["DriverName"].Value));
 
                         sbSoapReq = new StringBuilder();
                         sbSoapReq.Append("<Request><CommandType>IMS_SERVICE_INFORMATION</CommandType>");
@@ -106,7 +105,7 @@ namespace ApplicationConfiguration
                         sbSoapReq.Append("<MachineName>" + Convert.ToString(drRowtoAdd["MachineName"]) + "</MachineName>");
                         sbSoapReq.Append("<ServiceName>" + Convert.ToString(drRowtoAdd["ServiceName"]) + "</ServiceName>");
 
-                        if (Convert.ToString(drApp.Cells["IsLive"].Value).ToLower() == "true")
+                        if (Convert.ToString(dgvRow.Cells["IsLive"].Value).ToLower() == "true")
                         {
                             strIsLive = "1";
                         }
@@ -116,8 +115,8 @@ namespace ApplicationConfiguration
                         }
                         // This depends on column 17 being the hosting check box. Reordering the
                         // grid columns would break the cast or read the wrong cell.
-                        DataGridViewDisableCheckBoxCell CheckBoxCell = drApp.Cells[17] as DataGridViewDisableCheckBoxCell;
-                        if (CheckBoxCell.Value.ToString().ToLower() == "true")
+                        DataGridViewDisableCheckBoxCell chkCell = dgvRow.Cells[17] as DataGridViewDisableCheckBoxCell;
+                        if (chkCell.Value.ToString().ToLower() == "true")
                         {
                             strIsHosting = "1";
                         }
@@ -127,7 +126,7 @@ namespace ApplicationConfiguration
                         }
                         // The stored IsHosting value comes from this check box cell, not from the
                         // IsHosting column read earlier.
-                        drRowtoAdd["IsHosting"] = CheckBoxCell.Value.ToString().ToLower();
+                        drRowtoAdd["IsHosting"] = chkCell.Value.ToString().ToLower();
 
                         sbSoapReq.Append("<LiveTest>" + strIsLive + "</LiveTest>");
                         sbSoapReq.Append("<IsHosting>" + strIsHosting + "</IsHosting>");
@@ -142,23 +141,23 @@ namespace ApplicationConfiguration
                             // The timeout is in milliseconds, so 600000 allows ten minutes per
                             // call.
                             objDownloadLive.Timeout = 600000;
-                            strVersionName = objDownloadLive.GetVersionIDByVersionName("1", Convert.ToString(drApp.Cells["Version"].Value));
+                            strVersionName = objDownloadLive.GetVersionIDByVersionName("1", Convert.ToString(dgvRow.Cells["Version"].Value));
                             objDownloadLive.Dispose();
                         }
                         else
                         {
                             SetupAutoupdateApplication.DownloadiDBLocal.Downloads objDownloadLocal = new SetupAutoupdateApplication.DownloadiDBLocal.Downloads();
                             objDownloadLocal.Timeout = 600000;
-                            strVersionName = objDownloadLocal.GetVersionIDByVersionName("1", Convert.ToString(drApp.Cells["Version"].Value));
+                            strVersionName = objDownloadLocal.GetVersionIDByVersionName("1", Convert.ToString(dgvRow.Cells["Version"].Value));
                             objDownloadLocal.Dispose();
                         }
 
                         // Only the part before the first dot is sent. For example, "8.2.1" is sent
                         // as "8".
                         sbSoapReq.Append("<IMSVersion>" + strVersionName.Split('.')[0] + "</IMSVersion>");
-                        sbSoapReq.Append("<IMSBuildDate>" + Convert.ToString(drApp.Cells["BuildDate"].Value) + "</IMSBuildDate>");
-                        sbSoapReq.Append("<DriverName>" + Convert.ToString(drApp.Cells["DriverName"].Value) + "</DriverName>");
-                        sbSoapReq.Append("<PortNumber>" + Convert.ToString(drApp.Cells["PortNumber"].Value) + "</PortNumber>");
+                        sbSoapReq.Append("<IMSBuildDate>" + Convert.ToString(dgvRow.Cells["BuildDate"].Value) + "</IMSBuildDate>");
+                        sbSoapReq.Append("<DriverName>" + Convert.ToString(dgvRow.Cells["DriverName"].Value) + "</DriverName>");
+                        sbSoapReq.Append("<PortNumber>" + Convert.ToString(dgvRow.Cells["PortNumber"].Value) + "</PortNumber>");
                         sbSoapReq.Append("</Request>");
 
                         objIMS = new IMS();
@@ -189,33 +188,33 @@ namespace ApplicationConfiguration
                             strUniquecode = strResult.Substring(strResult.IndexOf("<key>") + 5, (strResult.IndexOf("</key>") - strResult.IndexOf("<key>")) - 5);
                             drRowtoAdd["UniqueKey"] = strUniquecode;
 
-                            DataTable dtTablecheck = Program.GetTable("select * from systable where table_type='BASE' and table_name='DatabaseInformation'", strPortNumber, "");
+                            DataTable dtTablecheck = Program.GetTable("select * from systable where table_type='BASE' and table_name='DatabaseInformation'", strConnectionString, "");
                             // The password is fetched from the web service only when no parameter
                             // 23 exists yet. Otherwise the stored value is reused.
-                            int intCountStrid = Convert.ToInt32(Program.ExecuteScallar("select count(char_value) from updater_parameters where parameter_id='23'", strPortNumber, ""));
+                            int intPasswordCount = Convert.ToInt32(Program.ExecuteScallar("select count(char_value) from updater_parameters where parameter_id='23'", strConnectionString, ""));
 
                             string strRetpass = "";
-                            if (intCountStrid == 0)
+                            if (intPasswordCount == 0)
                             {
                                 strRetpass = GetIDBAPassword(Convert.ToString(drRowtoAdd["BranezaID"]));
-                                Program.ExecuteScallar("INSERT INTO updater_parameters (parameter_id,parameter_desc,char_value) VALUES('23','IDBAPASSWORD','" + EscapeSqlValue(strRetpass) + "')", strPortNumber, "");
+                                Program.ExecuteScallar("INSERT INTO updater_parameters (parameter_id,parameter_desc,char_value) VALUES('23','IDBAPASSWORD','" + EscapeSqlValue(strRetpass) + "')", strConnectionString, "");
                             }
 
-                            strRetpass = Program.ExecuteScallar("select char_value from updater_parameters where parameter_id='23'", strPortNumber, "");
+                            strRetpass = Program.ExecuteScallar("select char_value from updater_parameters where parameter_id='23'", strConnectionString, "");
                             // The stored value is encrypted. After decryption, trailing NUL
                             // padding is trimmed and "idba_" is prefixed to form the idba
                             // password.
                             strRetpass = Program.DecryptRJ256(Program.sKy, Program.sIV, strRetpass);
                             strRetpass = "idba_" + strRetpass.Trim('\0');
                             string strServer = "";
-                            Program.ExecuteScallar("create user idba identified by '" + EscapeSqlValue(strRetpass) + "'", strPortNumber, "");
+                            Program.ExecuteScallar("create user idba identified by '" + EscapeSqlValue(strRetpass) + "'", strConnectionString, "");
 
                             // The dba grant is issued only when the DatabaseInformation base table
                             // did not exist before this registration.
                             if (dtTablecheck.Rows.Count == 0)
                             {
                                 strServer = "DSN=IMS; ENG=" + Convert.ToString(drRowtoAdd["EngineName"]) + ";DBN=" + Convert.ToString(drRowtoAdd["DBName"]) + "; uid=idba; pwd=" + strRetpass + ";";
-                                Program.ExecuteScallar("grant dba to idba;", strPortNumber, "");
+                                Program.ExecuteScallar("grant dba to idba;", strConnectionString, "");
                             }
                             else
                             {
@@ -229,12 +228,12 @@ namespace ApplicationConfiguration
                             // inserted next as the only one with status 1, which is the row the
                             // unregister lookup matches.
                             objDBClass.ExecuteScallar("Update databaseinformation set Status=0", strServer);
-                            objDBClass.ExecuteScallar("Insert into databaseinformation(EngineName,MachineName,MacID,ServiceName,IsLive,creadteddate,updateddate,BranezaID,status,uniquekey,imsversion,IsHosting,IMSBuildDate,DBName,PortNumber,DriverName) values ('" + EscapeSqlValue(Convert.ToString(drRowtoAdd["EngineName"])) + "','" + EscapeSqlValue(Convert.ToString(drRowtoAdd["MachineName"])) + "','" + EscapeSqlValue(Convert.ToString(drRowtoAdd["MacID"])) + "','" + EscapeSqlValue(Convert.ToString(drRowtoAdd["ServiceName"])) + "'," + strIsLive + ",now(),NULL,'" + EscapeSqlValue(Convert.ToString(drRowtoAdd["BranezaID"])) + "',1,'" + EscapeSqlValue(strUniquecode) + "','" + EscapeSqlValue(Convert.ToString(drRowtoAdd["IMSVersion"])) + "'," + strIsHosting + ",'" + EscapeSqlValue(Convert.ToString(drRowtoAdd["IMSBuildDate"])) + "','" + EscapeSqlValue(Convert.ToString(drRowtoAdd["DBName"])) + "','" + EscapeSqlValue(Convert.ToString(drApp.Cells["PortNumber"].Value)) + "','" + EscapeSqlValue(Convert.ToString(drApp.Cells["DriverName"].Value)) + "')", strServer);
+                            objDBClass.ExecuteScallar("Insert into databaseinformation(EngineName,MachineName,MacID,ServiceName,IsLive,creadteddate,updateddate,BranezaID,status,uniquekey,imsversion,IsHosting,IMSBuildDate,DBName,PortNumber,DriverName) values ('" + EscapeSqlValue(Convert.ToString(drRowtoAdd["EngineName"])) + "','" + EscapeSqlValue(Convert.ToString(drRowtoAdd["MachineName"])) + "','" + EscapeSqlValue(Convert.ToString(drRowtoAdd["MacID"])) + "','" + EscapeSqlValue(Convert.ToString(drRowtoAdd["ServiceName"])) + "'," + strIsLive + ",now(),NULL,'" + EscapeSqlValue(Convert.ToString(drRowtoAdd["BranezaID"])) + "',1,'" + EscapeSqlValue(strUniquecode) + "','" + EscapeSqlValue(Convert.ToString(drRowtoAdd["IMSVersion"])) + "'," + strIsHosting + ",'" + EscapeSqlValue(Convert.ToString(drRowtoAdd["IMSBuildDate"])) + "','" + EscapeSqlValue(Convert.ToString(drRowtoAdd["DBName"])) + "','" + EscapeSqlValue(Convert.ToString(dgvRow.Cells["PortNumber"].Value)) + "','" + EscapeSqlValue(Convert.ToString(dgvRow.Cells["DriverName"].Value)) + "')", strServer);
 
                             // Each backslash pair in the path is widened to three backslashes
                             // before the value is quoted.
-                            objDBClass.ExecuteScallar("INSERT INTO system_parameters (company_id,parameter_id,parameter_desc,char_value,numeric_value,date_value,other_value,user_cd,note,restart_on_change,parameter_help,show_flag) VALUES('0001','K61','IMS Install Directory','" + EscapeSqlValue(Convert.ToString(drApp.Cells["InstalledDirectory"].Value).Replace("\\\\", "\\\\\\")) + "',NULL,NULL,NULL,'system',NULL,'N',NULL,'Y')", strPortNumber);
-                            objDBClass.ExecuteScallar("INSERT INTO system_parameters (company_id,parameter_id,parameter_desc,char_value,numeric_value,date_value,other_value,user_cd,note,restart_on_change,parameter_help,show_flag) VALUES('0001','K62','IMS Host Root Directory','" + EscapeSqlValue(Convert.ToString(drApp.Cells["ApplicationPath"].Value).Replace("\\\\", "\\\\\\")) + "',NULL,NULL,NULL,'system',NULL,'N',NULL,'Y')", strPortNumber);
+                            objDBClass.ExecuteScallar("INSERT INTO system_parameters (company_id,parameter_id,parameter_desc,char_value,numeric_value,date_value,other_value,user_cd,note,restart_on_change,parameter_help,show_flag) VALUES('0001','K61','IMS Install Directory','" + EscapeSqlValue(Convert.ToString(dgvRow.Cells["InstalledDirectory"].Value).Replace("\\\\", "\\\\\\")) + "',NULL,NULL,NULL,'system',NULL,'N',NULL,'Y')", strConnectionString);
+                            objDBClass.ExecuteScallar("INSERT INTO system_parameters (company_id,parameter_id,parameter_desc,char_value,numeric_value,date_value,other_value,user_cd,note,restart_on_change,parameter_help,show_flag) VALUES('0001','K62','IMS Host Root Directory','" + EscapeSqlValue(Convert.ToString(dgvRow.Cells["ApplicationPath"].Value).Replace("\\\\", "\\\\\\")) + "',NULL,NULL,NULL,'system',NULL,'N',NULL,'Y')", strConnectionString);
 
                             // Parameter 20 records hosting as 'Y' or 'N'. This statement goes
                             // through objDBClass without an explicit connection string.
@@ -248,13 +247,13 @@ namespace ApplicationConfiguration
                             }
                             // The updates set K61 and K62 whether or not the inserts above added a
                             // new row.
-                            objDBClass.ExecuteScallar("update DBA.system_parameters set char_value='" + EscapeSqlValue(Convert.ToString(drApp.Cells["InstalledDirectory"].Value).Replace("\\\\", "\\\\\\")) + "' where parameter_id='K61' and user_cd='system'", strPortNumber);
-                            objDBClass.ExecuteScallar("update DBA.system_parameters set char_value='" + EscapeSqlValue(Convert.ToString(drApp.Cells["ApplicationPath"].Value).Replace("\\\\", "\\\\\\")) + "' where parameter_id='K62' and user_cd='system'", strPortNumber);
+                            objDBClass.ExecuteScallar("update DBA.system_parameters set char_value='" + EscapeSqlValue(Convert.ToString(dgvRow.Cells["InstalledDirectory"].Value).Replace("\\\\", "\\\\\\")) + "' where parameter_id='K61' and user_cd='system'", strConnectionString);
+                            objDBClass.ExecuteScallar("update DBA.system_parameters set char_value='" + EscapeSqlValue(Convert.ToString(dgvRow.Cells["ApplicationPath"].Value).Replace("\\\\", "\\\\\\")) + "' where parameter_id='K62' and user_cd='system'", strConnectionString);
                             // The earlier row is replaced by the new one only now that the
                             // service has returned a key; without one it stays as it was.
-                            if (drTempRowObj.Length > 0)
+                            if (drExistRow.Length > 0)
                             {
-                                dtRegisteredDatabase.Rows.Remove(drTempRowObj[0]);
+                                dtRegisteredDatabase.Rows.Remove(drExistRow[0]);
                             }
                             dtRegisteredDatabase.Rows.Add(drRowtoAdd);
                         }
@@ -336,52 +335,52 @@ namespace ApplicationConfiguration
             string strResult = string.Empty;
             string strUniquecode = string.Empty;
             string strWarning = string.Empty;
-            string strPortNumber = string.Empty;
+            string strConnectionString = string.Empty;
             string strIsLive = string.Empty;
             string strIsHosting = string.Empty;
             string strUnregistered = string.Empty;
             string strNotUnregistered = string.Empty;
 
-            foreach (DataGridViewRow drApp in dgvDatabaseList.Rows)
+            foreach (DataGridViewRow dgvRow in dgvDatabaseList.Rows)
             {
                 // Every ticked row is handled here, whatever its Registered value.
-                if (Convert.ToString(drApp.Cells[0].Value).ToLower() == "true")
+                if (Convert.ToString(dgvRow.Cells[0].Value).ToLower() == "true")
                 {
-                    DataRow[] drTempRowObj = dtRegisteredDatabase.Select("guid='" + Convert.ToString(drApp.Cells["GUID"].Value) + "'");
+                    DataRow[] drExistRow = dtRegisteredDatabase.Select("guid='" + Convert.ToString(dgvRow.Cells["GUID"].Value) + "'");
                     drRowtoAdd = dtRegisteredDatabase.NewRow();
 
 
                     // When no stored row exists for the GUID, the request below is built from an
                     // empty new row.
-                    if (drTempRowObj.Length > 0)
+                    if (drExistRow.Length > 0)
                     {
-                        drRowtoAdd["GUID"] = Convert.ToString(drTempRowObj[0]["GUID"]);
-                        drRowtoAdd["UniqueKey"] = Convert.ToString(drTempRowObj[0]["UniqueKey"]);
-                        drRowtoAdd["ServiceName"] = Convert.ToString(drTempRowObj[0]["ServiceName"]);
-                        drRowtoAdd["EngineName"] = Convert.ToString(drTempRowObj[0]["EngineName"]);
-                        drRowtoAdd["MachineName"] = Convert.ToString(drTempRowObj[0]["MachineName"]);
-                        drRowtoAdd["MacID"] = Convert.ToString(drTempRowObj[0]["MacID"]);
-                        drRowtoAdd["IPAddress"] = Convert.ToString(drTempRowObj[0]["IPAddress"]);
-                        drRowtoAdd["BranezaID"] = Convert.ToString(drTempRowObj[0]["BranezaID"]);
-                        drRowtoAdd["DBName"] = Convert.ToString(drTempRowObj[0]["DBName"]);
-                        drRowtoAdd["IsLive"] = Convert.ToString(drTempRowObj[0]["IsLive"]);
+                        drRowtoAdd["GUID"] = Convert.ToString(drExistRow[0]["GUID"]);
+                        drRowtoAdd["UniqueKey"] = Convert.ToString(drExistRow[0]["UniqueKey"]);
+                        drRowtoAdd["ServiceName"] = Convert.ToString(drExistRow[0]["ServiceName"]);
+                        drRowtoAdd["EngineName"] = Convert.ToString(drExistRow[0]["EngineName"]);
+                        drRowtoAdd["MachineName"] = Convert.ToString(drExistRow[0]["MachineName"]);
+                        drRowtoAdd["MacID"] = Convert.ToString(drExistRow[0]["MacID"]);
+                        drRowtoAdd["IPAddress"] = Convert.ToString(drExistRow[0]["IPAddress"]);
+                        drRowtoAdd["BranezaID"] = Convert.ToString(drExistRow[0]["BranezaID"]);
+                        drRowtoAdd["DBName"] = Convert.ToString(drExistRow[0]["DBName"]);
+                        drRowtoAdd["IsLive"] = Convert.ToString(drExistRow[0]["IsLive"]);
                         drRowtoAdd["Registered"] = false;
-                        drRowtoAdd["IMSVersion"] = Convert.ToString(drTempRowObj[0]["IMSVersion"]);
-                        drRowtoAdd["IsHosting"] = Convert.ToString(drTempRowObj[0]["IsHosting"]);
-                        drRowtoAdd["IMSBuildDate"] = Convert.ToString(drTempRowObj[0]["IMSBuildDate"]);
+                        drRowtoAdd["IMSVersion"] = Convert.ToString(drExistRow[0]["IMSVersion"]);
+                        drRowtoAdd["IsHosting"] = Convert.ToString(drExistRow[0]["IsHosting"]);
+                        drRowtoAdd["IMSBuildDate"] = Convert.ToString(drExistRow[0]["IMSBuildDate"]);
                     }
 
-                    strPortNumber = objDBClass.GenerateConnectionString("IMS", Convert.ToString(drApp.Cells["EngineName"].Value), Convert.ToString(drApp.Cells["DBName"].Value), Convert.ToString(drApp.Cells["DriverName"].Value));
+                    strConnectionString = objDBClass.GenerateConnectionString("IMS", Convert.ToString(dgvRow.Cells["EngineName"].Value), Convert.ToString(dgvRow.Cells["DBName"].Value), Convert.ToString(dgvRow.Cells["DriverName"].Value));
 
                     string strServer = "";
                     // Here the password is built from the stored parameter 23 value, decrypted as
                     // on registration, with "idba_" prefixed.
-                    string strRetpass = "idba_" + Program.DecryptRJ256(Program.sKy, Program.sIV, Program.ExecuteScallar("select char_value from updater_parameters where parameter_id='23'", strPortNumber, "")).Trim('\0');
-                    strServer = "DSN=IMS; ENG=" + Convert.ToString(drApp.Cells["EngineName"].Value) + ";DBN=" + Convert.ToString(drApp.Cells["DBName"].Value) + "; uid=idba; pwd=" + strRetpass + ";";
+                    string strRetpass = "idba_" + Program.DecryptRJ256(Program.sKy, Program.sIV, Program.ExecuteScallar("select char_value from updater_parameters where parameter_id='23'", strConnectionString, "")).Trim('\0');
+                    strServer = "DSN=IMS; ENG=" + Convert.ToString(dgvRow.Cells["EngineName"].Value) + ";DBN=" + Convert.ToString(dgvRow.Cells["DBName"].Value) + "; uid=idba; pwd=" + strRetpass + ";";
 
                     // Only an active row (status=1) that matches the ID, engine, service, machine
                     // and MAC is used.
-                    strUniquecode = objDBClass.ExecuteScallar("Select uniquekey from databaseinformation where branezaid='" + EscapeSqlValue(Convert.ToString(drApp.Cells["BranezaID"].Value)) + "' and EngineName='" + EscapeSqlValue(Convert.ToString(drApp.Cells["EngineName"].Value)) + "' and ServiceName='" + EscapeSqlValue(Convert.ToString(drApp.Cells["ServiceName"].Value)) + "' and MachineName='" + EscapeSqlValue(Convert.ToString(drApp.Cells["MachineName"].Value)) + "' and MacID='" + EscapeSqlValue(Convert.ToString(drApp.Cells["MacID"].Value)) + "' and status=1", strServer);
+                    strUniquecode = objDBClass.ExecuteScallar("Select uniquekey from databaseinformation where branezaid='" + EscapeSqlValue(Convert.ToString(dgvRow.Cells["BranezaID"].Value)) + "' and EngineName='" + EscapeSqlValue(Convert.ToString(dgvRow.Cells["EngineName"].Value)) + "' and ServiceName='" + EscapeSqlValue(Convert.ToString(dgvRow.Cells["ServiceName"].Value)) + "' and MachineName='" + EscapeSqlValue(Convert.ToString(dgvRow.Cells["MachineName"].Value)) + "' and MacID='" + EscapeSqlValue(Convert.ToString(dgvRow.Cells["MacID"].Value)) + "' and status=1", strServer);
 
                     // When no active row is found, the key from strCurrUniqueKey is used instead.
                     // If that is empty too, the method returns at once, so later rows are skipped
@@ -406,7 +405,7 @@ namespace ApplicationConfiguration
                     sbSoapReq.Append("<ServiceName>" + Convert.ToString(drRowtoAdd["ServiceName"]) + "</ServiceName>");
 
 
-                    if (Convert.ToString(drApp.Cells["IsLive"].Value).ToLower() == "true")
+                    if (Convert.ToString(dgvRow.Cells["IsLive"].Value).ToLower() == "true")
                     {
                         strIsLive = "1";
                     }
@@ -414,7 +413,7 @@ namespace ApplicationConfiguration
                     {
                         strIsLive = "0";
                     }
-                    if (Convert.ToString(drApp.Cells["IsHosting"].Value).ToLower() == "true")
+                    if (Convert.ToString(dgvRow.Cells["IsHosting"].Value).ToLower() == "true")
                     {
                         strIsHosting = "1";
                     }
@@ -426,9 +425,9 @@ namespace ApplicationConfiguration
                     sbSoapReq.Append("<LiveTest>" + strIsLive + "</LiveTest>");
                     sbSoapReq.Append("<key>" + strUniquecode + "</key>");
                     sbSoapReq.Append("<IsHosting>" + strIsHosting + "</IsHosting>");
-                    sbSoapReq.Append("<IMSBuildDate>" + Convert.ToString(drApp.Cells["BuildDate"].Value) + "</IMSBuildDate>");
-                    sbSoapReq.Append("<PortNumber>" + Convert.ToString(drApp.Cells["PortNumber"].Value) + "</PortNumber>");
-                    sbSoapReq.Append("<DriverName>" + Convert.ToString(drApp.Cells["DriverName"].Value) + "</DriverName>");
+                    sbSoapReq.Append("<IMSBuildDate>" + Convert.ToString(dgvRow.Cells["BuildDate"].Value) + "</IMSBuildDate>");
+                    sbSoapReq.Append("<PortNumber>" + Convert.ToString(dgvRow.Cells["PortNumber"].Value) + "</PortNumber>");
+                    sbSoapReq.Append("<DriverName>" + Convert.ToString(dgvRow.Cells["DriverName"].Value) + "</DriverName>");
 
                     sbSoapReq.Append("</Request>");
 
@@ -444,8 +443,8 @@ namespace ApplicationConfiguration
                     {
                         // 12 is the length of "<resultcode>". A code of "1" means the service was
                         // unregistered.
-                        string strTEMP = strResult.Substring(strResult.IndexOf("<resultcode>") + 12, (strResult.IndexOf("</resultcode>") - strResult.IndexOf("<resultcode>")) - 12);
-                        if (strTEMP == "1")
+                        string strResultCode = strResult.Substring(strResult.IndexOf("<resultcode>") + 12, (strResult.IndexOf("</resultcode>") - strResult.IndexOf("<resultcode>")) - 12);
+                        if (strResultCode == "1")
                         {
                             if (strUnregistered.Length == 0)
                             {
@@ -460,9 +459,9 @@ namespace ApplicationConfiguration
                             objDBClass.ExecuteScallar("Update databaseinformation set status=0 where uniquekey='" + EscapeSqlValue(strUniquecode) + "'", strServer);
                             // On success the stored row is replaced by one with Registered false.
                             // On failure, or when no key is found, the stored row stays as it was.
-                            if (drTempRowObj.Length > 0)
+                            if (drExistRow.Length > 0)
                             {
-                                dtRegisteredDatabase.Rows.Remove(drTempRowObj[0]);
+                                dtRegisteredDatabase.Rows.Remove(drExistRow[0]);
                             }
                             dtRegisteredDatabase.Rows.Add(drRowtoAdd);
                         }
@@ -598,10 +597,10 @@ namespace ApplicationConfiguration
 
             string strIMSVersionID = "";
             string strResult = "";
-            string[] strBuildDate;
+            string[] strBuilds;
             string[] strBuildinfo;
             DateTime dtBuildDate;
-            string strCalender;
+            string strDateFormat;
 
             // The version name is first mapped to an ID. The builds are then requested with that
             // ID in a second call to the same chosen service.
@@ -639,10 +638,10 @@ namespace ApplicationConfiguration
 
             // Each entry has the form "name~M/d/yyyy time". For example, "B1~3/7/2015 10:00 AM"
             // becomes "03/07/2015" and is stored as "2015-03-07".
-            strBuildDate = strResult.Split(strSplitVersion, StringSplitOptions.RemoveEmptyEntries);
+            strBuilds = strResult.Split(strSplitVersion, StringSplitOptions.RemoveEmptyEntries);
             dtBuild.Rows.Clear();
 
-            foreach (string strBuild in strBuildDate)
+            foreach (string strBuild in strBuilds)
             {
                 if (strBuild != "")
                 {
@@ -662,10 +661,10 @@ namespace ApplicationConfiguration
                         strSplitDate[1] = "0" + strSplitDate[1];
                     }
                     strBuildinfo[1] = strSplitDate[0] + "/" + strSplitDate[1] + "/" + strSplitDate[2];
-                    strCalender = "MM/dd/yyyy";
+                    strDateFormat = "MM/dd/yyyy";
 
                     // Entries whose date does not parse are left out of the list.
-                    if (DateTime.TryParseExact(strBuildinfo[1], strCalender, CultureInfo.InvariantCulture, DateTimeStyles.None, out dtBuildDate))
+                    if (DateTime.TryParseExact(strBuildinfo[1], strDateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out dtBuildDate))
                     {
                         // The yyyy-MM-dd text makes the string sort below match date order.
                         drBuildTime[1] = string.Format("{0:yyyy-MM-dd}", dtBuildDate);

@@ -113,9 +113,9 @@ namespace ApplicationConfiguration
                     lblAppType.Text = "";
                 }
             }
-            catch (Exception _Ex)
+            catch (Exception ex)
             {
-                FileOperations.LevelWriteLog(Level.Error, ("Error while setting configuration related to application: " + _Ex.Message));
+                FileOperations.LevelWriteLog(Level.Error, ("Error while setting configuration related to application: " + ex.Message));
             }
         }
 
@@ -192,9 +192,9 @@ namespace ApplicationConfiguration
 
 
             }
-            catch (Exception _Ex)
+            catch (Exception ex)
             {
-                FileOperations.LevelWriteLog(Level.Fatal, "Error while loading setup page: " + _Ex.Message);
+                FileOperations.LevelWriteLog(Level.Fatal, "Error while loading setup page: " + ex.Message);
                 lblLoadingText.Visible = false;
                 // bIsLoaded is set here as well, so a failed load does not block saving on close.
                 bIsLoaded = true;
@@ -248,8 +248,8 @@ namespace ApplicationConfiguration
                             {
                                 // A port that cannot be parsed, or parses to zero or less, is
                                 // rejected here.
-                                double doPort = Convert.ToDouble(Convert.ToString(row.Cells["PortNumber"].Value));
-                                if (doPort <= 0)
+                                double dblPort = Convert.ToDouble(Convert.ToString(row.Cells["PortNumber"].Value));
+                                if (dblPort <= 0)
                                 {
                                     MessageBox.Show("Please select valid port number for " + Convert.ToString(row.Cells["ServiceName"].Value) + " database service.", Program.MESSAGETITLE, MessageBoxButtons.OK, MessageBoxIcon.Information);
                                     return;
@@ -377,8 +377,8 @@ namespace ApplicationConfiguration
                         {
                             try
                             {
-                                double doPort = Convert.ToDouble(Convert.ToString(row.Cells["PortNumber"].Value));
-                                if (doPort <= 0)
+                                double dblPort = Convert.ToDouble(Convert.ToString(row.Cells["PortNumber"].Value));
+                                if (dblPort <= 0)
                                 {
                                     MessageBox.Show("Please select valid port number for " + Convert.ToString(row.Cells["ServiceName"].Value) + " database service name.", Program.MESSAGETITLE, MessageBoxButtons.OK, MessageBoxIcon.Information);
                                     return;
