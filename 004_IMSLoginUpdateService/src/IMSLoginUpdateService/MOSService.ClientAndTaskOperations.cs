@@ -168,11 +168,11 @@ namespace IMSLoginUpdateService {
         }
         
         private void OncheckClientInfoUpdateRequiredOperationCompleted(object arg) {
-            // Only when w is set is the outcome delivered. Otherwise a failed update check goes
+            // Only when checkClientInfoUpdateRequiredCompletedEvent is set is the outcome delivered. Otherwise a failed update check goes
             // unnoticed.
-            if ((this.w != null)) {
+            if ((this.checkClientInfoUpdateRequiredCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.w(this, new checkClientInfoUpdateRequiredCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.checkClientInfoUpdateRequiredCompletedEvent(this, new checkClientInfoUpdateRequiredCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -252,10 +252,10 @@ namespace IMSLoginUpdateService {
         }
         
         private void OnupdateClientTableInfoOperationCompleted(object arg) {
-            // When x is null, the result of the count report is discarded.
-            if ((this.x != null)) {
+            // When updateClientTableInfoCompletedEvent is null, the result of the count report is discarded.
+            if ((this.updateClientTableInfoCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.x(this, new updateClientTableInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.updateClientTableInfoCompletedEvent(this, new updateClientTableInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -341,10 +341,10 @@ namespace IMSLoginUpdateService {
         }
         
         private void OnaddReferableProviderOperationCompleted(object arg) {
-            // Completion is delivered only when y is set.
-            if ((this.y != null)) {
+            // Completion is delivered only when addReferableProviderCompletedEvent is set.
+            if ((this.addReferableProviderCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.y(this, new addReferableProviderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addReferableProviderCompletedEvent(this, new addReferableProviderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -390,10 +390,10 @@ namespace IMSLoginUpdateService {
         }
         
         private void OnsyncSystemParamsOperationCompleted(object arg) {
-            // When z is null, the sync result and any error are dropped.
-            if ((this.z != null)) {
+            // When syncSystemParamsCompletedEvent is null, the sync result and any error are dropped.
+            if ((this.syncSystemParamsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.z(this, new syncSystemParamsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.syncSystemParamsCompletedEvent(this, new syncSystemParamsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -449,10 +449,10 @@ namespace IMSLoginUpdateService {
         }
         
         private void Onfn_ws_mos_sendMailOperationCompleted(object arg) {
-            // When aa is null, nothing is raised after a mail call finishes.
-            if ((this.aa != null)) {
+            // When fn_ws_mos_sendMailCompletedEvent is null, nothing is raised after a mail call finishes.
+            if ((this.fn_ws_mos_sendMailCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aa(this, new fn_ws_mos_sendMailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fn_ws_mos_sendMailCompletedEvent(this, new fn_ws_mos_sendMailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -515,10 +515,10 @@ namespace IMSLoginUpdateService {
         }
         
         private void Onfn_ws_mos_addNewEmployeeOperationCompleted(object arg) {
-            // Completion is raised only when ab is set.
-            if ((this.ab != null)) {
+            // Completion is raised only when fn_ws_mos_addNewEmployeeCompletedEvent is set.
+            if ((this.fn_ws_mos_addNewEmployeeCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ab(this, new fn_ws_mos_addNewEmployeeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fn_ws_mos_addNewEmployeeCompletedEvent(this, new fn_ws_mos_addNewEmployeeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -574,10 +574,10 @@ namespace IMSLoginUpdateService {
         }
         
         private void OncheckUserAuthenticationOperationCompleted(object arg) {
-            // Completion is raised only when ac is set.
-            if ((this.ac != null)) {
+            // Completion is raised only when checkUserAuthenticationCompletedEvent is set.
+            if ((this.checkUserAuthenticationCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ac(this, new checkUserAuthenticationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.checkUserAuthenticationCompletedEvent(this, new checkUserAuthenticationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -629,10 +629,10 @@ namespace IMSLoginUpdateService {
         }
         
         private void OncreateTaskOperationCompleted(object arg) {
-            // When ad is null, the new task id from an asynchronous create is lost.
-            if ((this.ad != null)) {
+            // When createTaskCompletedEvent is null, the new task id from an asynchronous create is lost.
+            if ((this.createTaskCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ad(this, new createTaskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createTaskCompletedEvent(this, new createTaskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -676,10 +676,10 @@ namespace IMSLoginUpdateService {
         }
         
         private void OnmakeTaskStatusDoneOperationCompleted(object arg) {
-            // Completion is raised only when ae is set.
-            if ((this.ae != null)) {
+            // Completion is raised only when makeTaskStatusDoneCompletedEvent is set.
+            if ((this.makeTaskStatusDoneCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ae(this, new makeTaskStatusDoneCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.makeTaskStatusDoneCompletedEvent(this, new makeTaskStatusDoneCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -21,13 +21,13 @@ namespace IMSLoginUpdateService {
             add {
                 // When the field is still null, Combine returns the new handler by itself. A null
                 // value leaves the list as it was, so subscribing with null is harmless.
-                this.w = (checkClientInfoUpdateRequiredCompletedEventHandler)System.Delegate.Combine(this.w, value);
+                this.checkClientInfoUpdateRequiredCompletedEvent = (checkClientInfoUpdateRequiredCompletedEventHandler)System.Delegate.Combine(this.checkClientInfoUpdateRequiredCompletedEvent, value);
             }
             remove {
                 // Remove takes off the last matching occurrence only. If the handler was never
                 // added, the list is returned unchanged. If it was the only one left, the field
                 // becomes null, so whatever raises the event has to check for null first.
-                this.w = (checkClientInfoUpdateRequiredCompletedEventHandler)System.Delegate.Remove(this.w, value);
+                this.checkClientInfoUpdateRequiredCompletedEvent = (checkClientInfoUpdateRequiredCompletedEventHandler)System.Delegate.Remove(this.checkClientInfoUpdateRequiredCompletedEvent, value);
             }
         }
         
@@ -37,10 +37,10 @@ namespace IMSLoginUpdateService {
         /// </summary>
         public event updateClientTableInfoCompletedEventHandler updateClientTableInfoCompleted {
             add {
-                this.x = (updateClientTableInfoCompletedEventHandler)System.Delegate.Combine(this.x, value);
+                this.updateClientTableInfoCompletedEvent = (updateClientTableInfoCompletedEventHandler)System.Delegate.Combine(this.updateClientTableInfoCompletedEvent, value);
             }
             remove {
-                this.x = (updateClientTableInfoCompletedEventHandler)System.Delegate.Remove(this.x, value);
+                this.updateClientTableInfoCompletedEvent = (updateClientTableInfoCompletedEventHandler)System.Delegate.Remove(this.updateClientTableInfoCompletedEvent, value);
             }
         }
         
@@ -50,10 +50,10 @@ namespace IMSLoginUpdateService {
         /// </summary>
         public event addReferableProviderCompletedEventHandler addReferableProviderCompleted {
             add {
-                this.y = (addReferableProviderCompletedEventHandler)System.Delegate.Combine(this.y, value);
+                this.addReferableProviderCompletedEvent = (addReferableProviderCompletedEventHandler)System.Delegate.Combine(this.addReferableProviderCompletedEvent, value);
             }
             remove {
-                this.y = (addReferableProviderCompletedEventHandler)System.Delegate.Remove(this.y, value);
+                this.addReferableProviderCompletedEvent = (addReferableProviderCompletedEventHandler)System.Delegate.Remove(this.addReferableProviderCompletedEvent, value);
             }
         }
         
@@ -63,10 +63,10 @@ namespace IMSLoginUpdateService {
         /// </summary>
         public event syncSystemParamsCompletedEventHandler syncSystemParamsCompleted {
             add {
-                this.z = (syncSystemParamsCompletedEventHandler)System.Delegate.Combine(this.z, value);
+                this.syncSystemParamsCompletedEvent = (syncSystemParamsCompletedEventHandler)System.Delegate.Combine(this.syncSystemParamsCompletedEvent, value);
             }
             remove {
-                this.z = (syncSystemParamsCompletedEventHandler)System.Delegate.Remove(this.z, value);
+                this.syncSystemParamsCompletedEvent = (syncSystemParamsCompletedEventHandler)System.Delegate.Remove(this.syncSystemParamsCompletedEvent, value);
             }
         }
         
@@ -77,19 +77,19 @@ namespace IMSLoginUpdateService {
         /// </summary>
         public event fn_ws_mos_sendMailCompletedEventHandler fn_ws_mos_sendMailCompleted {
             add {
-                this.aa = (fn_ws_mos_sendMailCompletedEventHandler)System.Delegate.Combine(this.aa, value);
+                this.fn_ws_mos_sendMailCompletedEvent = (fn_ws_mos_sendMailCompletedEventHandler)System.Delegate.Combine(this.fn_ws_mos_sendMailCompletedEvent, value);
             }
             remove {
-                this.aa = (fn_ws_mos_sendMailCompletedEventHandler)System.Delegate.Remove(this.aa, value);
+                this.fn_ws_mos_sendMailCompletedEvent = (fn_ws_mos_sendMailCompletedEventHandler)System.Delegate.Remove(this.fn_ws_mos_sendMailCompletedEvent, value);
             }
         }
         
         public event fn_ws_mos_addNewEmployeeCompletedEventHandler fn_ws_mos_addNewEmployeeCompleted {
             add {
-                this.ab = (fn_ws_mos_addNewEmployeeCompletedEventHandler)System.Delegate.Combine(this.ab, value);
+                this.fn_ws_mos_addNewEmployeeCompletedEvent = (fn_ws_mos_addNewEmployeeCompletedEventHandler)System.Delegate.Combine(this.fn_ws_mos_addNewEmployeeCompletedEvent, value);
             }
             remove {
-                this.ab = (fn_ws_mos_addNewEmployeeCompletedEventHandler)System.Delegate.Remove(this.ab, value);
+                this.fn_ws_mos_addNewEmployeeCompletedEvent = (fn_ws_mos_addNewEmployeeCompletedEventHandler)System.Delegate.Remove(this.fn_ws_mos_addNewEmployeeCompletedEvent, value);
             }
         }
         
@@ -99,10 +99,10 @@ namespace IMSLoginUpdateService {
         /// </summary>
         public event checkUserAuthenticationCompletedEventHandler checkUserAuthenticationCompleted {
             add {
-                this.ac = (checkUserAuthenticationCompletedEventHandler)System.Delegate.Combine(this.ac, value);
+                this.checkUserAuthenticationCompletedEvent = (checkUserAuthenticationCompletedEventHandler)System.Delegate.Combine(this.checkUserAuthenticationCompletedEvent, value);
             }
             remove {
-                this.ac = (checkUserAuthenticationCompletedEventHandler)System.Delegate.Remove(this.ac, value);
+                this.checkUserAuthenticationCompletedEvent = (checkUserAuthenticationCompletedEventHandler)System.Delegate.Remove(this.checkUserAuthenticationCompletedEvent, value);
             }
         }
         
@@ -111,37 +111,37 @@ namespace IMSLoginUpdateService {
         /// </summary>
         public event createTaskCompletedEventHandler createTaskCompleted {
             add {
-                this.ad = (createTaskCompletedEventHandler)System.Delegate.Combine(this.ad, value);
+                this.createTaskCompletedEvent = (createTaskCompletedEventHandler)System.Delegate.Combine(this.createTaskCompletedEvent, value);
             }
             remove {
-                this.ad = (createTaskCompletedEventHandler)System.Delegate.Remove(this.ad, value);
+                this.createTaskCompletedEvent = (createTaskCompletedEventHandler)System.Delegate.Remove(this.createTaskCompletedEvent, value);
             }
         }
         
         public event makeTaskStatusDoneCompletedEventHandler makeTaskStatusDoneCompleted {
             add {
-                this.ae = (makeTaskStatusDoneCompletedEventHandler)System.Delegate.Combine(this.ae, value);
+                this.makeTaskStatusDoneCompletedEvent = (makeTaskStatusDoneCompletedEventHandler)System.Delegate.Combine(this.makeTaskStatusDoneCompletedEvent, value);
             }
             remove {
-                this.ae = (makeTaskStatusDoneCompletedEventHandler)System.Delegate.Remove(this.ae, value);
+                this.makeTaskStatusDoneCompletedEvent = (makeTaskStatusDoneCompletedEventHandler)System.Delegate.Remove(this.makeTaskStatusDoneCompletedEvent, value);
             }
         }
         
         public event getTaskStatusCompletedEventHandler getTaskStatusCompleted {
             add {
-                this.af = (getTaskStatusCompletedEventHandler)System.Delegate.Combine(this.af, value);
+                this.getTaskStatusCompletedEvent = (getTaskStatusCompletedEventHandler)System.Delegate.Combine(this.getTaskStatusCompletedEvent, value);
             }
             remove {
-                this.af = (getTaskStatusCompletedEventHandler)System.Delegate.Remove(this.af, value);
+                this.getTaskStatusCompletedEvent = (getTaskStatusCompletedEventHandler)System.Delegate.Remove(this.getTaskStatusCompletedEvent, value);
             }
         }
         
         public event getDeptEmployeeDetailsCompletedEventHandler getDeptEmployeeDetailsCompleted {
             add {
-                this.ag = (getDeptEmployeeDetailsCompletedEventHandler)System.Delegate.Combine(this.ag, value);
+                this.getDeptEmployeeDetailsCompletedEvent = (getDeptEmployeeDetailsCompletedEventHandler)System.Delegate.Combine(this.getDeptEmployeeDetailsCompletedEvent, value);
             }
             remove {
-                this.ag = (getDeptEmployeeDetailsCompletedEventHandler)System.Delegate.Remove(this.ag, value);
+                this.getDeptEmployeeDetailsCompletedEvent = (getDeptEmployeeDetailsCompletedEventHandler)System.Delegate.Remove(this.getDeptEmployeeDetailsCompletedEvent, value);
             }
         }
         
@@ -151,37 +151,37 @@ namespace IMSLoginUpdateService {
         /// </summary>
         public event logDbChangeExecutionCompletedEventHandler logDbChangeExecutionCompleted {
             add {
-                this.ah = (logDbChangeExecutionCompletedEventHandler)System.Delegate.Combine(this.ah, value);
+                this.logDbChangeExecutionCompletedEvent = (logDbChangeExecutionCompletedEventHandler)System.Delegate.Combine(this.logDbChangeExecutionCompletedEvent, value);
             }
             remove {
-                this.ah = (logDbChangeExecutionCompletedEventHandler)System.Delegate.Remove(this.ah, value);
+                this.logDbChangeExecutionCompletedEvent = (logDbChangeExecutionCompletedEventHandler)System.Delegate.Remove(this.logDbChangeExecutionCompletedEvent, value);
             }
         }
         
         public event logDbChangeExecutionDetailCompletedEventHandler logDbChangeExecutionDetailCompleted {
             add {
-                this.ai = (logDbChangeExecutionDetailCompletedEventHandler)System.Delegate.Combine(this.ai, value);
+                this.logDbChangeExecutionDetailCompletedEvent = (logDbChangeExecutionDetailCompletedEventHandler)System.Delegate.Combine(this.logDbChangeExecutionDetailCompletedEvent, value);
             }
             remove {
-                this.ai = (logDbChangeExecutionDetailCompletedEventHandler)System.Delegate.Remove(this.ai, value);
+                this.logDbChangeExecutionDetailCompletedEvent = (logDbChangeExecutionDetailCompletedEventHandler)System.Delegate.Remove(this.logDbChangeExecutionDetailCompletedEvent, value);
             }
         }
         
         public event getCalendarEventsCompletedEventHandler getCalendarEventsCompleted {
             add {
-                this.aj = (getCalendarEventsCompletedEventHandler)System.Delegate.Combine(this.aj, value);
+                this.getCalendarEventsCompletedEvent = (getCalendarEventsCompletedEventHandler)System.Delegate.Combine(this.getCalendarEventsCompletedEvent, value);
             }
             remove {
-                this.aj = (getCalendarEventsCompletedEventHandler)System.Delegate.Remove(this.aj, value);
+                this.getCalendarEventsCompletedEvent = (getCalendarEventsCompletedEventHandler)System.Delegate.Remove(this.getCalendarEventsCompletedEvent, value);
             }
         }
         
         public event sendEmailCompletedEventHandler sendEmailCompleted {
             add {
-                this.ak = (sendEmailCompletedEventHandler)System.Delegate.Combine(this.ak, value);
+                this.sendEmailCompletedEvent = (sendEmailCompletedEventHandler)System.Delegate.Combine(this.sendEmailCompletedEvent, value);
             }
             remove {
-                this.ak = (sendEmailCompletedEventHandler)System.Delegate.Remove(this.ak, value);
+                this.sendEmailCompletedEvent = (sendEmailCompletedEventHandler)System.Delegate.Remove(this.sendEmailCompletedEvent, value);
             }
         }
         
@@ -190,19 +190,19 @@ namespace IMSLoginUpdateService {
         /// </summary>
         public event logAutoBackupCompletedEventHandler logAutoBackupCompleted {
             add {
-                this.al = (logAutoBackupCompletedEventHandler)System.Delegate.Combine(this.al, value);
+                this.logAutoBackupCompletedEvent = (logAutoBackupCompletedEventHandler)System.Delegate.Combine(this.logAutoBackupCompletedEvent, value);
             }
             remove {
-                this.al = (logAutoBackupCompletedEventHandler)System.Delegate.Remove(this.al, value);
+                this.logAutoBackupCompletedEvent = (logAutoBackupCompletedEventHandler)System.Delegate.Remove(this.logAutoBackupCompletedEvent, value);
             }
         }
         
         public event uploadDoctorListCompletedEventHandler uploadDoctorListCompleted {
             add {
-                this.am = (uploadDoctorListCompletedEventHandler)System.Delegate.Combine(this.am, value);
+                this.uploadDoctorListCompletedEvent = (uploadDoctorListCompletedEventHandler)System.Delegate.Combine(this.uploadDoctorListCompletedEvent, value);
             }
             remove {
-                this.am = (uploadDoctorListCompletedEventHandler)System.Delegate.Remove(this.am, value);
+                this.uploadDoctorListCompletedEvent = (uploadDoctorListCompletedEventHandler)System.Delegate.Remove(this.uploadDoctorListCompletedEvent, value);
             }
         }
         
@@ -211,19 +211,19 @@ namespace IMSLoginUpdateService {
         /// </summary>
         public event getScheduleCompletedEventHandler getScheduleCompleted {
             add {
-                this.an = (getScheduleCompletedEventHandler)System.Delegate.Combine(this.an, value);
+                this.getScheduleCompletedEvent = (getScheduleCompletedEventHandler)System.Delegate.Combine(this.getScheduleCompletedEvent, value);
             }
             remove {
-                this.an = (getScheduleCompletedEventHandler)System.Delegate.Remove(this.an, value);
+                this.getScheduleCompletedEvent = (getScheduleCompletedEventHandler)System.Delegate.Remove(this.getScheduleCompletedEvent, value);
             }
         }
         
         public event submitStatusCompletedEventHandler submitStatusCompleted {
             add {
-                this.ao = (submitStatusCompletedEventHandler)System.Delegate.Combine(this.ao, value);
+                this.submitStatusCompletedEvent = (submitStatusCompletedEventHandler)System.Delegate.Combine(this.submitStatusCompletedEvent, value);
             }
             remove {
-                this.ao = (submitStatusCompletedEventHandler)System.Delegate.Remove(this.ao, value);
+                this.submitStatusCompletedEvent = (submitStatusCompletedEventHandler)System.Delegate.Remove(this.submitStatusCompletedEvent, value);
             }
         }
 
@@ -232,10 +232,10 @@ namespace IMSLoginUpdateService {
         /// </summary>
         public event saveEMCUpdateDetailsCompletedEventHandler saveEMCUpdateDetailsCompleted {
             add {
-                this.ap = (saveEMCUpdateDetailsCompletedEventHandler)System.Delegate.Combine(this.ap, value);
+                this.saveEMCUpdateDetailsCompletedEvent = (saveEMCUpdateDetailsCompletedEventHandler)System.Delegate.Combine(this.saveEMCUpdateDetailsCompletedEvent, value);
             }
             remove {
-                this.ap = (saveEMCUpdateDetailsCompletedEventHandler)System.Delegate.Remove(this.ap, value);
+                this.saveEMCUpdateDetailsCompletedEvent = (saveEMCUpdateDetailsCompletedEventHandler)System.Delegate.Remove(this.saveEMCUpdateDetailsCompletedEvent, value);
             }
         }
         
@@ -244,19 +244,19 @@ namespace IMSLoginUpdateService {
         /// </summary>
         public event getIMSAutoUpdateScheduleCompletedEventHandler getIMSAutoUpdateScheduleCompleted {
             add {
-                this.aq = (getIMSAutoUpdateScheduleCompletedEventHandler)System.Delegate.Combine(this.aq, value);
+                this.getIMSAutoUpdateScheduleCompletedEvent = (getIMSAutoUpdateScheduleCompletedEventHandler)System.Delegate.Combine(this.getIMSAutoUpdateScheduleCompletedEvent, value);
             }
             remove {
-                this.aq = (getIMSAutoUpdateScheduleCompletedEventHandler)System.Delegate.Remove(this.aq, value);
+                this.getIMSAutoUpdateScheduleCompletedEvent = (getIMSAutoUpdateScheduleCompletedEventHandler)System.Delegate.Remove(this.getIMSAutoUpdateScheduleCompletedEvent, value);
             }
         }
         
         public event updateScheduleStatusCompletedEventHandler updateScheduleStatusCompleted {
             add {
-                this.ar = (updateScheduleStatusCompletedEventHandler)System.Delegate.Combine(this.ar, value);
+                this.updateScheduleStatusCompletedEvent = (updateScheduleStatusCompletedEventHandler)System.Delegate.Combine(this.updateScheduleStatusCompletedEvent, value);
             }
             remove {
-                this.ar = (updateScheduleStatusCompletedEventHandler)System.Delegate.Remove(this.ar, value);
+                this.updateScheduleStatusCompletedEvent = (updateScheduleStatusCompletedEventHandler)System.Delegate.Remove(this.updateScheduleStatusCompletedEvent, value);
             }
         }
 
@@ -266,19 +266,19 @@ namespace IMSLoginUpdateService {
         /// </summary>
         public event getIDBVersionIdCompletedEventHandler getIDBVersionIdCompleted {
             add {
-                this.at = (getIDBVersionIdCompletedEventHandler)System.Delegate.Combine(this.at, value);
+                this.getIDBVersionIdCompletedEvent = (getIDBVersionIdCompletedEventHandler)System.Delegate.Combine(this.getIDBVersionIdCompletedEvent, value);
             }
             remove {
-                this.at = (getIDBVersionIdCompletedEventHandler)System.Delegate.Remove(this.at, value);
+                this.getIDBVersionIdCompletedEvent = (getIDBVersionIdCompletedEventHandler)System.Delegate.Remove(this.getIDBVersionIdCompletedEvent, value);
             }
         }
         
         public event getIDBProjectIdCompletedEventHandler getIDBProjectIdCompleted {
             add {
-                this.au = (getIDBProjectIdCompletedEventHandler)System.Delegate.Combine(this.au, value);
+                this.getIDBProjectIdCompletedEvent = (getIDBProjectIdCompletedEventHandler)System.Delegate.Combine(this.getIDBProjectIdCompletedEvent, value);
             }
             remove {
-                this.au = (getIDBProjectIdCompletedEventHandler)System.Delegate.Remove(this.au, value);
+                this.getIDBProjectIdCompletedEvent = (getIDBProjectIdCompletedEventHandler)System.Delegate.Remove(this.getIDBProjectIdCompletedEvent, value);
             }
         }
         
@@ -288,19 +288,19 @@ namespace IMSLoginUpdateService {
         /// </summary>
         public event getLogDetailsCompletedEventHandler getLogDetailsCompleted {
             add {
-                this.av = (getLogDetailsCompletedEventHandler)System.Delegate.Combine(this.av, value);
+                this.getLogDetailsCompletedEvent = (getLogDetailsCompletedEventHandler)System.Delegate.Combine(this.getLogDetailsCompletedEvent, value);
             }
             remove {
-                this.av = (getLogDetailsCompletedEventHandler)System.Delegate.Remove(this.av, value);
+                this.getLogDetailsCompletedEvent = (getLogDetailsCompletedEventHandler)System.Delegate.Remove(this.getLogDetailsCompletedEvent, value);
             }
         }
         
         public event getCriticalLogDetailsCompletedEventHandler getCriticalLogDetailsCompleted {
             add {
-                this.aw = (getCriticalLogDetailsCompletedEventHandler)System.Delegate.Combine(this.aw, value);
+                this.getCriticalLogDetailsCompletedEvent = (getCriticalLogDetailsCompletedEventHandler)System.Delegate.Combine(this.getCriticalLogDetailsCompletedEvent, value);
             }
             remove {
-                this.aw = (getCriticalLogDetailsCompletedEventHandler)System.Delegate.Remove(this.aw, value);
+                this.getCriticalLogDetailsCompletedEvent = (getCriticalLogDetailsCompletedEventHandler)System.Delegate.Remove(this.getCriticalLogDetailsCompletedEvent, value);
             }
         }
         
@@ -310,10 +310,10 @@ namespace IMSLoginUpdateService {
         /// </summary>
         public event parseXmlToArrayCompletedEventHandler parseXmlToArrayCompleted {
             add {
-                this.ax = (parseXmlToArrayCompletedEventHandler)System.Delegate.Combine(this.ax, value);
+                this.parseXmlToArrayCompletedEvent = (parseXmlToArrayCompletedEventHandler)System.Delegate.Combine(this.parseXmlToArrayCompletedEvent, value);
             }
             remove {
-                this.ax = (parseXmlToArrayCompletedEventHandler)System.Delegate.Remove(this.ax, value);
+                this.parseXmlToArrayCompletedEvent = (parseXmlToArrayCompletedEventHandler)System.Delegate.Remove(this.parseXmlToArrayCompletedEvent, value);
             }
         }
     }

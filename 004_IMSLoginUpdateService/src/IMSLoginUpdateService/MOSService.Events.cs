@@ -2,59 +2,59 @@ namespace IMSLoginUpdateService {
     
     public partial class MOSService {
         
-        private checkClientInfoUpdateRequiredCompletedEventHandler w;
+        private checkClientInfoUpdateRequiredCompletedEventHandler checkClientInfoUpdateRequiredCompletedEvent;
         
-        private updateClientTableInfoCompletedEventHandler x;
+        private updateClientTableInfoCompletedEventHandler updateClientTableInfoCompletedEvent;
         
-        private addReferableProviderCompletedEventHandler y;
+        private addReferableProviderCompletedEventHandler addReferableProviderCompletedEvent;
         
-        private syncSystemParamsCompletedEventHandler z;
+        private syncSystemParamsCompletedEventHandler syncSystemParamsCompletedEvent;
         
-        private fn_ws_mos_sendMailCompletedEventHandler aa;
+        private fn_ws_mos_sendMailCompletedEventHandler fn_ws_mos_sendMailCompletedEvent;
         
-        private fn_ws_mos_addNewEmployeeCompletedEventHandler ab;
+        private fn_ws_mos_addNewEmployeeCompletedEventHandler fn_ws_mos_addNewEmployeeCompletedEvent;
         
-        private checkUserAuthenticationCompletedEventHandler ac;
+        private checkUserAuthenticationCompletedEventHandler checkUserAuthenticationCompletedEvent;
         
-        private createTaskCompletedEventHandler ad;
+        private createTaskCompletedEventHandler createTaskCompletedEvent;
         
-        private makeTaskStatusDoneCompletedEventHandler ae;
+        private makeTaskStatusDoneCompletedEventHandler makeTaskStatusDoneCompletedEvent;
         
-        private getTaskStatusCompletedEventHandler af;
+        private getTaskStatusCompletedEventHandler getTaskStatusCompletedEvent;
         
-        private getDeptEmployeeDetailsCompletedEventHandler ag;
+        private getDeptEmployeeDetailsCompletedEventHandler getDeptEmployeeDetailsCompletedEvent;
         
-        private logDbChangeExecutionCompletedEventHandler ah;
+        private logDbChangeExecutionCompletedEventHandler logDbChangeExecutionCompletedEvent;
         
-        private logDbChangeExecutionDetailCompletedEventHandler ai;
+        private logDbChangeExecutionDetailCompletedEventHandler logDbChangeExecutionDetailCompletedEvent;
         
-        private getCalendarEventsCompletedEventHandler aj;
+        private getCalendarEventsCompletedEventHandler getCalendarEventsCompletedEvent;
         
-        private sendEmailCompletedEventHandler ak;
+        private sendEmailCompletedEventHandler sendEmailCompletedEvent;
         
-        private logAutoBackupCompletedEventHandler al;
+        private logAutoBackupCompletedEventHandler logAutoBackupCompletedEvent;
         
-        private uploadDoctorListCompletedEventHandler am;
+        private uploadDoctorListCompletedEventHandler uploadDoctorListCompletedEvent;
         
-        private getScheduleCompletedEventHandler an;
+        private getScheduleCompletedEventHandler getScheduleCompletedEvent;
         
-        private submitStatusCompletedEventHandler ao;
+        private submitStatusCompletedEventHandler submitStatusCompletedEvent;
         
-        private saveEMCUpdateDetailsCompletedEventHandler ap;
+        private saveEMCUpdateDetailsCompletedEventHandler saveEMCUpdateDetailsCompletedEvent;
         
-        private getIMSAutoUpdateScheduleCompletedEventHandler aq;
+        private getIMSAutoUpdateScheduleCompletedEventHandler getIMSAutoUpdateScheduleCompletedEvent;
         
-        private updateScheduleStatusCompletedEventHandler ar;
+        private updateScheduleStatusCompletedEventHandler updateScheduleStatusCompletedEvent;
         
-        private getIDBVersionIdCompletedEventHandler at;
+        private getIDBVersionIdCompletedEventHandler getIDBVersionIdCompletedEvent;
         
-        private getIDBProjectIdCompletedEventHandler au;
+        private getIDBProjectIdCompletedEventHandler getIDBProjectIdCompletedEvent;
         
-        private getLogDetailsCompletedEventHandler av;
+        private getLogDetailsCompletedEventHandler getLogDetailsCompletedEvent;
         
-        private getCriticalLogDetailsCompletedEventHandler aw;
+        private getCriticalLogDetailsCompletedEventHandler getCriticalLogDetailsCompletedEvent;
         
-        private parseXmlToArrayCompletedEventHandler ax;
+        private parseXmlToArrayCompletedEventHandler parseXmlToArrayCompletedEvent;
         
         public event agentAvailabilityReportCompletedEventHandler agentAvailabilityReportCompleted;
         

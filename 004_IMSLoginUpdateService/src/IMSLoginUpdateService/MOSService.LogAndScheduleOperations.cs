@@ -8,9 +8,9 @@ namespace IMSLoginUpdateService {
         /// attached when it runs, the result and any error are dropped without notice.
         /// </summary>
         private void OngetTaskStatusOperationCompleted(object arg) {
-            if ((this.af != null)) {
+            if ((this.getTaskStatusCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.af(this, new getTaskStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getTaskStatusCompletedEvent(this, new getTaskStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -62,13 +62,13 @@ namespace IMSLoginUpdateService {
         }
 
         /// <summary>
-        /// This only raises the event if ag has a handler. Otherwise the reply, including any
+        /// This only raises the event if getDeptEmployeeDetailsCompletedEvent has a handler. Otherwise the reply, including any
         /// exception in invokeArgs.Error, is discarded.
         /// </summary>
         private void OngetDeptEmployeeDetailsOperationCompleted(object arg) {
-            if ((this.ag != null)) {
+            if ((this.getDeptEmployeeDetailsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ag(this, new getDeptEmployeeDetailsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDeptEmployeeDetailsCompletedEvent(this, new getDeptEmployeeDetailsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -167,9 +167,9 @@ namespace IMSLoginUpdateService {
         /// arguments. Reading Result when Error is set throws.
         /// </summary>
         private void OnlogDbChangeExecutionOperationCompleted(object arg) {
-            if ((this.ah != null)) {
+            if ((this.logDbChangeExecutionCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ah(this, new logDbChangeExecutionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.logDbChangeExecutionCompletedEvent(this, new logDbChangeExecutionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -245,13 +245,13 @@ namespace IMSLoginUpdateService {
         }
 
         /// <summary>
-        /// Completion for a detail row is reported only if ai has a subscriber. Missing subscribers
+        /// Completion for a detail row is reported only if logDbChangeExecutionDetailCompletedEvent has a subscriber. Missing subscribers
         /// mean lost failure reports for individual statements.
         /// </summary>
         private void OnlogDbChangeExecutionDetailOperationCompleted(object arg) {
-            if ((this.ai != null)) {
+            if ((this.logDbChangeExecutionDetailCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ai(this, new logDbChangeExecutionDetailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.logDbChangeExecutionDetailCompletedEvent(this, new logDbChangeExecutionDetailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -309,13 +309,13 @@ namespace IMSLoginUpdateService {
         }
 
         /// <summary>
-        /// Calendar results are delivered only when aj has a handler. With no handler, an
+        /// Calendar results are delivered only when getCalendarEventsCompletedEvent has a handler. With no handler, an
         /// unanswered sync is indistinguishable from an empty one.
         /// </summary>
         private void OngetCalendarEventsOperationCompleted(object arg) {
-            if ((this.aj != null)) {
+            if ((this.getCalendarEventsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aj(this, new getCalendarEventsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getCalendarEventsCompletedEvent(this, new getCalendarEventsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -375,12 +375,12 @@ namespace IMSLoginUpdateService {
         }
 
         /// <summary>
-        /// If ak has no handler, the outcome of an e-mail send is not reported anywhere.
+        /// If sendEmailCompletedEvent has no handler, the outcome of an e-mail send is not reported anywhere.
         /// </summary>
         private void OnsendEmailOperationCompleted(object arg) {
-            if ((this.ak != null)) {
+            if ((this.sendEmailCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ak(this, new sendEmailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sendEmailCompletedEvent(this, new sendEmailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -444,13 +444,13 @@ namespace IMSLoginUpdateService {
         }
 
         /// <summary>
-        /// Backup log completion goes through al. With no handler, both the reply and any error are
+        /// Backup log completion goes through logAutoBackupCompletedEvent. With no handler, both the reply and any error are
         /// discarded.
         /// </summary>
         private void OnlogAutoBackupOperationCompleted(object arg) {
-            if ((this.al != null)) {
+            if ((this.logAutoBackupCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.al(this, new logAutoBackupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.logAutoBackupCompletedEvent(this, new logAutoBackupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -493,12 +493,12 @@ namespace IMSLoginUpdateService {
         }
 
         /// <summary>
-        /// Upload completion is raised only if am has a subscriber.
+        /// Upload completion is raised only if uploadDoctorListCompletedEvent has a subscriber.
         /// </summary>
         private void OnuploadDoctorListOperationCompleted(object arg) {
-            if ((this.am != null)) {
+            if ((this.uploadDoctorListCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.am(this, new uploadDoctorListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.uploadDoctorListCompletedEvent(this, new uploadDoctorListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -540,13 +540,13 @@ namespace IMSLoginUpdateService {
         }
 
         /// <summary>
-        /// Schedule results reach the caller only through an. The payload is the string reply, read
+        /// Schedule results reach the caller only through getScheduleCompletedEvent. The payload is the string reply, read
         /// through the event arguments.
         /// </summary>
         private void OngetScheduleOperationCompleted(object arg) {
-            if ((this.an != null)) {
+            if ((this.getScheduleCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.an(this, new getScheduleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getScheduleCompletedEvent(this, new getScheduleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -592,12 +592,12 @@ namespace IMSLoginUpdateService {
         }
 
         /// <summary>
-        /// Status submission completion is raised only when ao has a handler.
+        /// Status submission completion is raised only when submitStatusCompletedEvent has a handler.
         /// </summary>
         private void OnsubmitStatusOperationCompleted(object arg) {
-            if ((this.ao != null)) {
+            if ((this.submitStatusCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ao(this, new submitStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.submitStatusCompletedEvent(this, new submitStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -652,12 +652,12 @@ namespace IMSLoginUpdateService {
         }
 
         /// <summary>
-        /// Version report completion is raised only when ap has a handler.
+        /// Version report completion is raised only when saveEMCUpdateDetailsCompletedEvent has a handler.
         /// </summary>
         private void OnsaveEMCUpdateDetailsOperationCompleted(object arg) {
-            if ((this.ap != null)) {
+            if ((this.saveEMCUpdateDetailsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ap(this, new saveEMCUpdateDetailsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.saveEMCUpdateDetailsCompletedEvent(this, new saveEMCUpdateDetailsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -706,13 +706,13 @@ namespace IMSLoginUpdateService {
         }
 
         /// <summary>
-        /// Auto-update plan results arrive only through aq. Without a handler, the fetched plan is
+        /// Auto-update plan results arrive only through getIMSAutoUpdateScheduleCompletedEvent. Without a handler, the fetched plan is
         /// lost.
         /// </summary>
         private void OngetIMSAutoUpdateScheduleOperationCompleted(object arg) {
-            if ((this.aq != null)) {
+            if ((this.getIMSAutoUpdateScheduleCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aq(this, new getIMSAutoUpdateScheduleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getIMSAutoUpdateScheduleCompletedEvent(this, new getIMSAutoUpdateScheduleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

@@ -35,11 +35,11 @@ namespace IMSLoginUpdateService {
         /// Error, so a failed call goes unnoticed.
         /// </summary>
         private void OnupdateScheduleStatusOperationCompleted(object arg) {
-            if ((this.ar != null)) {
+            if ((this.updateScheduleStatusCompletedEvent != null)) {
                 // The base class always hands this callback an InvokeCompletedEventArgs, so the
                 // cast does not fail here.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ar(this, new updateScheduleStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.updateScheduleStatusCompletedEvent(this, new updateScheduleStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -106,9 +106,9 @@ namespace IMSLoginUpdateService {
         /// With no subscriber the result and any error are discarded silently.
         /// </summary>
         private void OngetIDBVersionIdOperationCompleted(object arg) {
-            if ((this.at != null)) {
+            if ((this.getIDBVersionIdCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.at(this, new getIDBVersionIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getIDBVersionIdCompletedEvent(this, new getIDBVersionIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -160,9 +160,9 @@ namespace IMSLoginUpdateService {
         /// Nothing is raised, not even a failure, when no handler is attached.
         /// </summary>
         private void OngetIDBProjectIdOperationCompleted(object arg) {
-            if ((this.au != null)) {
+            if ((this.getIDBProjectIdCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.au(this, new getIDBProjectIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getIDBProjectIdCompletedEvent(this, new getIDBProjectIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -219,9 +219,9 @@ namespace IMSLoginUpdateService {
         /// An unsubscribed event means the log send result and any error are discarded.
         /// </summary>
         private void OngetLogDetailsOperationCompleted(object arg) {
-            if ((this.av != null)) {
+            if ((this.getLogDetailsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.av(this, new getLogDetailsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getLogDetailsCompletedEvent(this, new getLogDetailsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -273,9 +273,9 @@ namespace IMSLoginUpdateService {
         /// If no handler is attached, a failed critical log send leaves no trace.
         /// </summary>
         private void OngetCriticalLogDetailsOperationCompleted(object arg) {
-            if ((this.aw != null)) {
+            if ((this.getCriticalLogDetailsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aw(this, new getCriticalLogDetailsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getCriticalLogDetailsCompletedEvent(this, new getCriticalLogDetailsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -321,9 +321,9 @@ namespace IMSLoginUpdateService {
         }
         
         private void OnparseXmlToArrayOperationCompleted(object arg) {
-            if ((this.ax != null)) {
+            if ((this.parseXmlToArrayCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ax(this, new parseXmlToArrayCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.parseXmlToArrayCompletedEvent(this, new parseXmlToArrayCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
