@@ -65,17 +65,17 @@ namespace IMSLoginUpdateService
             {
                 string qry = "";
                 string clientQry = "";
-                string interviewStartDateClient = "";
-                string subString = "";
-                string character = "";
+                string goLiveText = "";
+                string newGoLiveText = "";
+                string dayPadding = "";
                 // Earliest non-empty interview date, cut to the date part of SQL Server's default
                 // text form. It is written only when Go_Live_Date is still empty, so an existing
                 // go-live date is never replaced by this branch.
                 string query = "select left(convert(varchar(100),min(interviewStart_Date)),12) as interviewStart from tbl_ims_schedule_master where client_id=" + clientid + " and isnull(interviewStart_Date,'')!=''";
-                string status = fn.get_value(query);
-                if (status != "")
+                string interviewStart = fn.get_value(query);
+                if (interviewStart != "")
                 {
-                    qry = "update tbl_ims_client_master set Go_Live_Date ='" + status.Replace("'", "''") + "' where client_id=" + clientid + " and isnull(Go_Live_Date,'')=''";
+                    qry = "update tbl_ims_client_master set Go_Live_Date ='" + interviewStart.Replace("'", "''") + "' where client_id=" + clientid + " and isnull(Go_Live_Date,'')=''";
 
                 }
                 else
@@ -84,22 +84,22 @@ namespace IMSLoginUpdateService
                     // it can be rewritten in the same text form.
                     clientQry = "select convert(varchar(100),Go_Live_Date) as goLive from tbl_ims_client_master where client_id=" + clientid;
 
-                    interviewStartDateClient = fn.get_value(clientQry);
+                    goLiveText = fn.get_value(clientQry);
 
 
                     // An empty or unparsable value throws here. The exception is logged and no
                     // update runs for this client.
-                    DateTime dateInpute = Convert.ToDateTime(interviewStartDateClient);
-                    int monthNumber = dateInpute.Month;
+                    DateTime goLiveDate = Convert.ToDateTime(goLiveText);
+                    int monthNumber = goLiveDate.Month;
 
-                    if (dateInpute.Day < 10)
+                    if (goLiveDate.Day < 10)
                     {
-                        character = " ";
+                        dayPadding = " ";
 
                     }
                     else
                     {
-                        character = "";
+                        dayPadding = "";
                     }
 
 
@@ -109,9 +109,9 @@ namespace IMSLoginUpdateService
 
                     // The day is padded with a space to two places, as in SQL Server's default text
                     // form. For example, 7 Nov 2024 gives "Nov  7 2024" and 17 Nov 2024 "Nov 17 2024".
-                    subString = monthName.Substring(0, 3) + " " + character + System.Convert.ToString(dateInpute.Day) + " " + Convert.ToString(dateInpute.Year);
+                    newGoLiveText = monthName.Substring(0, 3) + " " + dayPadding + System.Convert.ToString(goLiveDate.Day) + " " + Convert.ToString(goLiveDate.Year);
 
-                    qry = "update a set a.go_live_Date='" + subString.Replace("'", "''") + "' from tbl_ims_client_master a where client_id=" + clientid + "";
+                    qry = "update a set a.go_live_Date='" + newGoLiveText.Replace("'", "''") + "' from tbl_ims_client_master a where client_id=" + clientid + "";
                 }
 
                 int result = fn.execute_command(qry);
