@@ -19,10 +19,8 @@ namespace IMSLoginUpdateService
             {
                 string updateClientQry = "select * from tbl_ims_client_master";
 
-                DataTable dt = new DataTable();
-
                 // Loads the whole client table into memory before any updates run.
-                dt = fn.get_return_value(updateClientQry);
+                DataTable dt = fn.get_return_value(updateClientQry);
 
                 foreach (DataRow dro in dt.Rows)
                 {
@@ -114,7 +112,7 @@ namespace IMSLoginUpdateService
                     qry = "update a set a.go_live_Date='" + newGoLiveText.Replace("'", "''") + "' from tbl_ims_client_master a where client_id=" + clientid + "";
                 }
 
-                int result = fn.execute_command(qry);
+                fn.execute_command(qry);
             }
             catch (Exception ex)
             {
@@ -143,7 +141,7 @@ namespace IMSLoginUpdateService
                     // Go_Live_Date, because its difference is NULL.
                     query = "update tbl_ims_client_master set Status =case when ((DATEDIFF ( day , getdate() ,Go_Live_Date)))>0 then 'Upcoming' else 'Inactive' end where client_id ='" + clientid + "'";
                 }
-                int result = fn.execute_command(query);
+                fn.execute_command(query);
             }
             catch (Exception ex)
             {
