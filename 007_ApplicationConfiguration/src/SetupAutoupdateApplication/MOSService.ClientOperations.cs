@@ -250,9 +250,9 @@ namespace SetupAutoupdateApplication {
         
         private void OncheckClientInfoUpdateRequiredOperationCompleted(object arg) {
             // When eb is null the flag and any error are discarded.
-            if ((this.eb != null)) {
+            if ((this.checkClientInfoUpdateRequiredCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eb(this, new checkClientInfoUpdateRequiredCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.checkClientInfoUpdateRequiredCompletedEvent(this, new checkClientInfoUpdateRequiredCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -334,9 +334,9 @@ namespace SetupAutoupdateApplication {
         
         private void OnupdateClientTableInfoOperationCompleted(object arg) {
             // When ec is null the update result and any error are dropped.
-            if ((this.ec != null)) {
+            if ((this.updateClientTableInfoCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ec(this, new updateClientTableInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.updateClientTableInfoCompletedEvent(this, new updateClientTableInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -424,9 +424,9 @@ namespace SetupAutoupdateApplication {
         
         private void OnaddReferableProviderOperationCompleted(object arg) {
             // When ed is null the outcome of the add is lost.
-            if ((this.ed != null)) {
+            if ((this.addReferableProviderCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ed(this, new addReferableProviderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addReferableProviderCompletedEvent(this, new addReferableProviderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -473,9 +473,9 @@ namespace SetupAutoupdateApplication {
         
         private void OnsyncSystemParamsOperationCompleted(object arg) {
             // When ee is null the sync result and any error are dropped.
-            if ((this.ee != null)) {
+            if ((this.syncSystemParamsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ee(this, new syncSystemParamsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.syncSystemParamsCompletedEvent(this, new syncSystemParamsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -539,10 +539,10 @@ namespace SetupAutoupdateApplication {
         private void Onfn_ws_mos_sendMailOperationCompleted(object arg)
         {
             // When ef is null the send result and any error are discarded.
-            if ((this.ef != null))
+            if ((this.fn_ws_mos_sendMailCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ef(this, new fn_ws_mos_sendMailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fn_ws_mos_sendMailCompletedEvent(this, new fn_ws_mos_sendMailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -615,10 +615,10 @@ namespace SetupAutoupdateApplication {
         private void Onfn_ws_mos_addNewEmployeeOperationCompleted(object arg)
         {
             // When eg is null the add result and any error are dropped.
-            if ((this.eg != null))
+            if ((this.fn_ws_mos_addNewEmployeeCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eg(this, new fn_ws_mos_addNewEmployeeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fn_ws_mos_addNewEmployeeCompletedEvent(this, new fn_ws_mos_addNewEmployeeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -684,10 +684,10 @@ namespace SetupAutoupdateApplication {
         private void OncheckUserAuthenticationOperationCompleted(object arg)
         {
             // When eh is null the authentication answer and any error are both dropped.
-            if ((this.eh != null))
+            if ((this.checkUserAuthenticationCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eh(this, new checkUserAuthenticationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.checkUserAuthenticationCompletedEvent(this, new checkUserAuthenticationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

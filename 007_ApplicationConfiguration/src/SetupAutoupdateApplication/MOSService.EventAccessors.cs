@@ -18,14 +18,14 @@ namespace SetupAutoupdateApplication {
                 // assignment replaces the old one. A handler list read before this line keeps its
                 // previous contents. If the field is null, Combine returns value itself. If value
                 // is null, the list is left as it was, so adding null changes nothing.
-                this.eb = ((checkClientInfoUpdateRequiredCompletedEventHandler)(System.Delegate.Combine(this.eb, value)));
+                this.checkClientInfoUpdateRequiredCompletedEvent = ((checkClientInfoUpdateRequiredCompletedEventHandler)(System.Delegate.Combine(this.checkClientInfoUpdateRequiredCompletedEvent, value)));
             }
             remove {
                 // Remove takes out only the last occurrence of value. For example, adding handlers
                 // A, B, A gives the list [A, B, A], and one removal of A leaves [A, B]. Removing a
                 // handler that is not in the list returns the list unchanged. Removing the only
                 // remaining handler sets the field back to null.
-                this.eb = ((checkClientInfoUpdateRequiredCompletedEventHandler)(System.Delegate.Remove(this.eb, value)));
+                this.checkClientInfoUpdateRequiredCompletedEvent = ((checkClientInfoUpdateRequiredCompletedEventHandler)(System.Delegate.Remove(this.checkClientInfoUpdateRequiredCompletedEvent, value)));
             }
         }
         
@@ -34,26 +34,26 @@ namespace SetupAutoupdateApplication {
             add {
                 // The cast is needed because Combine and Remove return System.Delegate. It always
                 // succeeds here because both operands have this event's handler type.
-                this.ec = ((updateClientTableInfoCompletedEventHandler)(System.Delegate.Combine(this.ec, value)));
+                this.updateClientTableInfoCompletedEvent = ((updateClientTableInfoCompletedEventHandler)(System.Delegate.Combine(this.updateClientTableInfoCompletedEvent, value)));
             }
             remove {
                 // Each remove must use the same field as its matching add. Otherwise the handler
                 // stays attached to its own event. Combining with a field of another delegate type
                 // throws ArgumentException.
-                this.ec = ((updateClientTableInfoCompletedEventHandler)(System.Delegate.Remove(this.ec, value)));
+                this.updateClientTableInfoCompletedEvent = ((updateClientTableInfoCompletedEventHandler)(System.Delegate.Remove(this.updateClientTableInfoCompletedEvent, value)));
             }
         }
         
         /// <remarks/>
         public event addReferableProviderCompletedEventHandler addReferableProviderCompleted {
             add {
-                this.ed = ((addReferableProviderCompletedEventHandler)(System.Delegate.Combine(this.ed, value)));
+                this.addReferableProviderCompletedEvent = ((addReferableProviderCompletedEventHandler)(System.Delegate.Combine(this.addReferableProviderCompletedEvent, value)));
             }
             remove {
                 // If value is itself a multicast delegate, it is removed only when its whole list
                 // appears as one contiguous run inside the current list. Otherwise nothing
                 // changes.
-                this.ed = ((addReferableProviderCompletedEventHandler)(System.Delegate.Remove(this.ed, value)));
+                this.addReferableProviderCompletedEvent = ((addReferableProviderCompletedEventHandler)(System.Delegate.Remove(this.addReferableProviderCompletedEvent, value)));
             }
         }
         
@@ -62,10 +62,10 @@ namespace SetupAutoupdateApplication {
             add {
                 // Adding a multicast delegate appends all of its handlers, in their order, after
                 // the existing ones. For example, adding [C, D] to [A] gives [A, C, D].
-                this.ee = ((syncSystemParamsCompletedEventHandler)(System.Delegate.Combine(this.ee, value)));
+                this.syncSystemParamsCompletedEvent = ((syncSystemParamsCompletedEventHandler)(System.Delegate.Combine(this.syncSystemParamsCompletedEvent, value)));
             }
             remove {
-                this.ee = ((syncSystemParamsCompletedEventHandler)(System.Delegate.Remove(this.ee, value)));
+                this.syncSystemParamsCompletedEvent = ((syncSystemParamsCompletedEventHandler)(System.Delegate.Remove(this.syncSystemParamsCompletedEvent, value)));
             }
         }
         
@@ -74,40 +74,40 @@ namespace SetupAutoupdateApplication {
             add {
                 // Handlers run in the order they were added, because Combine appends to the end of
                 // the list.
-                this.ef = ((fn_ws_mos_sendMailCompletedEventHandler)(System.Delegate.Combine(this.ef, value)));
+                this.fn_ws_mos_sendMailCompletedEvent = ((fn_ws_mos_sendMailCompletedEventHandler)(System.Delegate.Combine(this.fn_ws_mos_sendMailCompletedEvent, value)));
             }
             remove {
-                this.ef = ((fn_ws_mos_sendMailCompletedEventHandler)(System.Delegate.Remove(this.ef, value)));
+                this.fn_ws_mos_sendMailCompletedEvent = ((fn_ws_mos_sendMailCompletedEventHandler)(System.Delegate.Remove(this.fn_ws_mos_sendMailCompletedEvent, value)));
             }
         }
         
         /// <remarks/>
         public event fn_ws_mos_addNewEmployeeCompletedEventHandler fn_ws_mos_addNewEmployeeCompleted {
             add {
-                this.eg = ((fn_ws_mos_addNewEmployeeCompletedEventHandler)(System.Delegate.Combine(this.eg, value)));
+                this.fn_ws_mos_addNewEmployeeCompletedEvent = ((fn_ws_mos_addNewEmployeeCompletedEventHandler)(System.Delegate.Combine(this.fn_ws_mos_addNewEmployeeCompletedEvent, value)));
             }
             remove {
-                this.eg = ((fn_ws_mos_addNewEmployeeCompletedEventHandler)(System.Delegate.Remove(this.eg, value)));
+                this.fn_ws_mos_addNewEmployeeCompletedEvent = ((fn_ws_mos_addNewEmployeeCompletedEventHandler)(System.Delegate.Remove(this.fn_ws_mos_addNewEmployeeCompletedEvent, value)));
             }
         }
         
         /// <remarks/>
         public event checkUserAuthenticationCompletedEventHandler checkUserAuthenticationCompleted {
             add {
-                this.eh = ((checkUserAuthenticationCompletedEventHandler)(System.Delegate.Combine(this.eh, value)));
+                this.checkUserAuthenticationCompletedEvent = ((checkUserAuthenticationCompletedEventHandler)(System.Delegate.Combine(this.checkUserAuthenticationCompletedEvent, value)));
             }
             remove {
-                this.eh = ((checkUserAuthenticationCompletedEventHandler)(System.Delegate.Remove(this.eh, value)));
+                this.checkUserAuthenticationCompletedEvent = ((checkUserAuthenticationCompletedEventHandler)(System.Delegate.Remove(this.checkUserAuthenticationCompletedEvent, value)));
             }
         }
         
         /// <remarks/>
         public event createTaskCompletedEventHandler createTaskCompleted {
             add {
-                this.ei = ((createTaskCompletedEventHandler)(System.Delegate.Combine(this.ei, value)));
+                this.createTaskCompletedEvent = ((createTaskCompletedEventHandler)(System.Delegate.Combine(this.createTaskCompletedEvent, value)));
             }
             remove {
-                this.ei = ((createTaskCompletedEventHandler)(System.Delegate.Remove(this.ei, value)));
+                this.createTaskCompletedEvent = ((createTaskCompletedEventHandler)(System.Delegate.Remove(this.createTaskCompletedEvent, value)));
             }
         }
         
@@ -116,90 +116,90 @@ namespace SetupAutoupdateApplication {
             add {
                 // The add and remove accessors both read the field, build a new delegate and write
                 // it back in two separate steps, with no lock taken.
-                this.ej = ((makeTaskStatusDoneCompletedEventHandler)(System.Delegate.Combine(this.ej, value)));
+                this.makeTaskStatusDoneCompletedEvent = ((makeTaskStatusDoneCompletedEventHandler)(System.Delegate.Combine(this.makeTaskStatusDoneCompletedEvent, value)));
             }
             remove {
-                this.ej = ((makeTaskStatusDoneCompletedEventHandler)(System.Delegate.Remove(this.ej, value)));
+                this.makeTaskStatusDoneCompletedEvent = ((makeTaskStatusDoneCompletedEventHandler)(System.Delegate.Remove(this.makeTaskStatusDoneCompletedEvent, value)));
             }
         }
         
         /// <remarks/>
         public event getTaskStatusCompletedEventHandler getTaskStatusCompleted {
             add {
-                this.ek = ((getTaskStatusCompletedEventHandler)(System.Delegate.Combine(this.ek, value)));
+                this.getTaskStatusCompletedEvent = ((getTaskStatusCompletedEventHandler)(System.Delegate.Combine(this.getTaskStatusCompletedEvent, value)));
             }
             remove {
-                this.ek = ((getTaskStatusCompletedEventHandler)(System.Delegate.Remove(this.ek, value)));
+                this.getTaskStatusCompletedEvent = ((getTaskStatusCompletedEventHandler)(System.Delegate.Remove(this.getTaskStatusCompletedEvent, value)));
             }
         }
         
         /// <remarks/>
         public event getDeptEmployeeDetailsCompletedEventHandler getDeptEmployeeDetailsCompleted {
             add {
-                this.el = ((getDeptEmployeeDetailsCompletedEventHandler)(System.Delegate.Combine(this.el, value)));
+                this.getDeptEmployeeDetailsCompletedEvent = ((getDeptEmployeeDetailsCompletedEventHandler)(System.Delegate.Combine(this.getDeptEmployeeDetailsCompletedEvent, value)));
             }
             remove {
-                this.el = ((getDeptEmployeeDetailsCompletedEventHandler)(System.Delegate.Remove(this.el, value)));
+                this.getDeptEmployeeDetailsCompletedEvent = ((getDeptEmployeeDetailsCompletedEventHandler)(System.Delegate.Remove(this.getDeptEmployeeDetailsCompletedEvent, value)));
             }
         }
         
         /// <remarks/>
         public event logDbChangeExecutionCompletedEventHandler logDbChangeExecutionCompleted {
             add {
-                this.em = ((logDbChangeExecutionCompletedEventHandler)(System.Delegate.Combine(this.em, value)));
+                this.logDbChangeExecutionCompletedEvent = ((logDbChangeExecutionCompletedEventHandler)(System.Delegate.Combine(this.logDbChangeExecutionCompletedEvent, value)));
             }
             remove {
-                this.em = ((logDbChangeExecutionCompletedEventHandler)(System.Delegate.Remove(this.em, value)));
+                this.logDbChangeExecutionCompletedEvent = ((logDbChangeExecutionCompletedEventHandler)(System.Delegate.Remove(this.logDbChangeExecutionCompletedEvent, value)));
             }
         }
         
         /// <remarks/>
         public event logDbChangeExecutionDetailCompletedEventHandler logDbChangeExecutionDetailCompleted {
             add {
-                this.en = ((logDbChangeExecutionDetailCompletedEventHandler)(System.Delegate.Combine(this.en, value)));
+                this.logDbChangeExecutionDetailCompletedEvent = ((logDbChangeExecutionDetailCompletedEventHandler)(System.Delegate.Combine(this.logDbChangeExecutionDetailCompletedEvent, value)));
             }
             remove {
-                this.en = ((logDbChangeExecutionDetailCompletedEventHandler)(System.Delegate.Remove(this.en, value)));
+                this.logDbChangeExecutionDetailCompletedEvent = ((logDbChangeExecutionDetailCompletedEventHandler)(System.Delegate.Remove(this.logDbChangeExecutionDetailCompletedEvent, value)));
             }
         }
         
         /// <remarks/>
         public event getCalendarEventsCompletedEventHandler getCalendarEventsCompleted {
             add {
-                this.eo = ((getCalendarEventsCompletedEventHandler)(System.Delegate.Combine(this.eo, value)));
+                this.getCalendarEventsCompletedEvent = ((getCalendarEventsCompletedEventHandler)(System.Delegate.Combine(this.getCalendarEventsCompletedEvent, value)));
             }
             remove {
-                this.eo = ((getCalendarEventsCompletedEventHandler)(System.Delegate.Remove(this.eo, value)));
+                this.getCalendarEventsCompletedEvent = ((getCalendarEventsCompletedEventHandler)(System.Delegate.Remove(this.getCalendarEventsCompletedEvent, value)));
             }
         }
         
         /// <remarks/>
         public event sendEmailCompletedEventHandler sendEmailCompleted {
             add {
-                this.ep = ((sendEmailCompletedEventHandler)(System.Delegate.Combine(this.ep, value)));
+                this.sendEmailCompletedEvent = ((sendEmailCompletedEventHandler)(System.Delegate.Combine(this.sendEmailCompletedEvent, value)));
             }
             remove {
-                this.ep = ((sendEmailCompletedEventHandler)(System.Delegate.Remove(this.ep, value)));
+                this.sendEmailCompletedEvent = ((sendEmailCompletedEventHandler)(System.Delegate.Remove(this.sendEmailCompletedEvent, value)));
             }
         }
         
         /// <remarks/>
         public event logAutoBackupCompletedEventHandler logAutoBackupCompleted {
             add {
-                this.eq = ((logAutoBackupCompletedEventHandler)(System.Delegate.Combine(this.eq, value)));
+                this.logAutoBackupCompletedEvent = ((logAutoBackupCompletedEventHandler)(System.Delegate.Combine(this.logAutoBackupCompletedEvent, value)));
             }
             remove {
-                this.eq = ((logAutoBackupCompletedEventHandler)(System.Delegate.Remove(this.eq, value)));
+                this.logAutoBackupCompletedEvent = ((logAutoBackupCompletedEventHandler)(System.Delegate.Remove(this.logAutoBackupCompletedEvent, value)));
             }
         }
         
         /// <remarks/>
         public event uploadDoctorListCompletedEventHandler uploadDoctorListCompleted {
             add {
-                this.er = ((uploadDoctorListCompletedEventHandler)(System.Delegate.Combine(this.er, value)));
+                this.uploadDoctorListCompletedEvent = ((uploadDoctorListCompletedEventHandler)(System.Delegate.Combine(this.uploadDoctorListCompletedEvent, value)));
             }
             remove {
-                this.er = ((uploadDoctorListCompletedEventHandler)(System.Delegate.Remove(this.er, value)));
+                this.uploadDoctorListCompletedEvent = ((uploadDoctorListCompletedEventHandler)(System.Delegate.Remove(this.uploadDoctorListCompletedEvent, value)));
             }
         }
         
@@ -209,80 +209,80 @@ namespace SetupAutoupdateApplication {
             // live only in the field assigned here, and every add and remove for this event goes
             // through it.
             add {
-                this.es = ((getScheduleCompletedEventHandler)(System.Delegate.Combine(this.es, value)));
+                this.getScheduleCompletedEvent = ((getScheduleCompletedEventHandler)(System.Delegate.Combine(this.getScheduleCompletedEvent, value)));
             }
             remove {
-                this.es = ((getScheduleCompletedEventHandler)(System.Delegate.Remove(this.es, value)));
+                this.getScheduleCompletedEvent = ((getScheduleCompletedEventHandler)(System.Delegate.Remove(this.getScheduleCompletedEvent, value)));
             }
         }
         
         /// <remarks/>
         public event submitStatusCompletedEventHandler submitStatusCompleted {
             add {
-                this.et = ((submitStatusCompletedEventHandler)(System.Delegate.Combine(this.et, value)));
+                this.submitStatusCompletedEvent = ((submitStatusCompletedEventHandler)(System.Delegate.Combine(this.submitStatusCompletedEvent, value)));
             }
             remove {
-                this.et = ((submitStatusCompletedEventHandler)(System.Delegate.Remove(this.et, value)));
+                this.submitStatusCompletedEvent = ((submitStatusCompletedEventHandler)(System.Delegate.Remove(this.submitStatusCompletedEvent, value)));
             }
         }
         
         /// <remarks/>
         public event saveEMCUpdateDetailsCompletedEventHandler saveEMCUpdateDetailsCompleted {
             add {
-                this.eu = ((saveEMCUpdateDetailsCompletedEventHandler)(System.Delegate.Combine(this.eu, value)));
+                this.saveEMCUpdateDetailsCompletedEvent = ((saveEMCUpdateDetailsCompletedEventHandler)(System.Delegate.Combine(this.saveEMCUpdateDetailsCompletedEvent, value)));
             }
             remove {
-                this.eu = ((saveEMCUpdateDetailsCompletedEventHandler)(System.Delegate.Remove(this.eu, value)));
+                this.saveEMCUpdateDetailsCompletedEvent = ((saveEMCUpdateDetailsCompletedEventHandler)(System.Delegate.Remove(this.saveEMCUpdateDetailsCompletedEvent, value)));
             }
         }
         
         /// <remarks/>
         public event saveApplicationUpdateDetailsCompletedEventHandler saveApplicationUpdateDetailsCompleted {
             add {
-                this.ev = ((saveApplicationUpdateDetailsCompletedEventHandler)(System.Delegate.Combine(this.ev, value)));
+                this.saveApplicationUpdateDetailsCompletedEvent = ((saveApplicationUpdateDetailsCompletedEventHandler)(System.Delegate.Combine(this.saveApplicationUpdateDetailsCompletedEvent, value)));
             }
             remove {
-                this.ev = ((saveApplicationUpdateDetailsCompletedEventHandler)(System.Delegate.Remove(this.ev, value)));
+                this.saveApplicationUpdateDetailsCompletedEvent = ((saveApplicationUpdateDetailsCompletedEventHandler)(System.Delegate.Remove(this.saveApplicationUpdateDetailsCompletedEvent, value)));
             }
         }
         
         /// <remarks/>
         public event getIMSAutoUpdateScheduleCompletedEventHandler getIMSAutoUpdateScheduleCompleted {
             add {
-                this.ew = ((getIMSAutoUpdateScheduleCompletedEventHandler)(System.Delegate.Combine(this.ew, value)));
+                this.getIMSAutoUpdateScheduleCompletedEvent = ((getIMSAutoUpdateScheduleCompletedEventHandler)(System.Delegate.Combine(this.getIMSAutoUpdateScheduleCompletedEvent, value)));
             }
             remove {
-                this.ew = ((getIMSAutoUpdateScheduleCompletedEventHandler)(System.Delegate.Remove(this.ew, value)));
+                this.getIMSAutoUpdateScheduleCompletedEvent = ((getIMSAutoUpdateScheduleCompletedEventHandler)(System.Delegate.Remove(this.getIMSAutoUpdateScheduleCompletedEvent, value)));
             }
         }
         
         /// <remarks/>
         public event updateScheduleStatusCompletedEventHandler updateScheduleStatusCompleted {
             add {
-                this.ex = ((updateScheduleStatusCompletedEventHandler)(System.Delegate.Combine(this.ex, value)));
+                this.updateScheduleStatusCompletedEvent = ((updateScheduleStatusCompletedEventHandler)(System.Delegate.Combine(this.updateScheduleStatusCompletedEvent, value)));
             }
             remove {
-                this.ex = ((updateScheduleStatusCompletedEventHandler)(System.Delegate.Remove(this.ex, value)));
+                this.updateScheduleStatusCompletedEvent = ((updateScheduleStatusCompletedEventHandler)(System.Delegate.Remove(this.updateScheduleStatusCompletedEvent, value)));
             }
         }
         
         /// <remarks/>
         public event getIDBVersionIdCompletedEventHandler getIDBVersionIdCompleted {
             add {
-                this.ey = ((getIDBVersionIdCompletedEventHandler)(System.Delegate.Combine(this.ey, value)));
+                this.getIDBVersionIdCompletedEvent = ((getIDBVersionIdCompletedEventHandler)(System.Delegate.Combine(this.getIDBVersionIdCompletedEvent, value)));
             }
             remove {
-                this.ey = ((getIDBVersionIdCompletedEventHandler)(System.Delegate.Remove(this.ey, value)));
+                this.getIDBVersionIdCompletedEvent = ((getIDBVersionIdCompletedEventHandler)(System.Delegate.Remove(this.getIDBVersionIdCompletedEvent, value)));
             }
         }
         
         /// <remarks/>
         public event getIDBProjectIdCompletedEventHandler getIDBProjectIdCompleted {
             add {
-                this.ez = ((getIDBProjectIdCompletedEventHandler)(System.Delegate.Combine(this.ez, value)));
+                this.getIDBProjectIdCompletedEvent = ((getIDBProjectIdCompletedEventHandler)(System.Delegate.Combine(this.getIDBProjectIdCompletedEvent, value)));
             }
             remove {
-                this.ez = ((getIDBProjectIdCompletedEventHandler)(System.Delegate.Remove(this.ez, value)));
+                this.getIDBProjectIdCompletedEvent = ((getIDBProjectIdCompletedEventHandler)(System.Delegate.Remove(this.getIDBProjectIdCompletedEvent, value)));
             }
         }
         
@@ -292,20 +292,20 @@ namespace SetupAutoupdateApplication {
                 // Equality for Remove compares both the target object and the method. Two separate
                 // lambdas with the same body are therefore not equal, and removing one will not
                 // detach the other.
-                this.fa = ((getLogDetailsCompletedEventHandler)(System.Delegate.Combine(this.fa, value)));
+                this.getLogDetailsCompletedEvent = ((getLogDetailsCompletedEventHandler)(System.Delegate.Combine(this.getLogDetailsCompletedEvent, value)));
             }
             remove {
-                this.fa = ((getLogDetailsCompletedEventHandler)(System.Delegate.Remove(this.fa, value)));
+                this.getLogDetailsCompletedEvent = ((getLogDetailsCompletedEventHandler)(System.Delegate.Remove(this.getLogDetailsCompletedEvent, value)));
             }
         }
         
         /// <remarks/>
         public event getCriticalLogDetailsCompletedEventHandler getCriticalLogDetailsCompleted {
             add {
-                this.fb = ((getCriticalLogDetailsCompletedEventHandler)(System.Delegate.Combine(this.fb, value)));
+                this.getCriticalLogDetailsCompletedEvent = ((getCriticalLogDetailsCompletedEventHandler)(System.Delegate.Combine(this.getCriticalLogDetailsCompletedEvent, value)));
             }
             remove {
-                this.fb = ((getCriticalLogDetailsCompletedEventHandler)(System.Delegate.Remove(this.fb, value)));
+                this.getCriticalLogDetailsCompletedEvent = ((getCriticalLogDetailsCompletedEventHandler)(System.Delegate.Remove(this.getCriticalLogDetailsCompletedEvent, value)));
             }
         }
     }

@@ -73,12 +73,12 @@ namespace SetupAutoupdateApplication
             // The completion is forwarded only when the field tested here is non-null. Otherwise
             // Results and Error are never looked at, so a failed call with no subscriber ends without
             // any sign.
-            if (this.ev != null)
+            if (this.saveApplicationUpdateDetailsCompletedEvent != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
                 // args.Results is the same object array that Invoke returns, so the reply string sits
                 // at index 0. The Error and Cancelled flags are passed through unchanged.
-                this.ev(this, new saveApplicationUpdateDetailsCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.saveApplicationUpdateDetailsCompletedEvent(this, new saveApplicationUpdateDetailsCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -117,10 +117,10 @@ namespace SetupAutoupdateApplication
 
         private void OngetIMSAutoUpdateScheduleOperationCompleted(object arg)
         {
-            if (this.ew != null)
+            if (this.getIMSAutoUpdateScheduleCompletedEvent != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.ew(this, new getIMSAutoUpdateScheduleCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.getIMSAutoUpdateScheduleCompletedEvent(this, new getIMSAutoUpdateScheduleCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -159,10 +159,10 @@ namespace SetupAutoupdateApplication
 
         private void OnupdateScheduleStatusOperationCompleted(object arg)
         {
-            if (this.ex != null)
+            if (this.updateScheduleStatusCompletedEvent != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.ex(this, new updateScheduleStatusCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.updateScheduleStatusCompletedEvent(this, new updateScheduleStatusCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -201,10 +201,10 @@ namespace SetupAutoupdateApplication
 
         private void OngetIDBVersionIdOperationCompleted(object arg)
         {
-            if (this.ey != null)
+            if (this.getIDBVersionIdCompletedEvent != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.ey(this, new getIDBVersionIdCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.getIDBVersionIdCompletedEvent(this, new getIDBVersionIdCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -247,10 +247,10 @@ namespace SetupAutoupdateApplication
 
         private void OngetIDBProjectIdOperationCompleted(object arg)
         {
-            if (this.ez != null)
+            if (this.getIDBProjectIdCompletedEvent != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.ez(this, new getIDBProjectIdCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.getIDBProjectIdCompletedEvent(this, new getIDBProjectIdCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -289,10 +289,10 @@ namespace SetupAutoupdateApplication
 
         private void OngetLogDetailsOperationCompleted(object arg)
         {
-            if (this.fa != null)
+            if (this.getLogDetailsCompletedEvent != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.fa(this, new getLogDetailsCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.getLogDetailsCompletedEvent(this, new getLogDetailsCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -331,10 +331,10 @@ namespace SetupAutoupdateApplication
 
         private void OngetCriticalLogDetailsOperationCompleted(object arg)
         {
-            if (this.fb != null)
+            if (this.getCriticalLogDetailsCompletedEvent != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.fb(this, new getCriticalLogDetailsCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.getCriticalLogDetailsCompletedEvent(this, new getCriticalLogDetailsCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -373,10 +373,10 @@ namespace SetupAutoupdateApplication
 
         private void OnparseXmlToArrayOperationCompleted(object arg)
         {
-            if (this.fc != null)
+            if (this.parseXmlToArrayCompletedEvent != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.fc(this, new parseXmlToArrayCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.parseXmlToArrayCompletedEvent(this, new parseXmlToArrayCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -415,10 +415,10 @@ namespace SetupAutoupdateApplication
 
         private void OnobjectsIntoArrayOperationCompleted(object arg)
         {
-            if (this.fd != null)
+            if (this.objectsIntoArrayCompletedEvent != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.fd(this, new objectsIntoArrayCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.objectsIntoArrayCompletedEvent(this, new objectsIntoArrayCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -457,10 +457,10 @@ namespace SetupAutoupdateApplication
 
         private void OninsertClientLicenseDetailOperationCompleted(object arg)
         {
-            if (this.fe != null)
+            if (this.insertClientLicenseDetailCompletedEvent != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.fe(this, new insertClientLicenseDetailCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.insertClientLicenseDetailCompletedEvent(this, new insertClientLicenseDetailCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -499,10 +499,10 @@ namespace SetupAutoupdateApplication
 
         private void OnupdateToBeUpdatedCasesOperationCompleted(object arg)
         {
-            if (this.ff != null)
+            if (this.updateToBeUpdatedCasesCompletedEvent != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.ff(this, new updateToBeUpdatedCasesCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.updateToBeUpdatedCasesCompletedEvent(this, new updateToBeUpdatedCasesCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
 
@@ -541,10 +541,10 @@ namespace SetupAutoupdateApplication
 
         private void OnagentAvailabilityReportOperationCompleted(object arg)
         {
-            if (this.fg != null)
+            if (this.agentAvailabilityReportCompletedEvent != null)
             {
                 InvokeCompletedEventArgs args = (InvokeCompletedEventArgs) arg;
-                this.fg(this, new agentAvailabilityReportCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+                this.agentAvailabilityReportCompletedEvent(this, new agentAvailabilityReportCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
             }
         }
     }

@@ -2,74 +2,74 @@ namespace SetupAutoupdateApplication {
     
     public partial class MOSService {
         
-        private updateClientTableInfoCompletedEventHandler ec;
+        private updateClientTableInfoCompletedEventHandler updateClientTableInfoCompletedEvent;
         
-        private addReferableProviderCompletedEventHandler ed;
+        private addReferableProviderCompletedEventHandler addReferableProviderCompletedEvent;
         
-        private syncSystemParamsCompletedEventHandler ee;
+        private syncSystemParamsCompletedEventHandler syncSystemParamsCompletedEvent;
         
-        private fn_ws_mos_sendMailCompletedEventHandler ef;
+        private fn_ws_mos_sendMailCompletedEventHandler fn_ws_mos_sendMailCompletedEvent;
         
-        private fn_ws_mos_addNewEmployeeCompletedEventHandler eg;
+        private fn_ws_mos_addNewEmployeeCompletedEventHandler fn_ws_mos_addNewEmployeeCompletedEvent;
         
-        private checkUserAuthenticationCompletedEventHandler eh;
+        private checkUserAuthenticationCompletedEventHandler checkUserAuthenticationCompletedEvent;
         
-        private createTaskCompletedEventHandler ei;
+        private createTaskCompletedEventHandler createTaskCompletedEvent;
         
-        private makeTaskStatusDoneCompletedEventHandler ej;
+        private makeTaskStatusDoneCompletedEventHandler makeTaskStatusDoneCompletedEvent;
         
-        private getTaskStatusCompletedEventHandler ek;
+        private getTaskStatusCompletedEventHandler getTaskStatusCompletedEvent;
         
-        private getDeptEmployeeDetailsCompletedEventHandler el;
+        private getDeptEmployeeDetailsCompletedEventHandler getDeptEmployeeDetailsCompletedEvent;
         
-        private logDbChangeExecutionCompletedEventHandler em;
+        private logDbChangeExecutionCompletedEventHandler logDbChangeExecutionCompletedEvent;
         
-        private logDbChangeExecutionDetailCompletedEventHandler en;
+        private logDbChangeExecutionDetailCompletedEventHandler logDbChangeExecutionDetailCompletedEvent;
         
-        private getCalendarEventsCompletedEventHandler eo;
+        private getCalendarEventsCompletedEventHandler getCalendarEventsCompletedEvent;
         
-        private sendEmailCompletedEventHandler ep;
+        private sendEmailCompletedEventHandler sendEmailCompletedEvent;
         
-        private logAutoBackupCompletedEventHandler eq;
+        private logAutoBackupCompletedEventHandler logAutoBackupCompletedEvent;
         
-        private uploadDoctorListCompletedEventHandler er;
+        private uploadDoctorListCompletedEventHandler uploadDoctorListCompletedEvent;
         
-        private getScheduleCompletedEventHandler es;
+        private getScheduleCompletedEventHandler getScheduleCompletedEvent;
         
-        private submitStatusCompletedEventHandler et;
+        private submitStatusCompletedEventHandler submitStatusCompletedEvent;
         
-        private saveEMCUpdateDetailsCompletedEventHandler eu;
+        private saveEMCUpdateDetailsCompletedEventHandler saveEMCUpdateDetailsCompletedEvent;
         
-        private saveApplicationUpdateDetailsCompletedEventHandler ev;
+        private saveApplicationUpdateDetailsCompletedEventHandler saveApplicationUpdateDetailsCompletedEvent;
         
-        private getIMSAutoUpdateScheduleCompletedEventHandler ew;
+        private getIMSAutoUpdateScheduleCompletedEventHandler getIMSAutoUpdateScheduleCompletedEvent;
         
-        private updateScheduleStatusCompletedEventHandler ex;
+        private updateScheduleStatusCompletedEventHandler updateScheduleStatusCompletedEvent;
         
-        private getIDBVersionIdCompletedEventHandler ey;
+        private getIDBVersionIdCompletedEventHandler getIDBVersionIdCompletedEvent;
         
-        private getIDBProjectIdCompletedEventHandler ez;
+        private getIDBProjectIdCompletedEventHandler getIDBProjectIdCompletedEvent;
         
-        private getLogDetailsCompletedEventHandler fa;
+        private getLogDetailsCompletedEventHandler getLogDetailsCompletedEvent;
         
-        private getCriticalLogDetailsCompletedEventHandler fb;
+        private getCriticalLogDetailsCompletedEventHandler getCriticalLogDetailsCompletedEvent;
         
-        private checkClientInfoUpdateRequiredCompletedEventHandler eb;
+        private checkClientInfoUpdateRequiredCompletedEventHandler checkClientInfoUpdateRequiredCompletedEvent;
         
-        private parseXmlToArrayCompletedEventHandler fc;
+        private parseXmlToArrayCompletedEventHandler parseXmlToArrayCompletedEvent;
         
-        private objectsIntoArrayCompletedEventHandler fd;
+        private objectsIntoArrayCompletedEventHandler objectsIntoArrayCompletedEvent;
         
-        private insertClientLicenseDetailCompletedEventHandler fe;
+        private insertClientLicenseDetailCompletedEventHandler insertClientLicenseDetailCompletedEvent;
         
-        private updateToBeUpdatedCasesCompletedEventHandler ff;
+        private updateToBeUpdatedCasesCompletedEventHandler updateToBeUpdatedCasesCompletedEvent;
         
-        private agentAvailabilityReportCompletedEventHandler fg;
+        private agentAvailabilityReportCompletedEventHandler agentAvailabilityReportCompletedEvent;
         
         private void OncreateTaskOperationCompleted(object arg) {
-            if ((this.ei != null)) {
+            if ((this.createTaskCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ei(this, new createTaskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createTaskCompletedEvent(this, new createTaskCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }
