@@ -81,14 +81,14 @@ namespace ApplicationConfiguration
 
                     if (System.Convert.ToString(objCommonFunction.GetAppKeyConfigFile("EnableBackupServer")).ToLower() == "false")
                     {
-                        string _DOB;
-                        _DOB = string.Format("{0:yyyy-MM-dd}", DateTime.Now);
+                        string strCurrentDate;
+                        strCurrentDate = string.Format("{0:yyyy-MM-dd}", DateTime.Now);
                         SetupAutoupdateApplication.DownloadiDBLive.Downloads ws = new SetupAutoupdateApplication.DownloadiDBLive.Downloads();
                         ws.Timeout = 600000;
                         try
                         {
                             FileOperations.LevelWriteLog(Level.Debug, "Start Downloading Autoupdate DB file.");
-                            strDBFile = ws.GetAutoUpdateDbChanges(_DOB, strDBDates);
+                            strDBFile = ws.GetAutoUpdateDbChanges(strCurrentDate, strDBDates);
                             FileOperations.LevelWriteLog(Level.Debug, "End Downloading Autoupdate DB file.");
                         }
                         catch
@@ -116,14 +116,14 @@ namespace ApplicationConfiguration
                     }
                     else
                     {
-                        string _DOB;
-                        _DOB = string.Format("{0:yyyy-MM-dd}", DateTime.Now);
+                        string strCurrentDate;
+                        strCurrentDate = string.Format("{0:yyyy-MM-dd}", DateTime.Now);
                         SetupAutoupdateApplication.DownloadiDBLocal.Downloads ws = new SetupAutoupdateApplication.DownloadiDBLocal.Downloads();
                         ws.Timeout = 600000;
                         try
                         {
                             FileOperations.LevelWriteLog(Level.Debug, "Start Downloading Autoupdate DB file.");
-                            strDBFile = ws.GetAutoUpdateDbChange(_DOB);
+                            strDBFile = ws.GetAutoUpdateDbChange(strCurrentDate);
                             FileOperations.LevelWriteLog(Level.Debug, "End Downloading Autoupdate DB file.");
                         }
                         catch
@@ -218,10 +218,10 @@ namespace ApplicationConfiguration
                     strPathLogDBChange = strDestinationDirPath + "\\" + System.IO.Path.GetFileName(zipPath).Replace(".sql", "").Replace(".zip", "") + ".sql";
                     if (System.IO.File.Exists(strPathLogDBChange))
                     {
-                        string str1;
-                        str1 = FileOperations.ReadFile(strPathLogDBChange);
+                        string strFileData;
+                        strFileData = FileOperations.ReadFile(strPathLogDBChange);
 
-                        FileOperations.WriteFile(strPathLogDBChange, str1, false, false);
+                        FileOperations.WriteFile(strPathLogDBChange, strFileData, false, false);
                         StreamReader reader = new StreamReader(strPathLogDBChange);
                         try
                         {
@@ -274,50 +274,50 @@ namespace ApplicationConfiguration
                     FileOperations.LevelWriteLog(Level.Debug, "End updating update_header table.");
 
                     FileOperations.LevelWriteLog(Level.Debug, "Start reading database change execution log file.");
-                    string str;
-                    str = FileOperations.ReadFile(strDetailLogPath);
+                    string strFileContent;
+                    strFileContent = FileOperations.ReadFile(strDetailLogPath);
                     FileOperations.LevelWriteLog(Level.Debug, "End reading database change execution log file.");
                     StringBuilder sbBriefLog = new StringBuilder("");
                     int errorCount = 0;
                     bool checkCreateImport = false;
                     FileOperations.LevelWriteLog(Level.Debug, "Checks whether database change execution completed successfully or not.");
-                    if (str.IndexOf("Could not execute statement.") > 0)
+                    if (strFileContent.IndexOf("Could not execute statement.") > 0)
                     {
                         FileOperations.LevelWriteLog(Level.Debug, "Start generating brief log file.");
 
-                        checkCreateImport = str.IndexOf("Syntax error near") > 0;
+                        checkCreateImport = strFileContent.IndexOf("Syntax error near") > 0;
 
 
-                        string[] mor = System.Text.RegularExpressions.Regex.Split(str, @"(Continuing after error)");
+                        string[] strLogs = System.Text.RegularExpressions.Regex.Split(strFileContent, @"(Continuing after error)");
 
                         strBriefLogPath = strServerPath + "\\LogFiles\\" + string.Format("{0:MMM-yyyy}", DateTime.Now) + "\\brieflog_" + System.IO.Path.GetFileName(strPathLogDBChange.Replace(".sql", "")) + "_" + string.Format("{0:MMddyyHHmmss}", DateTime.Now) + ".txt";
                         if (!System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(strBriefLogPath)))
                             FileOperations.CreateDirectory(System.IO.Path.GetDirectoryName(strBriefLogPath));
 
-                        if (mor.Length > 0)
+                        if (strLogs.Length > 0)
                         {
-                            for (int i = 0; i < mor.Length; i++)
+                            for (int i = 0; i < strLogs.Length; i++)
                             {
-                                if (mor[i].LastIndexOf("START :") > 0)
+                                if (strLogs[i].LastIndexOf("START :") > 0)
                                 {
                                     try
                                     {
-                                        StringBuilder str1 = new StringBuilder();
+                                        StringBuilder strBuilder = new StringBuilder();
 
-                                        str1.Append(Environment.NewLine + "// Error in " + mor[i].Substring(mor[i].LastIndexOf("START :") + 8, (mor[i].Length - (mor[i].LastIndexOf("START :") + 9))) + Environment.NewLine);
+                                        strBuilder.Append(Environment.NewLine + "// Error in " + strLogs[i].Substring(strLogs[i].LastIndexOf("START :") + 8, (strLogs[i].Length - (strLogs[i].LastIndexOf("START :") + 9))) + Environment.NewLine);
 
-                                        str1 = str1.Replace("//----------------------------------------------------------------------------------------------------", "");
-                                        str1 = str1.Replace("-- Could not execute statement.", Environment.NewLine + "-- Error: ");
-                                        str1.Append("//************************************************************************************" + Environment.NewLine + Environment.NewLine);
+                                        strBuilder = strBuilder.Replace("//----------------------------------------------------------------------------------------------------", "");
+                                        strBuilder = strBuilder.Replace("-- Could not execute statement.", Environment.NewLine + "-- Error: ");
+                                        strBuilder.Append("//************************************************************************************" + Environment.NewLine + Environment.NewLine);
 
-                                        String hp = Convert.ToString(str1).Substring(Convert.ToString(str1).IndexOf("@~@") + 3, Convert.ToString(str1).IndexOf("$~$") - (Convert.ToString(str1).IndexOf("@~@") + 3));
+                                        String strStatement = Convert.ToString(strBuilder).Substring(Convert.ToString(strBuilder).IndexOf("@~@") + 3, Convert.ToString(strBuilder).IndexOf("$~$") - (Convert.ToString(strBuilder).IndexOf("@~@") + 3));
 
 
-                                        str1 = str1.Replace("START : ", "");
+                                        strBuilder = strBuilder.Replace("START : ", "");
 
-                                        str1 = str1.Replace("@~@" + hp + "$~$", "");
+                                        strBuilder = strBuilder.Replace("@~@" + strStatement + "$~$", "");
 
-                                        sbBriefLog.Append(Convert.ToString(str1));
+                                        sbBriefLog.Append(Convert.ToString(strBuilder));
 
                                     }
                                     catch

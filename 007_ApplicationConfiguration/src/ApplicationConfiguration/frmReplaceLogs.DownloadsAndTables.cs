@@ -116,8 +116,8 @@ namespace ApplicationConfiguration
 
                 if ( strUpdateBuildDate != ((strApplicationBuildDate != "") ? Convert.ToDateTime(strApplicationBuildDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) : ""))
                 {
-                    HttpWebRequest uir = (HttpWebRequest)WebRequest.Create(strArray[0]);
-                    strRelPath = uir.Address.PathAndQuery;
+                    HttpWebRequest objWebRequest = (HttpWebRequest)WebRequest.Create(strArray[0]);
+                    strRelPath = objWebRequest.Address.PathAndQuery;
                     strFileName = strFileName.Replace("%20", " ");
 
                     strFullDownLoadPath = strFullDownLoadPath + "\\" + Path.GetFileName(strArray[0]);

@@ -24,51 +24,51 @@ namespace ApplicationConfiguration
         /// </summary>
         private void ExecuteChanges(string strDownLoadPath, string strEngineName, System.Data.DataRow drCurrentProduct, string strDatabaseName, System.Data.DataRow drServerDetails)
         {
-            string strdelta = "";
+            string strDBVersion = "";
             string strApplicationPath = string.Empty;
             string strApplicationBackupPath = string.Empty;
             string strProductVersion = string.Empty;
             string _strFolderPath = "\\Backup\\";
             string strIDBAConnectionString = "";
             string strIDBADatabasesInfo = "";
-            string strApplicationMapMade = "";
+            string strSybaseVersion = "";
             objServiceClass = new MedCommonLib.ServiceCommonFunctions();
             try
             {
-                strdelta = Convert.ToString(dtDBServices.Select("EngineName='" + strEngineName + "'")[0]["DBVersion"]);
+                strDBVersion = Convert.ToString(dtDBServices.Select("EngineName='" + strEngineName + "'")[0]["DBVersion"]);
                 strIDBADatabasesInfo = objCommonFunction.GetSystemParameters("44", "char_value" , strCurrentConnectionString);
-                strApplicationMapMade = objCrypt.ExecuteScaller("Select drivername from idba.databaseinformation where status ='1'",strCurrentConnectionString );
+                strSybaseVersion = objCrypt.ExecuteScaller("Select drivername from idba.databaseinformation where status ='1'",strCurrentConnectionString );
 
                 
                
-                FileOperations.LevelWriteLog(Level.Info, "Sybase Version: " + strApplicationMapMade);
-                 switch (strApplicationMapMade.ToLower ())
+                FileOperations.LevelWriteLog(Level.Info, "Sybase Version: " + strSybaseVersion);
+                 switch (strSybaseVersion.ToLower ())
                  {
                      case "sql anywhere 16":
-                         strApplicationMapMade = "Sybase16";
+                         strSybaseVersion = "Sybase16";
                          break;
                      case "sql anywhere 12":
-                         strApplicationMapMade = "Sybase12";
+                         strSybaseVersion = "Sybase12";
                          break;
                      case "adaptive server anywhere 9":
-                         strApplicationMapMade = "Sybase9";
+                         strSybaseVersion = "Sybase9";
                          break;
                      default:
-                         strApplicationMapMade = "Sybase16";
+                         strSybaseVersion = "Sybase16";
                          break;
                  }
 
                 
-                 if (strApplicationMapMade == "")
-                 { strApplicationMapMade = "Sybase16"; }    
-                if (strApplicationMapMade == "Sybase16")
+                 if (strSybaseVersion == "")
+                 { strSybaseVersion = "Sybase16"; }    
+                if (strSybaseVersion == "Sybase16")
                 {
                     FileOperations.LevelWriteLog(Level.Info, "Get IDBA Connection String");
                     strIDBAConnectionString = objCrypt.GetiDBAConnectionString(strIDBADatabasesInfo, strEngineName,strDatabaseName , strCurrentConnectionString);
                     FileOperations.LevelWriteLog(Level.Info, "Grant DBA Access Rights");
-                    objCrypt.GrantDBA(strIDBAConnectionString,strApplicationMapMade);
+                    objCrypt.GrantDBA(strIDBAConnectionString,strSybaseVersion);
                 }           
-                strAuthenticationString = objCrypt.GetAuthenticateString(strApplicationMapMade);
+                strAuthenticationString = objCrypt.GetAuthenticateString(strSybaseVersion);
                            
                 if (Convert.ToInt16(drServerDetails["apprunningon"]) == 2)
                 {
@@ -141,7 +141,7 @@ namespace ApplicationConfiguration
 
                     if ((strDbfile.Trim() != ""))
                     {
-                        ExecuteDBChanges(strDbfile, strdelta, strEngineName, strDatabaseName, strCurrentConnectionString);
+                        ExecuteDBChanges(strDbfile, strDBVersion, strEngineName, strDatabaseName, strCurrentConnectionString);
                     }
 
                   
@@ -513,13 +513,13 @@ namespace ApplicationConfiguration
                     }
 
 
-            string stode2ecode = string.Empty;
-            string sdrdrugcode = string.Empty;
+            string strDrugEngineName = string.Empty;
+            string strIMSEngineName = string.Empty;
 
             if (strEngineName.Contains("drug"))
-                stode2ecode = strEngineName;
+                strDrugEngineName = strEngineName;
             else
-                sdrdrugcode = strEngineName;
+                strIMSEngineName = strEngineName;
 
             try
                 {
@@ -529,7 +529,7 @@ namespace ApplicationConfiguration
                 strResponse = objMOSService.saveApplicationUpdateDetails(objCommonFunction.GetSystemParameters("44", "char_value" , strCurrentConnectionString), strMacAddress, System.Environment.MachineName, strlocalIP,
                     System.Environment.MachineName, Convert.ToString(drCurrentProduct[ColumnName.applicationname.ToString()]),
                     strProductVersion, strUpdateVersionCode, strUpdateBuildDate != "" ? string.Format("{0:yyyy-MM-dd HH:mm:ss.ffff}", Convert.ToDateTime(strUpdateBuildDate)) : "",
-                    Convert.ToString(drCurrentProduct[ColumnName.applicationpath.ToString()]).Replace("//", @"\").Replace(@"\\", @"\\\") , sdrdrugcode, stode2ecode, strIMSVersionName, strIMSVersion, (Convert.ToString(drCurrentProduct[ColumnName.imsdate.ToString()]) != "" ? string.Format("{0:yyyy-MM-dd HH:mm:ss.ffff}", Convert.ToDateTime(drCurrentProduct[ColumnName.imsdate.ToString()])) : "1900-01-01 00:00:00.0000"),
+                    Convert.ToString(drCurrentProduct[ColumnName.applicationpath.ToString()]).Replace("//", @"\").Replace(@"\\", @"\\\") , strIMSEngineName, strDrugEngineName, strIMSVersionName, strIMSVersion, (Convert.ToString(drCurrentProduct[ColumnName.imsdate.ToString()]) != "" ? string.Format("{0:yyyy-MM-dd HH:mm:ss.ffff}", Convert.ToDateTime(drCurrentProduct[ColumnName.imsdate.ToString()])) : "1900-01-01 00:00:00.0000"),
                     strCurrentBackupPath.Replace("//", @"\").Replace(@"\\", @"\\\"),strCurrentDatabaseBackupPath.Replace("//", @"\").Replace(@"\\", @"\\\"), strCurrentTableBackupPath.Replace("//", @"\").Replace(@"\\", @"\\\"));
 
                     if (strResponse == "1")
@@ -552,7 +552,7 @@ namespace ApplicationConfiguration
             }
             finally
             {
-                if (strApplicationMapMade == "Sybase16") objCrypt.RevokeDBA(strIDBAConnectionString, strApplicationMapMade);
+                if (strSybaseVersion == "Sybase16") objCrypt.RevokeDBA(strIDBAConnectionString, strSybaseVersion);
                 sbNotReplacedFiles = new StringBuilder();
                 sbReplacedFiles = new StringBuilder();
 

@@ -73,8 +73,8 @@ namespace ApplicationConfiguration
                                 Directory.CreateDirectory(Path.GetDirectoryName(strNewFilePath));
                             }
                             intFileCounter++;
-                            string[] song1Paths = Directory.GetFiles(Path.GetDirectoryName(strNewFilePath));
-                            foreach (string tempPath in song1Paths)
+                            string[] strFilesInDirectory = Directory.GetFiles(Path.GetDirectoryName(strNewFilePath));
+                            foreach (string tempPath in strFilesInDirectory)
                             {
                                 // An existing file counts as the installed copy of this entry if
                                 // its name equals the entry's name, ignoring case. For example,
@@ -707,10 +707,10 @@ namespace ApplicationConfiguration
                 DataRow dr = dtApplicationList.Select("guid='" + strGuid + "'")[0];
                 dr["productcode"] = strProductCode;
                 dr["imsversion"] = strIMSVersion;
-                DateTime a;
+                DateTime dateParsed;
                 // Build dates that do not parse as dates are stored as empty strings, not as the
                 // raw text.
-                if (DateTime.TryParse(strimsbuildDate, out a))
+                if (DateTime.TryParse(strimsbuildDate, out dateParsed))
                 {
                     dr["imsdate"] = strimsbuildDate;
                 }
@@ -719,7 +719,7 @@ namespace ApplicationConfiguration
                     dr["imsdate"] = "";
                 }
                 dr["imsdep"] = strIsIMSDept;
-                if (DateTime.TryParse(strapplicationbuilddate, out a))
+                if (DateTime.TryParse(strapplicationbuilddate, out dateParsed))
                 {
                     dr["applicationbuilddate"] = strapplicationbuilddate;
                 }

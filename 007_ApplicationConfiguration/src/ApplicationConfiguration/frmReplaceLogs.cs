@@ -27,7 +27,7 @@ namespace ApplicationConfiguration
             string strCurrentDbname = "";
             string strOutput = string.Empty;
             // Assigned from the imsdep column but not read again in the shown code.
-            bool isTerminated = false;
+            bool isIMSDependent = false;
             // Passed by reference to the stop calls for applications. The restart step below only
             // runs when it is true, so an application that was not started before the update is
             // not started after it.
@@ -40,7 +40,7 @@ namespace ApplicationConfiguration
                 FileOperations.LevelWriteLog(Level.Info, "Start execution process.");
                 // Convert.ToBoolean throws on a DBNull or non-boolean value, which jumps straight
                 // to the catch before anything is stopped.
-                isTerminated = Convert.ToBoolean(drCurrentProduct["imsdep"]);
+                isIMSDependent = Convert.ToBoolean(drCurrentProduct["imsdep"]);
 
                 // This branch only writes a log line; processing continues the same way whether or
                 // not the product is imsdep.
