@@ -50,8 +50,8 @@ namespace ApplicationConfiguration
                     strdbCon = objDBClass.GenerateConnectionString("IMS", drDcotorServices[5].ToString(), drDcotorServices[6].ToString());
                     FileOperations.LevelWriteLog(Level.Debug, "Get Sytem Para.");
 
-                    strBranezaID = objCommonFunction.GetSystemParameters(System.Convert.ToString(44), "char_value", strdbCon);
-                    strServerPath = objCommonFunction.GetSystemParameters(System.Convert.ToString(11), "char_value", strdbCon);
+                    strBranezaID = objCommonFunction.GetSystemParameters(Convert.ToString((int)SystemParameters.BranezaHospitalCode), "char_value", strdbCon);
+                    strServerPath = objCommonFunction.GetSystemParameters(Convert.ToString((int)SystemParameters.IMSPath), "char_value", strdbCon);
                     FileOperations.LevelWriteLog(Level.Debug, "Get information from database information.");
                     dtCurrentDatabaseInformation = objDBClass.GetTable("Select top 1 * from idba.databaseinformation where status=1", strdbCon);
                     if (System.Convert.ToString(dtCurrentDatabaseInformation.Rows[0]["IMSVersion"]) == "" || System.Convert.ToString(dtCurrentDatabaseInformation.Rows[0]["IMSBuildDate"]) == "")
@@ -153,8 +153,8 @@ namespace ApplicationConfiguration
                     FileOperations.LevelWriteLog(Level.Debug, "End downloading auto update db changes.");
 
                     strDBPath = drDcotorServices[4].ToString();
-                    strServerPath = objCommonFunction.GetSystemParameters("11", "char_val", strdbCon);
-                    strBranezaID = objCommonFunction.GetSystemParameters("44", "char_val", strdbCon);
+                    strServerPath = objCommonFunction.GetSystemParameters(Convert.ToString((int)SystemParameters.IMSPath), "char_val", strdbCon);
+                    strBranezaID = objCommonFunction.GetSystemParameters(Convert.ToString((int)SystemParameters.BranezaHospitalCode), "char_val", strdbCon);
                     strDatabasePath = objCrypt.ExecuteScaller("select db_property('File');", strdbCon);
 
                     FileOperations.LevelWriteLog(Level.Debug, "Database file path:" + strDBFile);

@@ -36,7 +36,7 @@ namespace ApplicationConfiguration
             try
             {
                 strDBVersion = Convert.ToString(dtDBServices.Select("EngineName='" + strEngineName + "'")[0]["DBVersion"]);
-                strIDBADatabasesInfo = objCommonFunction.GetSystemParameters("44", "char_value" , strCurrentConnectionString);
+                strIDBADatabasesInfo = objCommonFunction.GetSystemParameters(Convert.ToString((int)SystemParameters.BranezaHospitalCode), "char_value" , strCurrentConnectionString);
                 strSybaseVersion = objCrypt.ExecuteScaller("Select drivername from idba.databaseinformation where status ='1'",strCurrentConnectionString );
 
                 
@@ -73,7 +73,7 @@ namespace ApplicationConfiguration
                 if (Convert.ToInt16(drServerDetails["apprunningon"]) == 2)
                 {
                     isExtract = false ;
-                    strApplicationPath = objCommonFunction.GetSystemParameters(Convert.ToString(11), "char_value", strCurrentConnectionString);
+                    strApplicationPath = objCommonFunction.GetSystemParameters(Convert.ToString((int)SystemParameters.IMSPath), "char_value", strCurrentConnectionString);
                     strApplicationBackupPath = strApplicationPath + _strFolderPath + Convert.ToString(drServerDetails["applicationname"]) + "_Backup" + string.Format("{0:MMddyyyyHHmm}", DateTime.Now);
                 }
                 else
@@ -526,7 +526,7 @@ namespace ApplicationConfiguration
                 FileOperations.LevelWriteLog(Level.Info, "Calling Save Application Update Details.");
                 string strResponse;
 
-                strResponse = objMOSService.saveApplicationUpdateDetails(objCommonFunction.GetSystemParameters("44", "char_value" , strCurrentConnectionString), strMacAddress, System.Environment.MachineName, strlocalIP,
+                strResponse = objMOSService.saveApplicationUpdateDetails(objCommonFunction.GetSystemParameters(Convert.ToString((int)SystemParameters.BranezaHospitalCode), "char_value" , strCurrentConnectionString), strMacAddress, System.Environment.MachineName, strlocalIP,
                     System.Environment.MachineName, Convert.ToString(drCurrentProduct[ColumnName.applicationname.ToString()]),
                     strProductVersion, strUpdateVersionCode, strUpdateBuildDate != "" ? string.Format("{0:yyyy-MM-dd HH:mm:ss.ffff}", Convert.ToDateTime(strUpdateBuildDate)) : "",
                     Convert.ToString(drCurrentProduct[ColumnName.applicationpath.ToString()]).Replace("//", @"\").Replace(@"\\", @"\\\") , strIMSEngineName, strDrugEngineName, strIMSVersionName, strIMSVersion, (Convert.ToString(drCurrentProduct[ColumnName.imsdate.ToString()]) != "" ? string.Format("{0:yyyy-MM-dd HH:mm:ss.ffff}", Convert.ToDateTime(drCurrentProduct[ColumnName.imsdate.ToString()])) : "1900-01-01 00:00:00.0000"),
