@@ -218,7 +218,7 @@ namespace ApplicationConfiguration
                         DataTable dtData = objDBClass.GetTable("Select  * from " + strTable, strConnectionString);
                         if (dtData.Rows.Count > 0)
                         {
-                            strbackupFilePath = strBackupPath + "\\" + strTable.ToString() + ".xml";
+                            strbackupFilePath = strBackupPath + "\\" + strTable + ".xml";
                             dtData.TableName = strTable;
                             dtData.WriteXml(strbackupFilePath);
                             FileOperations.LevelWriteLog(Level.Information, "File Path:" + strbackupFilePath);
@@ -357,8 +357,7 @@ namespace ApplicationConfiguration
 
         private string GetIMSVersion(string strEngineName)
         {
-            string strEngineVersion = objCrypt.ExecuteScaller("SELECT  imsversion from databaseinformation where enginename='" + Convert.ToString(strEngineName).Replace("'", "''") + "' and status=1 and uniquekey<>''" ,strCurrentConnectionString);
-            return strEngineVersion;
+            return objCrypt.ExecuteScaller("SELECT  imsversion from databaseinformation where enginename='" + strEngineName.Replace("'", "''") + "' and status=1 and uniquekey<>''" ,strCurrentConnectionString);
         }
 
         #endregion

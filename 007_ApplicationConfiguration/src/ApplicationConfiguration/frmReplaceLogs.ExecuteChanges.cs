@@ -496,8 +496,8 @@ namespace ApplicationConfiguration
                         drApplicationReplacementLogs["applicationname"] = Convert.ToString(drCurrentProduct[ColumnName.applicationname.ToString()]);
                         drApplicationReplacementLogs["applicationpath"] = Convert.ToString(drCurrentProduct[ColumnName.applicationpath.ToString()]).Replace("//", @"\").Replace(@"\\", @"\\\");
                         drApplicationReplacementLogs["isreplacedall"] = (isAllReplaced.ToString() == "True" ? "Yes" : "No");
-                        drApplicationReplacementLogs["replacedpath"] = sbReplacedFiles.ToString().TrimEnd(',').ToString().Length <= 255 ? sbReplacedFiles.ToString().TrimEnd(',') : sbReplacedFiles.ToString().TrimEnd(',').Substring(0, 255) + " ..";
-                        drApplicationReplacementLogs["notreplacedfiles"] = sbNotReplacedFiles.ToString().TrimEnd(',').ToString().Length <= 255 ? sbNotReplacedFiles.ToString().TrimEnd(',') : sbNotReplacedFiles.ToString().TrimEnd(',').Substring(0, 255) + " ..";
+                        drApplicationReplacementLogs["replacedpath"] = sbReplacedFiles.ToString().TrimEnd(',').Length <= 255 ? sbReplacedFiles.ToString().TrimEnd(',') : sbReplacedFiles.ToString().TrimEnd(',').Substring(0, 255) + " ..";
+                        drApplicationReplacementLogs["notreplacedfiles"] = sbNotReplacedFiles.ToString().TrimEnd(',').Length <= 255 ? sbNotReplacedFiles.ToString().TrimEnd(',') : sbNotReplacedFiles.ToString().TrimEnd(',').Substring(0, 255) + " ..";
                         drApplicationReplacementLogs["isdbchangeexecuted"] = (isDbChangeExecuted.ToString() == "True" ? "Yes" : "No");
                         drApplicationReplacementLogs["backuppath"] = strCurrentBackupPath.Replace("//", @"\").Replace(@"\\", @"\\\") ;
                         drApplicationReplacementLogs["isdbbackup"] = (isDbBackpTaken.ToString() == "True" ? "Yes" : "No");

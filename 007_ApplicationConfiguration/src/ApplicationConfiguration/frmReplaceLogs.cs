@@ -171,7 +171,7 @@ namespace ApplicationConfiguration
                                     FileOperations.LevelWriteLog(Level.Info, strStatus);
                                     // strCurrentApplication gives the name used while this
                                     // database is processed, for example "App for ENG1.".
-                                    strCurrentApplication = Convert.ToString(drCurrentProduct[ApplicationConfiguration.ColumnName.applicationname.ToString()]) + " for " + Convert.ToString(strAssociatedIMSDatabase[i]) + ".";
+                                    strCurrentApplication = Convert.ToString(drCurrentProduct[ApplicationConfiguration.ColumnName.applicationname.ToString()]) + " for " + strAssociatedIMSDatabase[i] + ".";
                                     ExecuteChanges(strDownloadPath, strAssociatedIMSDatabase[i], drCurrentProduct, strAssociatedIMSDatabaseName[i], drServerProductSetting);
                                 }
                                 else
@@ -323,8 +323,8 @@ namespace ApplicationConfiguration
                                     drApplicationReplacementLogs["isreplacedall"] = (isAllReplaced.ToString() == "True" ? "Yes" : "No");
                                     // The file lists are cut to 255 characters with " .."
                                     // appended, which keeps them within that length.
-                                    drApplicationReplacementLogs["replacedpath"] = (sbReplacedFiles.ToString().TrimEnd(',').ToString().Length <= 255 ? sbReplacedFiles.ToString().TrimEnd(',') : sbReplacedFiles.ToString().TrimEnd(',').Substring(0, 255) + " ..");
-                                    drApplicationReplacementLogs["notreplacedfiles"] = (sbNotReplacedFiles.ToString().TrimEnd(',').ToString().Length <= 255 ? sbNotReplacedFiles.ToString().TrimEnd(',') : sbNotReplacedFiles.ToString().TrimEnd(',').Substring(0, 255) + " ..");
+                                    drApplicationReplacementLogs["replacedpath"] = (sbReplacedFiles.ToString().TrimEnd(',').Length <= 255 ? sbReplacedFiles.ToString().TrimEnd(',') : sbReplacedFiles.ToString().TrimEnd(',').Substring(0, 255) + " ..");
+                                    drApplicationReplacementLogs["notreplacedfiles"] = (sbNotReplacedFiles.ToString().TrimEnd(',').Length <= 255 ? sbNotReplacedFiles.ToString().TrimEnd(',') : sbNotReplacedFiles.ToString().TrimEnd(',').Substring(0, 255) + " ..");
                                     drApplicationReplacementLogs["isdbchangeexecuted"] = (isDbChangeExecuted.ToString() == "True" ? "Yes" : "No");
                                     drApplicationReplacementLogs["backuppath"] = strCurrentBackupPath.Replace("//", "\\").Replace(@"\\", @"\\\");
                                     drApplicationReplacementLogs["isdbbackup"] = (isDbBackpTaken.ToString() == "True" ? "Yes" : "No");
@@ -392,8 +392,8 @@ namespace ApplicationConfiguration
                                     drApplicationReplacementLogs["applicationname"] = Convert.ToString(drCurrentProduct[ApplicationConfiguration.ColumnName.applicationname.ToString()]);
                                     drApplicationReplacementLogs["applicationpath"] = Convert.ToString(drCurrentProduct[ApplicationConfiguration.ColumnName.applicationpath.ToString()]).Replace("//", "\\").Replace(@"\\", @"\\\");
                                     drApplicationReplacementLogs["isreplacedall"] = (isAllReplaced.ToString() == "True" ? "Yes" : "No");
-                                    drApplicationReplacementLogs["replacedpath"] = (sbReplacedFiles.ToString().TrimEnd(',').ToString().Length <= 255 ? sbReplacedFiles.ToString().TrimEnd(',') : sbReplacedFiles.ToString().TrimEnd(',').Substring(0, 255) + " ..");
-                                    drApplicationReplacementLogs["notreplacedfiles"] = (sbNotReplacedFiles.ToString().TrimEnd(',').ToString().Length <= 255 ? sbNotReplacedFiles.ToString().TrimEnd(',') : sbNotReplacedFiles.ToString().TrimEnd(',').Substring(0, 255) + " ..");
+                                    drApplicationReplacementLogs["replacedpath"] = (sbReplacedFiles.ToString().TrimEnd(',').Length <= 255 ? sbReplacedFiles.ToString().TrimEnd(',') : sbReplacedFiles.ToString().TrimEnd(',').Substring(0, 255) + " ..");
+                                    drApplicationReplacementLogs["notreplacedfiles"] = (sbNotReplacedFiles.ToString().TrimEnd(',').Length <= 255 ? sbNotReplacedFiles.ToString().TrimEnd(',') : sbNotReplacedFiles.ToString().TrimEnd(',').Substring(0, 255) + " ..");
                                     drApplicationReplacementLogs["isdbchangeexecuted"] = (isDbChangeExecuted.ToString() == "True" ? "Yes" : "No");
                                     drApplicationReplacementLogs["backuppath"] = strCurrentBackupPath.Replace("//", "\\").Replace(@"\\", @"\\\");
                                     drApplicationReplacementLogs["isdbbackup"] = (isDbBackpTaken.ToString() == "True" ? "Yes" : "No");
