@@ -64,7 +64,7 @@ namespace Tests
         /// </summary>
         private static void Close()
         {
-            FormDriver.Post(form, () => FormDriver.Call(form, "button1_Click", form, EventArgs.Empty));
+            FormDriver.Post(form, () => FormDriver.Call(form, "btnClose_Click", form, EventArgs.Empty));
             FormDriver.WaitFor(() => form.Visible ? null : form, 30);
             ApplicationsTabTests.Close();
         }
@@ -132,7 +132,7 @@ namespace Tests
                 Assert.Equal(new[] { "Update Available", "IMS Report Scheduler", strPath, "ReportScheduler.exe", "", strPath.Substring(0, strPath.Length - 20), "4.6" }, Row(history, 0));
 
                 // Quick Update opened again finds the build in its log (SELECT TOP 1 … autoupdate_app_log).
-                FormDriver.Post(form, () => FormDriver.Call(form, "button1_Click", form, EventArgs.Empty));
+                FormDriver.Post(form, () => FormDriver.Call(form, "btnClose_Click", form, EventArgs.Empty));
                 FormDriver.WaitFor(() => form.Visible ? null : form, 30);
                 frmSetup setup = ApplicationsTabTests.form;
                 FormDriver.Post(setup, () => FormDriver.Call(setup, "btnQuickUpdate_Click", setup, EventArgs.Empty));

@@ -639,7 +639,7 @@ namespace ApplicationConfiguration
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnClose_Click(object sender, EventArgs e)
         {
            
             this.Hide();

@@ -549,7 +549,7 @@ namespace ApplicationConfiguration
             this.btnClose.Text = "Close";
             this.btnClose.UseVisualStyleBackColor = true;
             this.btnClose.Visible = false;
-            this.btnClose.Click += new EventHandler(this.button1_Click);
+            this.btnClose.Click += new EventHandler(this.btnClose_Click);
             // 
             // frmReplaceLogs
             // 
